@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+using System.Diagnostics;
+
+namespace EIUpdate
+{
+    static class Program
+    {
+        /// <summary>
+        /// Az alkalmazás belépési pontja.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // The running application is closed before any file is replaced, because a running
+            // executable cannot be deleted. The .vshost name covers the process started under the
+            // Visual Studio debugger.
+            Process[] processes = System.Diagnostics.Process.GetProcesses();
+
+            foreach (Process iRunningProcesses in processes)
+            {
+                if(iRunningProcesses.ProcessName == "e-iktat" || iRunningProcesses.ProcessName == "e-iktat.vshost"   )
+                {
+                    MessageBox.Show("Kiléptetem az E-Iktató programot!");
+                    iRunningProcesses.Kill();
+                 }
+
+            }
+           
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FormMain());
+        }
+    }
+}
