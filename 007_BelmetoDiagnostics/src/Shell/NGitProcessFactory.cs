@@ -9,7 +9,7 @@ namespace Belmeto.Diagnostics.Shell
 
         public NCommandLineProcessRunner Run(NGitProcessArgs args)
         {
-            return Run(args);
+            return base.Run(args);
         }
 
         public NCommandLineProcessRunner Run(params string[] args)
