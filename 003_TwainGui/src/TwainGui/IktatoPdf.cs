@@ -182,8 +182,8 @@ namespace TwainGui
             }
             // Pixels start after the header and the 4-byte palette entries. For example, 8 bpp
             // gives 256*4 + 40 = 1064 bytes in.
-            p = (p * 4) + bi.biSize + (int)ptrBitmap;
-            return (IntPtr)p;
+            p = (p * 4) + bi.biSize;
+            return (IntPtr)((long)ptrBitmap + p);
         }
         #endregion
     }
