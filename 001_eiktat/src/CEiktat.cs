@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Net;
 using Infragistics.Win.UltraWinGrid;
 using System.IO;

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinTabControl;
-using Microsoft.SqlServer.Management.Smo;
 using System.Data.SqlClient;
 
 namespace e_iktat

@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.Misc;
-using Utility;
 
 namespace e_iktat
 {

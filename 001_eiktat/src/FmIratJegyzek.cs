@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 
 
-using Framework;
 
 
 

@@ -1,4 +1,3 @@
-using MyUserControls;
 using System;
 using System.Collections.Generic;
 using System.Data;

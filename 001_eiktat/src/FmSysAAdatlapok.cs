@@ -5,7 +5,6 @@ using Infragistics.Win.Misc;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
-using VeldetecTools;
 
 namespace e_iktat
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ExtensionMethods;
 using System.IO;
 using System.Collections.Generic;
 using System.Data;

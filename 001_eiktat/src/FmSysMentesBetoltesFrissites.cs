@@ -7,7 +7,6 @@ using System.Reflection;
 using Ionic.Utils.Zip;
 
 
-using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Smo.Wmi;
 using System.Data.SqlClient;
 using System.Threading;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win;
 using System.Data;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Smo.Agent;
 using System.Data.SqlClient;
 
 namespace e_iktat

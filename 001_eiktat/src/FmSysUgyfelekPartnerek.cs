@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using System.Data;
-using Utility;
 
 namespace e_iktat
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Windows.Forms;
-using Microsoft.SqlServer.Management.Smo;
 using e_iktat;
 using iTextSharp.text;
 using iTextSharp.text.pdf;

@@ -5,10 +5,7 @@ using System.Data.SqlClient;
 using System.Xml.XPath;
 using System.Drawing.Design;
 using Itenso.Rtf;
-using Itenso.Rtf.Parser;
-using Itenso.Rtf.Converter.Html;
 using Itenso.Rtf.Converter.Text;
-using Itenso.Rtf.Converter.Image;
 using Itenso.Rtf.Support;
 
 

@@ -10,7 +10,6 @@ using System.IO;
 using System.Security.Permissions;
 using Itenso.Rtf;
 using Itenso.Rtf.Support;
-using Itenso.Rtf.Interpreter;
 using Itenso.Rtf.Converter.Text;
 
 namespace e_iktat

@@ -7,14 +7,11 @@ using System.Collections;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using Itenso.Rtf;
-using Itenso.Rtf.Interpreter;
 using System.Data.Common;
 
 using Infragistics.Win.UltraWinGrid;
 using iParam = System.Data.SqlClient;
 
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Smo.Mail;
 using Microsoft.Win32;
 using e_iktat;
 

@@ -4,9 +4,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Microsoft.SqlServer.Management.Smo.Wmi;
 using Itenso.Rtf.Support;
-using Itenso.Rtf.Parser;
-using Itenso.Rtf.Converter.Html;
-using Itenso.Rtf.Interpreter;
 
 namespace e_iktat
 {

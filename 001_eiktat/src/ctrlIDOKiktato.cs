@@ -9,7 +9,6 @@ using System.IO;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using belratia.e_iktat.migrator;
 
 namespace e_iktat
 {

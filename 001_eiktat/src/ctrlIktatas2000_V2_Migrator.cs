@@ -5,10 +5,6 @@ using System.Data;
 
 using FirebirdSql.Data.FirebirdClient;
 
-using Itenso.Rtf.Extensions;
-using Itenso.Rtf.Converter.Html;
-using Itenso.Rtf.Parser;
-using Itenso.Rtf.Interpreter;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;

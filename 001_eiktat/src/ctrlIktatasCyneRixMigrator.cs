@@ -9,8 +9,6 @@ using System.Data;
 using System.Data.Common;
 using System.Data.Odbc;
 using System.Net.Sockets;
-using Microsoft.SqlServer.Management.Smo;
-using ExtentedMessageBox;
 using log4net;
 
 

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
 
-using IktLib;
 using System.IO;
 
 using Infragistics.Win;

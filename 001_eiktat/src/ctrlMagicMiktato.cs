@@ -5,11 +5,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using Itenso.Rtf.Interpreter;
-using Itenso.Rtf.Model;
 using Itenso.Rtf;
-using Itenso.Rtf.Support.Converter.Html;
-using Itenso.Rtf.Support.Converter.PlainText;
 using log4net;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using Microsoft.SqlServer.Management.Smo;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;

@@ -12,9 +12,6 @@ using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data.SqlTypes;
 using Infragistics.Win.UltraWinGrid;
-using EIR;
-using com.iridium;
-using EIR.AdoDataAccessHelper;
 
 namespace e_iktat
 {

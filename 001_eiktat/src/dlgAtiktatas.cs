@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Resources;
 using System.Windows.Forms;
 using System.Data;
 using Infragistics.Win;
