@@ -1,0 +1,111 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using e_iktat;
+using e_iktat.PdfParser;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NUnit.Framework;
+
+namespace eiktat.Tests
+{
+    /// <summary>The jobs of 001 that rest on the library stand-ins (stubs/Libraries), on files the tests make.</summary>
+    [TestFixture]
+    public class LibrariesTests
+    {
+        string dir;
+
+        [SetUp]
+        public void SetUp()
+        {
+            dir = Path.Combine(Path.GetTempPath(), "libs" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        [Test]
+        public void GetDataTableFromExcel_ReadsTheFirstSheetAndNumbersTheRows()
+        {
+            string path = Path.Combine(dir, "reg.xls");
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("Munka1");
+            IRow row = sheet.CreateRow(0);
+            row.CreateCell(0).SetCellValue("FŐSZÁM");
+            row.CreateCell(1).SetCellValue("TÁRGY");
+            row = sheet.CreateRow(1);
+            row.CreateCell(0).SetCellValue(12);
+            row.CreateCell(1).SetCellValue("Építési kérelem");
+            sheet.CreateRow(2).CreateCell(0).SetCellValue(13);
+            book.CreateSheet("Munka2").CreateRow(0).CreateCell(0).SetCellValue("más");
+            using (FileStream fs = File.Create(path)) book.Write(fs);
+
+            DataTable dt = C.getDataTableFromExcel(path);
+
+            Assert.AreEqual(3, dt.Columns.Count);
+            Assert.AreEqual(2, dt.Rows.Count);
+            Assert.AreEqual("12", dt.Rows[0]["FŐSZÁM"]);
+            Assert.AreEqual("Építési kérelem", dt.Rows[0]["TÁRGY"]);
+            Assert.IsTrue(dt.Rows[1].IsNull("TÁRGY"));
+            Assert.AreEqual(1, dt.Rows[1]["id"]);
+            Assert.AreEqual(DataRowState.Unchanged, dt.Rows[1].RowState);
+        }
+
+        [Test]
+        public void Statisztika_FedlapKitoltes_WritesTheOrganisationIntoTheTemplate()
+        {
+            // Needs the database stand-in with the seeded cities row of Program.g_Settings.actCityID.
+            string path = Path.Combine(dir, "ugyirat.xls");
+            HSSFWorkbook template = new HSSFWorkbook();
+            template.CreateSheet("Fedlap").CreateRow(8).CreateCell(3).SetCellValue("...");
+            template.CreateSheet("Adatok");
+            using (FileStream fs = File.Create(path)) template.Write(fs);
+            string name;
+            using (SqlConnection conn = new SqlConnection(Program.g_ConnectionString))
+            {
+                SqlCommand cmd = new SqlCommand("select szervezet_neve from cities where id=@id", conn);
+                cmd.Parameters.AddWithValue("@id", Program.g_Settings.actCityID);
+                conn.Open();
+                name = cmd.ExecuteScalar().ToString();
+            }
+
+            Spire.Xls.Workbook wbook = new Spire.Xls.Workbook();
+            wbook.LoadFromFile(path);
+            typeof(C).Assembly.GetType("e_iktat.StatisztikaUgyirat").GetMethod("FedlapAdatokKitoltUgyiratForgalmi")
+                .Invoke(null, new object[] { wbook.Worksheets[0] });
+            wbook.Save();
+
+            using (FileStream fs = File.OpenRead(path))
+                Assert.AreEqual(name, new HSSFWorkbook(fs).GetSheetAt(0).GetRow(8).GetCell(3).StringCellValue);
+        }
+
+        [Test]
+        public void PdfToText_GivesTheTextOfEveryPage()
+        {
+            string path = Path.Combine(dir, "scan.pdf");
+            using (FileStream fs = File.Create(path))
+            {
+                Document doc = new Document();
+                PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                doc.Add(new Paragraph("999999999x 12 / 2018"));
+                doc.NewPage();
+                doc.Add(new Paragraph("Második oldal"));
+                doc.Close();
+            }
+
+            string text = EIktatPdfService.PdfToText(path);
+
+            // ScanOcrResultFolder takes the registry number from behind this prefix.
+            StringAssert.StartsWith("999999999x 12 / 2018", text);
+            StringAssert.Contains("Második oldal", text);
+        }
+    }
+}
