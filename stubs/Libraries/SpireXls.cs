@@ -331,7 +331,7 @@ namespace Spire.Xls.Core.Spreadsheet
                 switch (type)
                 {
                     case CellType.Numeric:
-                        if (DateUtil.IsCellDateFormatted(cell)) return cell.DateCellValue;
+                        if (DateUtil.IsCellDateFormatted(cell)) return cell.DateCellValue.Value;
                         return cell.NumericCellValue;
                     case CellType.String: return cell.StringCellValue;
                     case CellType.Boolean: return cell.BooleanCellValue;
@@ -375,6 +375,10 @@ namespace Spire.Xls.Core.Spreadsheet
             {
                 ICell cell = ExistingCell;
                 if (cell == null) return "";
+                // Excel shows its built-in date formats (14, 22) in the system's date format.
+                short format = cell.CellStyle.DataFormat;
+                if (cell.CellType == CellType.Numeric && (format == 14 || format == 22))
+                    return format == 14 ? cell.DateCellValue.Value.ToShortDateString() : cell.DateCellValue.Value.ToString("g");
                 return new DataFormatter().FormatCellValue(cell, Sheet.Workbook.GetCreationHelper().CreateFormulaEvaluator());
             }
             set { Cell.SetCellValue(value); }
