@@ -13,6 +13,9 @@ namespace e_iktat
         public static string filePath = "C:\\Kontroller\\data\\ior_iktato.gdb";
         public static string cityID = Program.g_Settings.actCityID.ToString();
         public static string ConnString = Program.g_ConnectionString;
+        // doSQL modes: 1 runs a command, 2 reads a scalar into eredmeny/eredmenyInt.
+        public const int EXECUTENONQUERY = 1;
+        public static class RETURN_TYPE { public const int VALUE = 2; }
 
         public DB()
         {

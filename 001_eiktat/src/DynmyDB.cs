@@ -37,13 +37,22 @@ namespace e_iktat
 		public SqlDataAdapter myAdapter;
 		private DataRelation myRelation;
 
+		// The mode of doSQL under the names the callers use: 1 runs a command (eredmenyInt = rows
+		// affected), 2 reads a scalar (eredmeny and eredmenyInt).
+		public static class ExpectedReturnEnum { public const int returnsAffectedRowsCount = 1, returnsHasRows = 2; }
+		public enum doSQL_Tipus { COMMAND = 1, SCALAR_VALUE = 2 }
+		public static class sqlresIF { public const int EredmenyINT = 2; }
+		public static class resultValueType { public const int eInt = 2; }
+		public static class COMMAND_TYPE { public const int EXECUTE_RESULT = 2; }
+		public static class csuptype { public const int nagybetuhiba = 2; }
+
 		private DataTable myProps;
 		private bool myPropsAdded;
 		public bool ChkUpOtherUpdatesEnabled;				//kapcsoló: illeszkedések 
 		private ChkUpOtherUpdates ChkUp;
 
 
-		public DynmyDB(string connStrIn, bool chkup) {
+		public DynmyDB(string connStrIn, bool chkup = false) {
 
 			// There are ten view slots, indexed 0 to 9.
 			myViews = new DataView[10];     
@@ -93,7 +102,7 @@ namespace e_iktat
 			myConn.Close();
 			return hasRows;
 		}
-		public void doSQL(string SQL, int mode) {
+		public void doSQL(string SQL, int mode = 2) {
 			if (myConn.State == 0) {
 				myConn.Open();
 			}
@@ -328,7 +337,7 @@ namespace e_iktat
 
 
 		//Currenttableban levő aktuális sorok  add vagy up vagy del táblákban insertálódnak
-		public void mySetAddRow(string tabla, bool setSys, bool doAnalitika) {
+		public void mySetAddRow(string tabla, bool setSys = false, bool doAnalitika = false) {
 
 			//1/ ID generálás azoknál a soroknál amiknek nincsen még ID-ja
 
@@ -504,7 +513,7 @@ namespace e_iktat
         
 
 		//Currenttableban levő aktuális sorok  add vagy up vagy del táblákban insertálódnak
-		public void mySetUpdateRow(string tabla, bool setSys, bool doAnalitika) {
+		public void mySetUpdateRow(string tabla, bool setSys = false, bool doAnalitika = false) {
 
 			//1/ ideiglenes kalk. mezők pl konvertálás kiiratása miatt
 			DataTable tmpTab;
@@ -646,7 +655,7 @@ namespace e_iktat
 			mySet.Tables[tabla].AcceptChanges();
 		} //mysetupdateelord
 
-		public void mySetDeleteRow(string tabla, bool setSys, bool doAnalitika) {
+		public void mySetDeleteRow(string tabla, bool setSys = false, bool doAnalitika = false) {
 
 			//1/ ideiglenes kalk. mezők pl konvertálás kiiratása miatt
 			DataTable tmpTab;
@@ -709,7 +718,7 @@ namespace e_iktat
 		/// The Modified rows are written before the Added ones. Both sets are copied before either
 		/// write, and one AcceptChanges closes both at the end.
 		/// </summary>
-		public void mySetAddAndUpdateRowEgyszerre(string tabla, bool doAnalitikaAdd, string analitikaAddTxt, bool doAnalitikaUp, string analitikaUpTxt) {
+		public void mySetAddAndUpdateRowEgyszerre(string tabla, bool doAnalitikaAdd, string analitikaAddTxt = "", bool doAnalitikaUp = false, string analitikaUpTxt = "") {
 
 			//bejövő sorokat egyesével módosotja és illeszteni fogja, tehát adózik -mind analitika-mind illeszteni-egyesével- vagy csimubimube kategóriába fog tartozni
 

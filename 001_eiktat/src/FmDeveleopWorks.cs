@@ -466,7 +466,7 @@ namespace e_iktat
             if (!C.yesnoMsgDefNo("Valóban importálja az ágazati besorolás XML-t?\n Figyelem: a művelet nem vonható vissza!"))
                 return;
             // In this mode the import stops without a message, even after the user has confirmed.
-            if (Program.g_Settings.running_mode == CEiktat.running_mode.mode_MINDENNEMUSZERVEZET) return;
+            if (Program.g_Settings.running_mode == Program.IKTATO_SETTINGS.r_m.mode_MINDENNEMUSZERVEZET) return;
             string fl = Application.StartupPath + @"\data\egyeni_agazat.xml";
             if (!System.IO.File.Exists(fl)) { C.msg("A " + fl + " file nem található!"); return; }
             DataSet ds = new DataSet("import");

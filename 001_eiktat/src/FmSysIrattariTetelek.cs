@@ -72,7 +72,7 @@ namespace e_iktat
             filterIrttari_tetel();
             // Read-only mode disables only the classification buttons; item dialogs stay
             // reachable.
-            if (Program.g_Settings.running_mode == RunningMode.Csak_Olvas)
+            if (Program.g_Settings.running_mode == Program.IKTATO_SETTINGS.r_m.Csak_Olvas)
             {
                 btnAgazatiUp.Enabled = btnAgazatiAdd.Enabled = false;
             }

@@ -12,6 +12,7 @@ using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using e_iktat.Migration;
+using IktatMigralo.CSVMigrator.Console;
 using log4net;
 using log4net.Config;
 

@@ -13,7 +13,7 @@ namespace e_iktat
         /// Users and departments share one combo. Department names get a leading "." to set them
         /// apart. UNION also removes duplicate id/nev pairs.
         /// </summary>
-        public static void ModyfyUserSelectorAddOsztalyok(Controls.ctrlUsersSelector userSelector)
+        public static void ModyfyUserSelectorAddOsztalyok(ctrlUsersSelector userSelector)
         {
             
             System.Data.DataView dw = new System.Data.DataView(RunningModeBase.b_GetATableBySql(

@@ -16,7 +16,7 @@ namespace e_iktat
     /// "&lt;year&gt;-TOMB.txt" and up to eight sub-entry files "&lt;year&gt;-t1.txt" …
     /// "&lt;year&gt;-t8.txt", joined on the "Sorszám" column.
     /// </summary>
-    public class ctrlIktatas2001LatonMigrator : _Tools.ctrlBaseMigrator
+    public class ctrlIktatas2001LatonMigrator : ctrlBaseMigrator
     {
         private DataTable TabConfig;
         private DataView ViewConfig;
@@ -238,7 +238,7 @@ namespace e_iktat
                         newRow["kuldo_adatai_nev"] = b_actKuldoNev;
 
                         // The sender is looked up or added in the address register by name only.
-                        newRow["kuldo_adatai_cimjegyzek_id"] = baseAddOrSelect_CIMJEGYZEK_AND_BackGuid2ByDictGyorsabb(_Tools.ctrlBaseMigrator.cimjegyzekTipus.all, b_actKuldoNev,
+                        newRow["kuldo_adatai_cimjegyzek_id"] = baseAddOrSelect_CIMJEGYZEK_AND_BackGuid2ByDictGyorsabb(ctrlBaseMigrator.cimjegyzekTipus.all, b_actKuldoNev,
                             "", "", "", "", "", "", "",
                               "", "", "", "", "");
 

@@ -160,11 +160,11 @@ namespace e_iktat
         {
             if (hatarido.Enabled & hatarido.Value == null)
             {
-                Utility.chkTextsEmpty(hatarido);
+                C.chkTextsEmpty(hatarido);
                 return;
             }
 
-            if (!Utility.chkTextsEmpty(ctrlAgazati_irattari_selector1.irattari_tetelszam)) return;
+            if (!C.chkTextsEmpty(ctrlAgazati_irattari_selector1.irattari_tetelszam)) return;
 
             UPDATE_these();
 

@@ -8,6 +8,7 @@ namespace e_iktat.MENU_ITEMS.RENDSZER
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
+    using IktatMigralo.CSVMigrator.Console;
 
     /// <summary>
     /// Represents a user control for migration tab.
@@ -354,7 +355,7 @@ namespace e_iktat.MENU_ITEMS.RENDSZER
             dynmyDB.mySetAddTable("select i.id,i.ev,i.nev,egyedi_azon,ih.nev as iktatasHelye from iktatokonyvek i left join iktatasi_helyek ih on i.iktatasi_hely_id = ih.id where gyuito = 0 order by i.nev,i.ev", "iktatokonyvek");
 
             DataView sourceView = dynmyDB.mySet.Tables["iktatokonyvek"].DefaultView;
-            SortableBindingList<Migration.IktatoKonyvElotag> bindingList = new SortableBindingList<Migration.IktatoKonyvElotag>(MigrationService.Instance.Config.IktatokonyvElotagok);
+            SortableBindingList<IktatoKonyvElotag> bindingList = new SortableBindingList<IktatoKonyvElotag>(MigrationService.Instance.Config.IktatokonyvElotagok);
 
             // Már elmentett előtagok listába betöltése
             dgvIktatokonyvek.AutoGenerateColumns = false;
@@ -364,7 +365,7 @@ namespace e_iktat.MENU_ITEMS.RENDSZER
                 // Requires the id column to be a Guid and ev an int, or the cast throws.
                 Guid id = (Guid)row["id"];
                 bool add = false;
-                foreach (Migration.IktatoKonyvElotag item in bindingList)
+                foreach (IktatoKonyvElotag item in bindingList)
                 {
                     if (id == item.Id)
                     {
@@ -378,7 +379,7 @@ namespace e_iktat.MENU_ITEMS.RENDSZER
                 // contributes an empty string.
                 if (!add)
                 {
-                    bindingList.Add(new Migration.IktatoKonyvElotag
+                    bindingList.Add(new IktatoKonyvElotag
                     {
                         Elotag = string.Format("{0}{1}", row["iktatasHelye"]?.ToString() ?? string.Empty, row["egyedi_azon"]?.ToString() ?? string.Empty),
                         Id = (Guid)row["id"],
