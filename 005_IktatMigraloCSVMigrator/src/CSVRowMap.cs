@@ -12,7 +12,7 @@ namespace IktatMigralo.CSVMigrator
     /// renamed export column can bind to the wrong property or fail to bind, depending on how the
     /// reader is configured.
     /// </summary>
-    public sealed class CSVRowMap : CsvClassMap<CSVRow>
+    public sealed class CSVRowMap : ClassMap<CSVRow>
     {
         /// <summary>
         /// The order of the Map calls follows the column order only for readability. Binding comes

@@ -21,5 +21,10 @@ namespace IktatMigralo.CSVMigrator
         /// </summary>
         List<CSVRow> GetCSVRowList(int year, int skipe, int take, DateTime? datumTol = null);
         List<iratok> GetEloiratList(Guid?[] eloiratIdArray);
+        /// <summary>
+        /// Must apply the same year filter as GetCSVRowList so the chunk sizes the caller derives
+        /// add up.
+        /// </summary>
+        int GetCSVRowListCount(int year);
     }
 }

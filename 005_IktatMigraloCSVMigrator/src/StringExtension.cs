@@ -7,7 +7,7 @@ namespace IktatMigralo.CSVMigrator
     {
         
 
-        public static string UpperFirstLetter(this string text, bool allWords)
+        public static string UpperFirstLetter(this string text, bool allWords = false)
         {
             string res = string.Empty;
             // Texts of length 0 or 1, and null, are returned as they are, trimmed when not null.
