@@ -19,6 +19,11 @@ namespace IktatMigralo.CSVMigrator.Console
 			}
 		}
 
+		public List<CSVRow> GetCSVRowList(int year, DateTime? datumTol = default(DateTime?))
+		{
+			return GetCSVRowList(year, 0, int.MaxValue, datumTol);
+		}
+
 		public List<CSVRow> GetCSVRowList(int year, int skipe, int take, DateTime? datumTol = default(DateTime?))
 		{
 			using (EIktatEntities context = new EIktatEntities())
@@ -38,6 +43,7 @@ namespace IktatMigralo.CSVMigrator.Console
 						})
 						.Where(x => x.ik.ev == year 
 							&& (x.ik.gyuito == null || x.ik.gyuito == false)
+							&& (datumTol == null || (x.i.iktatas_idopontja ?? x.i.Ido) >= datumTol)
 							)
 						.Select(x => new CSVRow
 						{

@@ -59,13 +59,12 @@ namespace IktatMigralo.CSVMigrator.Console
 
         IMigrationSource ms = new EIktatMigrationSource();
 
-        CsvHelper.TypeConversion.TypeConverterOptionsFactory.AddOptions<DateTime?>(new TypeConverterOptions { Format = "yyy-MM-dd" });
-
         // The chunked branch appends to this file, so an older copy is deleted first.
         string fileName = @"Migration\eiktat" + CSVExtension;
         string zipName = @"Migration\eiktat.zip";
 
-        CsvConfiguration csvConfig = new CsvConfiguration();
+        CsvHelper.Configuration.Configuration csvConfig = new CsvHelper.Configuration.Configuration();
+        csvConfig.TypeConverterOptionsCache.GetOptions<DateTime?>().Formats = new[] { "yyy-MM-dd" };
         csvConfig.RegisterClassMap(new CSVRowMap());
         csvConfig.Encoding = System.Text.Encoding.UTF8;
         csvConfig.QuoteAllFields = true;
