@@ -75,7 +75,7 @@ namespace IktatMigralo.CSVMigrator
                 // Collapses runs of 2 to 9 spaces to one, so splitting yields no empty words; e.g.
                 // "Kiss   Anna" becomes "Kiss Anna". Both strings get the same passes so their
                 // words keep matching indexes.
-                for (int i = 2; i < 10; i++)
+                for (int i = 9; i >= 2; i--)
                 {
                     sentence = sentence.Replace(" ".PadLeft(i, ' '), " ");
                     source = source.Replace(" ".PadLeft(i, ' '), " ");
