@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Text;
 using CsvHelper;
 using IktatMigralo.CSVMigrator;
@@ -34,7 +35,7 @@ namespace eiktat.Tests
             const string irat = "INSERT INTO iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatas_idopontja, irat_targya, ugyirat_targya, irat_iranya, kuldo_adatai_cimjegyzek_id) VALUES (@p0, @p1, @p2, 7, @p3, @p4, @p5, 'Építési ügy', 1, @p6)";
             Exec(irat, irat1, Guid.NewGuid(), konyv, 1, new DateTime(1990, 3, 5), "Kérelem", kuldo);
             Exec(irat, irat2, Guid.NewGuid(), konyv, 2, new DateTime(1990, 3, 9), "Hiánypótlás", DBNull.Value);
-            string csv = Path.Combine(TestContext.CurrentContext.WorkDirectory, "eiktat_test.csv");
+            string csv = Path.Combine(Path.GetTempPath(), "eiktat" + Guid.NewGuid().ToString("N") + ".csv");
             try
             {
                 // As the console does once the key is valid.
@@ -57,10 +58,16 @@ namespace eiktat.Tests
                 StringAssert.Contains("\"1990\";\"TK\";\"Teszt könyv - TK\";\"7\";\"1\";\"1990-03-05\";\"1990-03-05\";\"\";\"\";\"Példa Kft\";\"\";\"\";\"7621\";\"Pécs\";\"Fő\";\"utca\";\"12\"", text);
                 StringAssert.Contains("\"1990\";\"TK\";\"Teszt könyv - TK\";\"7\";\"2\";\"1990-03-09\";\"1990-03-09\"", text);
                 StringAssert.Contains("\"Építési ügy\";\"Hiánypótlás\"", text);
+
+                // The second export takes the rows registered from the cutoff date on.
+                Migrator.EvFoszamAlszamList = new List<string>();
+                var utani = new Migrator().Migrate(new EIktatMigrationSource(), -1, -1, -1, new DateTime(1990, 3, 7)).CSVRowList;
+                Assert.AreEqual(new int?[] { 2 }, utani.Where(r => r.IktatokonyvElotag == "TK").Select(r => r.Alszam).ToArray());
             }
             finally
             {
                 Migrator.ConnectionString = null;
+                File.Delete(csv);
                 Exec("DELETE FROM iratok WHERE iktatokonyv_id = @p0", konyv);
                 Exec("DELETE FROM cimjegyzek WHERE id = @p0", kuldo);
                 Exec("DELETE FROM iktatokonyvek WHERE id = @p0", konyv);

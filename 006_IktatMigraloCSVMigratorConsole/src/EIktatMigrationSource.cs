@@ -32,7 +32,8 @@ namespace IktatMigralo.CSVMigrator.Console
 				{
 					// Only books of the given year are joined, and books flagged gyuito are
 					// excluded; a null flag counts as not flagged.
-					var result = context.iratok
+					// With datumTol, only rows registered on or after it.
+					var result = (datumTol == null ? context.iratok : context.iratok.Where(i => (i.iktatas_idopontja ?? i.Ido) >= datumTol))
 						.Join(context.iktatokonyvek, 
 						i => i.iktatokonyv_id, 
 						ik => ik.id,
@@ -43,7 +44,6 @@ namespace IktatMigralo.CSVMigrator.Console
 						})
 						.Where(x => x.ik.ev == year 
 							&& (x.ik.gyuito == null || x.ik.gyuito == false)
-							&& (datumTol == null || (x.i.iktatas_idopontja ?? x.i.Ido) >= datumTol)
 							)
 						.Select(x => new CSVRow
 						{
