@@ -61,7 +61,9 @@ namespace IktatMigralo.CSVMigrator.Console
 
         // The chunked branch appends to this file, so an older copy is deleted first.
         string fileName = @"Migration\eiktat" + CSVExtension;
-        string zipName = @"Migration\eiktat.zip";
+        // Path.Combine: DotNetZip saves through a temporary file beside the target, which a
+        // backslash path does not name under Mono.
+        string zipName = Path.Combine("Migration", "eiktat.zip");
 
         CsvHelper.Configuration.Configuration csvConfig = new CsvHelper.Configuration.Configuration();
         csvConfig.TypeConverterOptionsCache.GetOptions<DateTime?>().Formats = new[] { "yyy-MM-dd" };
