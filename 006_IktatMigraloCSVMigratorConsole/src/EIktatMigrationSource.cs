@@ -19,6 +19,11 @@ namespace IktatMigralo.CSVMigrator.Console
 			}
 		}
 
+		public List<CSVRow> GetCSVRowList(int year, DateTime? datumTol = default(DateTime?))
+		{
+			return GetCSVRowList(year, 0, int.MaxValue, datumTol);
+		}
+
 		public List<CSVRow> GetCSVRowList(int year, int skipe, int take, DateTime? datumTol = default(DateTime?))
 		{
 			using (EIktatEntities context = new EIktatEntities())
@@ -27,7 +32,8 @@ namespace IktatMigralo.CSVMigrator.Console
 				{
 					// Only books of the given year are joined, and books flagged gyuito are
 					// excluded; a null flag counts as not flagged.
-					var result = context.iratok
+					// With datumTol, only rows registered on or after it.
+					var result = (datumTol == null ? context.iratok : context.iratok.Where(i => (i.iktatas_idopontja ?? i.Ido) >= datumTol))
 						.Join(context.iktatokonyvek, 
 						i => i.iktatokonyv_id, 
 						ik => ik.id,
