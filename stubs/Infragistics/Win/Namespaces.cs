@@ -1,7 +1,7 @@
 // Stand-in for Infragistics: namespaces that 001_eiktat imports but uses no type from.
-namespace Infragistics.Win.UltraWinToolbars { }
-namespace Infragistics.Win.UltraWinStatusBar { }
-namespace Infragistics.Win.UltraWinTabbedMdi { }
-namespace Infragistics.Win.UltraWinDock { }
-namespace Infragistics.Shared { }
-namespace Infragistics.Documents.Excel { }
+// A namespace only reaches the compiled library with a type in it, hence the empty marker classes.
+namespace Infragistics.Win.UltraWinToolbars { internal static class NamespaceMarker { } }
+namespace Infragistics.Win.UltraWinStatusBar { internal static class NamespaceMarker { } }
+namespace Infragistics.Win.UltraWinTabbedMdi { internal static class NamespaceMarker { } }
+namespace Infragistics.Win.UltraWinDock { internal static class NamespaceMarker { } }
+namespace Infragistics.Shared { internal static class NamespaceMarker { } }
