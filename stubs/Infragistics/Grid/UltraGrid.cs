@@ -56,6 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event CellEventHandler ClickCellButton;
         public event BeforeExitEditModeEventHandler BeforeExitEditMode;
         public event RowEventHandler AfterRowExpanded;
+        internal event EventHandler ColumnsShown;   // the columns were made again or one changed
 
         public new object DataSource
         {
@@ -257,6 +258,17 @@ namespace Infragistics.Win.UltraWinGrid
         internal static UltraGridColumn ColumnAt(UltraGridRow row, int viewIndex) =>
             row != null && viewIndex >= 0 && viewIndex < row.Band.ByView.Length ? row.Band.ByView[viewIndex] : null;
 
+        /// <summary>What a cell shows, for printing and export: its formatted text, or its picture.</summary>
+        internal object PrintValue(UltraGridRow row, DataGridViewColumn v)
+        {
+            UltraGridColumn c = ColumnAt(row, v.Index);
+            if (c == null) return "";
+            object value = row.GetValue(c);
+            if (value is Image) return value;
+            if (value is bool b) return b ? "X" : "";
+            return row.Cells[c].Text;
+        }
+
         internal void RowExpandedChanged(UltraGridRow row)
         {
             if (row.Expanded) AfterRowExpanded?.Invoke(this, new RowEventArgs(row));
@@ -308,6 +320,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ApplySelectionToView();
             }
             finally { syncing = was; }
+            ColumnsShown?.Invoke(this, EventArgs.Empty);
         }
 
         void ApplyColumn(UltraGridColumn c)
@@ -331,6 +344,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (syncing || !OwnsView(c) || c.View.DataGridView != this) return;
             ApplyColumn(c);
             UpdateFill();
+            ColumnsShown?.Invoke(this, EventArgs.Empty);
             AutoSizeRowsMode = DisplayLayout.Bands.SelectMany(b => b.Columns).Any(x => !x.Hidden && x.CellMultiLine == DefaultableBoolean.True)
                 ? DataGridViewAutoSizeRowsMode.DisplayedCells : DataGridViewAutoSizeRowsMode.None;
             Invalidate();
