@@ -572,8 +572,6 @@ CREATE TABLE dbo.irattari_tetelek (
 	felulvizsgalva bit NULL,
 	irattari_jel nvarchar(100) NULL,
 	halasztas int NULL,
-	selejtezhetoseg_idopontja datetime NULL,
-	irattarba_vevo_user_id uniqueidentifier NULL,
 	CONSTRAINT PK_irattari_tetelek PRIMARY KEY (id)
 )
 GO
@@ -823,7 +821,7 @@ FROM dbo.iratok
 GO
 
 CREATE VIEW dbo.ugyirat_stat AS
-SELECT iratok.id, iktatokonyvek.ev, CONVERT(nvarchar(10), irattari_tetelek.ugykorszam) AS ugykor,
+SELECT iratok.id, iktatokonyvek.ev, irattari_tetelek.ugykorszam AS ugykor,
 	(SELECT COUNT(*) FROM dbo.iratok i2 WHERE i2.iktatokonyv_id = iratok.iktatokonyv_id AND i2.foszam = iratok.foszam AND ISNULL(i2.storno, 0) = 0) AS irat_db
 FROM dbo.iratok
 	INNER JOIN dbo.iktatokonyvek ON iratok.iktatokonyv_id = iktatokonyvek.id
@@ -896,32 +894,36 @@ BEGIN
 	DECLARE @ugyirat_id uniqueidentifier;
 	DECLARE @gyujto_stilus bit;
 	SET @ugyirat_id = (SELECT TOP 1 id FROM dbo.iratok WHERE iktatokonyv_id = @iktatokonyv_id AND foszam = @foszam AND alszam = 1);
-	IF @ugyirat_id IS NULL RETURN;
 	SET @gyujto_stilus = (SELECT ISNULL(is_gyujto_stilus, 0) FROM dbo.iratok WHERE id = @ugyirat_id);
-	UPDATE dbo.iratok SET
-		ugyirat_targya = (SELECT u.ugyirat_targya FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		irattari_tetel_id = (SELECT u.irattari_tetel_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		agazati_besorolas_id = (SELECT u.agazati_besorolas_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		targyszavak_id = (SELECT u.targyszavak_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		ugyintezo_user_id = (SELECT u.ugyintezo_user_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		osztaly_id = (SELECT u.osztaly_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		win_irat_helye_id = (SELECT u.win_irat_helye_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		birtoklo_user_id = (SELECT u.birtoklo_user_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		ugyirat_atadva_datum = (SELECT u.ugyirat_atadva_datum FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		hatarido = (SELECT u.hatarido FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		irattarba_vetel_idopontja = (SELECT u.irattarba_vetel_idopontja FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		lezarva = (SELECT u.lezarva FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-		elintezes_idopontja = ISNULL(elintezes_idopontja, (SELECT u.elintezes_idopontja FROM dbo.iratok u WHERE u.id = @ugyirat_id))
-	WHERE iktatokonyv_id = @iktatokonyv_id AND foszam = @foszam AND id <> @ugyirat_id;
-	IF @gyujto_stilus = 0
+	IF @ugyirat_id IS NOT NULL
+	BEGIN
 		UPDATE dbo.iratok SET
-			ugyintezesi_hatarido = (SELECT u.ugyintezesi_hatarido FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-			ugyfel_cimjegyzek_id = (SELECT u.ugyfel_cimjegyzek_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-			ugyfel_nev = (SELECT u.ugyfel_nev FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-			ugyfel_irsz = (SELECT u.ugyfel_irsz FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-			ugyfel_telepules_id = (SELECT u.ugyfel_telepules_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
-			ugyfel_utca_hsz = (SELECT u.ugyfel_utca_hsz FROM dbo.iratok u WHERE u.id = @ugyirat_id)
+			ugyirat_targya = (SELECT u.ugyirat_targya FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			irattari_tetel_id = (SELECT u.irattari_tetel_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			agazati_besorolas_id = (SELECT u.agazati_besorolas_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			targyszavak_id = (SELECT u.targyszavak_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			ugyintezo_user_id = (SELECT u.ugyintezo_user_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			osztaly_id = (SELECT u.osztaly_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			win_irat_helye_id = (SELECT u.win_irat_helye_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			birtoklo_user_id = (SELECT u.birtoklo_user_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			ugyirat_atadva_datum = (SELECT u.ugyirat_atadva_datum FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			hatarido = (SELECT u.hatarido FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			irattarba_vetel_idopontja = (SELECT u.irattarba_vetel_idopontja FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			lezarva = (SELECT u.lezarva FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+			elintezes_idopontja = ISNULL(elintezes_idopontja, (SELECT u.elintezes_idopontja FROM dbo.iratok u WHERE u.id = @ugyirat_id))
 		WHERE iktatokonyv_id = @iktatokonyv_id AND foszam = @foszam AND id <> @ugyirat_id;
+		IF @gyujto_stilus = 0
+		BEGIN
+			UPDATE dbo.iratok SET
+				ugyintezesi_hatarido = (SELECT u.ugyintezesi_hatarido FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+				ugyfel_cimjegyzek_id = (SELECT u.ugyfel_cimjegyzek_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+				ugyfel_nev = (SELECT u.ugyfel_nev FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+				ugyfel_irsz = (SELECT u.ugyfel_irsz FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+				ugyfel_telepules_id = (SELECT u.ugyfel_telepules_id FROM dbo.iratok u WHERE u.id = @ugyirat_id),
+				ugyfel_utca_hsz = (SELECT u.ugyfel_utca_hsz FROM dbo.iratok u WHERE u.id = @ugyirat_id)
+			WHERE iktatokonyv_id = @iktatokonyv_id AND foszam = @foszam AND id <> @ugyirat_id;
+		END
+	END
 END
 GO
 
