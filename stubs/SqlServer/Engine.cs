@@ -84,7 +84,10 @@ class Session : IDisposable
                     using var s = typeof(Session).Assembly.GetManifestResourceStream("prelude.sql");
                     new NpgsqlCommand(new StreamReader(s).ReadToEnd(), c).ExecuteNonQuery();
                 }
-                new NpgsqlCommand("UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype", c).ExecuteNonQuery();
+                // catalog settings that a dump does not carry: 1/0 for bit, strings assigned to datetime columns
+                new NpgsqlCommand(@"UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype;
+                    DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'timestamp'::regtype) THEN
+                    CREATE CAST (text AS timestamp) WITH INOUT AS ASSIGNMENT; END IF; END $$", c).ExecuteNonQuery();
                 c.ReloadTypes();
             }
             finally { c.Dispose(); }
@@ -183,10 +186,10 @@ class Session : IDisposable
                     case "LOGIN": return;
                     case "USER":
                         if (f == "CREATE") Pg("INSERT INTO sys.users_src (name, login) VALUES ($1, $2) ON CONFLICT (name) DO UPDATE SET login = excluded.login", t[2].Text, t.Count > 5 ? t[5].Text : t[2].Text);
-                        else if (f == "DROP") Pg("DELETE FROM sys.users_src WHERE name = $1", t[2].Text);
+                        else if (f == "DROP") Pg("DELETE FROM sys.users_src WHERE name = $1::citext", t[2].Text);
                         return;
                     case "PROC": case "PROCEDURE":
-                        if (f == "DROP") { foreach (var n in t.Skip(2).Where(x => x.IsName)) Pg("DELETE FROM sys.procedures_src WHERE name = $1", n.Text); }
+                        if (f == "DROP") { foreach (var n in t.Skip(2).Where(x => x.IsName)) Pg("DELETE FROM sys.procedures_src WHERE name = $1::citext", n.Text); }
                         else CreateProc(t);
                         return;
                     case "TABLE":
@@ -456,7 +459,7 @@ class Session : IDisposable
                     return;
                 }
             case "sp_detach_db": Detach(Arg(0)); return;
-            case "sp_dropuser": case "sp_revokedbaccess": Pg("DELETE FROM sys.users_src WHERE name = $1", Arg(0)); return;
+            case "sp_dropuser": case "sp_revokedbaccess": Pg("DELETE FROM sys.users_src WHERE name = $1::citext", Arg(0)); return;
             case "sp_addrolemember": case "sp_addlogin": case "sp_droplogin": case "sp_grantdbaccess": case "sp_defaultdb":
             case "sp_changedbowner": case "sp_addsrvrolemember": case "sp_configure": case "sp_password": case "sp_reset_connection":
                 return;
@@ -465,7 +468,7 @@ class Session : IDisposable
         var cn = Open();
         try
         {
-            using var rd = new NpgsqlCommand("select params, body from sys.procedures_src where name = $1", cn) { Parameters = { new() { Value = n } } }.ExecuteReader();
+            using var rd = new NpgsqlCommand("select params, body from sys.procedures_src where name = $1::citext", cn) { Parameters = { new() { Value = n } } }.ExecuteReader();
             if (!rd.Read()) throw new SqlError(2812, $"Could not find stored procedure '{name}'.");
             pars = rd.GetString(0); body = rd.GetString(1);
         }

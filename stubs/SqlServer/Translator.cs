@@ -158,6 +158,7 @@ static class Splitter
                     else if (k.Is("SET")) { cont = (update && !setSeen) || alter || prev.Is("DELETE") || prev.Is("UPDATE"); setSeen |= update; }
                     else if (k.Is("DELETE") || k.Is("UPDATE") || k.Is("INSERT")) cont = prev.Is("ON") || prev.Is("FOR") || prev.Is("OF") || prev.IsOp(",");
                     else if (k.Is("EXEC") || k.Is("EXECUTE")) cont = insert;
+                    else if (k.Is("DROP") || k.Is("ALTER")) cont = alter;
                     if (!cont) break;
                 }
             }
@@ -227,6 +228,7 @@ class Translator
     {
         var o = new StringBuilder();
         var limits = new Stack<(int depth, string limit, bool wrap)>();
+        bool cascade = false;
         int depth = 0;
         bool alter = t.Count > 1 && t[0].Is("ALTER") && t[1].Is("TABLE"), createTable = t.Count > 1 && t[0].Is("CREATE") && t[1].Is("TABLE");
         bool ddl = alter || createTable || t.Count > 1 && t[0].Is("CREATE") && t.Take(4).Any(x => x.Is("INDEX"));
@@ -259,9 +261,8 @@ class Translator
             }
             // words and [names]
             bool afterDot = o.Length > 0 && o[^1] == '.';
-            if (k.Kind == K.Quoted) { Emit("\"" + k.Text.ToLowerInvariant().Replace("\"", "\"\"") + "\"", !afterDot); continue; }
             string w = k.Text.ToLowerInvariant();
-            if (afterDot) { Emit(w, false); continue; }
+            if (afterDot) { Emit(k.Kind == K.Quoted ? Quote(w) : w, false); continue; }
             if ((w == "union" || w == "except" || w == "intersect") && depth >= 0) { EndLimits(depth); }
             if (w == "select")
             {
@@ -306,12 +307,17 @@ class Translator
                 if (IsType(k) && i > 0 && (t[i - 1].IsName || t[i - 1].Kind == K.Quoted) && i > 1 && (t[i - 2].IsOp("(") || t[i - 2].IsOp(",") || t[i - 2].Is("ADD") || t[i - 2].Is("COLUMN")))
                 { Emit(MapType(t, ref i, false)); i--; continue; }
             }
+            if (k.Kind == K.Quoted) { Emit(Quote(w)); continue; }
+            if (w == "drop" && (Next().Is("TABLE") || Next().Is("VIEW")) && i == 0) { cascade = true; }
             Emit(w);
         }
         EndLimits(depth);
+        if (cascade) Emit("CASCADE");
         while (limits.Count > 0) { var l = limits.Pop(); Emit("LIMIT " + l.limit); if (l.wrap) Emit(")"); }
         return o.ToString();
     }
+
+    static string Quote(string w) => "\"" + w.Replace("\"", "\"\"") + "\"";
 
     bool UnionFollows(int i, int depth)
     {

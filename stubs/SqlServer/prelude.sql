@@ -33,6 +33,8 @@ CREATE FUNCTION sys.datediff(text, timestamp, timestamp) RETURNS int LANGUAGE sq
   when 'day' then $3::date - $2::date
   else (extract(epoch from date_trunc(sys.unit($1), $3) - date_trunc(sys.unit($1), $2))
         / case sys.unit($1) when 'hour' then 3600 when 'minute' then 60 else 1 end)::int end$$;
+CREATE FUNCTION sys.rtrim(integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'select $1::text';
+CREATE FUNCTION sys.ltrim(integer) RETURNS text LANGUAGE sql IMMUTABLE AS 'select $1::text';
 CREATE FUNCTION sys.len(text) RETURNS int LANGUAGE sql IMMUTABLE AS 'select length(rtrim($1))';
 CREATE FUNCTION sys.charindex(text, text, int DEFAULT 1) RETURNS int LANGUAGE sql IMMUTABLE AS
   'select case when strpos(lower(substr($2, greatest($3, 1))), lower($1)) = 0 then 0 else strpos(lower(substr($2, greatest($3, 1))), lower($1)) + greatest($3, 1) - 1 end';
