@@ -1482,7 +1482,7 @@ namespace e_iktat
             // Connect Timeout here is an hour; CommandTimeout = 0 on every command below removes
             // the command limit, because a restore of a large backup can run far longer than the
             // default.
-            string masterConnString = @"Data Source=.\SQLEXPRESS;Initial Catalog=master;Integrated Security=True;Connect Timeout=3600;";
+            string masterConnString = @"Data Source=.\SQLEXPRESS;Initial Catalog=master;User ID=" + new SqlConnectionStringBuilder(Program.g_ConnectionString).UserID + ";Password=" + new SqlConnectionStringBuilder(Program.g_ConnectionString).Password + @";Connect Timeout=3600;";
 
             try
             {
@@ -1645,7 +1645,7 @@ namespace e_iktat
 
         public static bool detachAndDeleteAnyMSSQLDataBase(string dbName, bool doMsg)
         {
-            string masterConnString = @"Data Source=.\SQLEXPRESS;Initial Catalog=master;Integrated Security=True;Connect Timeout=20;";
+            string masterConnString = @"Data Source=.\SQLEXPRESS;Initial Catalog=master;User ID=" + new SqlConnectionStringBuilder(Program.g_ConnectionString).UserID + ";Password=" + new SqlConnectionStringBuilder(Program.g_ConnectionString).Password + @";Connect Timeout=20;";
             try
             {
                 using (SqlConnection conn = new SqlConnection(masterConnString))

@@ -349,7 +349,7 @@ namespace e_iktat
                 }
 
                 Program.DlgVarjonStart("Türelmet kérek, a visszatöltési folyamat több percig is eltarthat....");
-                String strConn = "Data Source=.\\SQLEXPRESS;Initial Catalog=master;Integrated Security=True;Connect Timeout=20;";
+                String strConn = "Data Source=.\\SQLEXPRESS;Initial Catalog=master;User ID=" + new SqlConnectionStringBuilder(Program.g_ConnectionString).UserID + ";Password=" + new SqlConnectionStringBuilder(Program.g_ConnectionString).Password + ";Connect Timeout=20;";
 
                 RestartSQLServices();
 

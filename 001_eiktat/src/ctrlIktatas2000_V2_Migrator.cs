@@ -73,7 +73,7 @@ namespace e_iktat
             try
             {
                 // This connects to the import_tmp database attached from the chosen backup file.
-                this.DBimport = new DynmyDB("Data Source=.\\SQLEXPRESS;Initial Catalog=import_tmp;Integrated Security=True;Connect Timeout=20;", false);
+                this.DBimport = new DynmyDB("Data Source=.\\SQLEXPRESS;Initial Catalog=import_tmp;User ID=" + new SqlConnectionStringBuilder(Program.g_ConnectionString).UserID + ";Password=" + new SqlConnectionStringBuilder(Program.g_ConnectionString).Password + ";Connect Timeout=20;", false);
                 DBimport.mySetCreate();
                 baseWriteStatusz("Kapcsoládás rendben!");
             }
