@@ -340,13 +340,13 @@ class Session : IDisposable
     long Send(NpgsqlDataReader rd, List<Tok> t)
     {
         var cols = new List<Col>(); var tables = new List<string>();
-        bool needSchema = noBrowse || fmtOnly || Enumerable.Range(0, rd.FieldCount).Any(i => rd.GetDataTypeName(i).StartsWith("numeric"));
+        bool needSchema = noBrowse || fmtOnly || Enumerable.Range(0, rd.FieldCount).Any(i => rd.GetDataTypeName(i).StartsWith("numeric("));
         var schema = needSchema ? rd.GetColumnSchema() : null;
         for (int i = 0; i < rd.FieldCount; i++)
         {
             string type = rd.GetDataTypeName(i);
             var c = new Col { Name = Spell(rd.GetName(i), t) };
-            if (type.StartsWith("numeric")) type = schema[i].NumericScale is int sc && sc >= 0 && type.Contains('(') ? "numeric" : "double precision";
+
             switch (type)
             {
                 case "uuid": c.Type = 0x24; c.Len = 16; break;
@@ -354,10 +354,14 @@ class Session : IDisposable
                 case "smallint": c.Type = 0x26; c.Len = 2; break;
                 case "boolean": c.Type = 0x68; c.Len = 1; break;
                 case "double precision": case "real": c.Type = 0x6D; c.Len = 8; break;
-                case "numeric": c.Type = 0x6A; c.Prec = (byte)Math.Min(38, schema[i].NumericPrecision ?? 38); c.Scale = (byte)schema[i].NumericScale; break;
+                case "numeric": c.Type = 0x6A; c.Prec = 38; c.Scale = 8; break;
                 case "bytea": c.Type = 0xA5; break;
                 default:
-                    if (type.StartsWith("timestamp") || type == "date") { c.Type = 0x6F; c.Len = 8; }
+                    if (type.StartsWith("numeric("))
+                    {   // numeric(p,s) as declared; a computed numeric has no scale of its own
+                        c.Type = 0x6A; c.Prec = (byte)Math.Min(38, schema[i].NumericPrecision ?? 38); c.Scale = (byte)(schema[i].NumericScale ?? 8);
+                    }
+                    else if (type.StartsWith("timestamp") || type == "date") { c.Type = 0x6F; c.Len = 8; }
                     else c.Type = 0xE7;
                     break;
             }
@@ -427,7 +431,7 @@ class Session : IDisposable
             int j = i, d = 0;
             for (; j < t.Count; j++) { if (t[j].IsOp("(")) d++; else if (t[j].IsOp(")")) d--; else if (d == 0 && t[j].IsOp(",")) break; }
             var e = t.GetRange(i, j - i).Where(x => !x.Is("OUTPUT") && !x.Is("OUT")).ToList();
-            args.Add((pn, e.Count == 1 && e[0].Kind == K.Word && !e[0].Is("NULL") ? e[0].Text : Scalar(e)));
+            args.Add((pn, e.Count == 1 && e[0].IsName && !e[0].Is("NULL") ? e[0].Text : Scalar(e)));
             i = j + 1;
         }
         CallProc(name, args);
@@ -596,6 +600,7 @@ class Session : IDisposable
         string pg = PgName(name);
         if (pg == "postgres" || !Exists(pg)) throw new SqlError(3701, $"Cannot drop the database '{name}', because it does not exist or you do not have permission.");
         DropPg(pg);
+        File.Delete(cfg.Detached(pg));
     }
 
     void Backup(List<Tok> t)
