@@ -233,8 +233,13 @@ class Translator
         bool alter = t.Count > 1 && t[0].Is("ALTER") && t[1].Is("TABLE"), createTable = t.Count > 1 && t[0].Is("CREATE") && t[1].Is("TABLE");
         bool ddl = alter || createTable || t.Count > 1 && t[0].Is("CREATE") && t.Take(4).Any(x => x.Is("INDEX"));
         void Emit(string s, bool sp = true) { if (sp && o.Length > 0) o.Append(' '); o.Append(s); }
+        // SQL Server sorts NULL as the lowest value
+        var order = new Stack<int>();
+        void Nulls(int d) { if (order.Count > 0 && order.Peek() == d) Emit(o.ToString().EndsWith("desc") ? "NULLS LAST" : "NULLS FIRST"); }
+        void EndOrder(int d) { Nulls(d); if (order.Count > 0 && order.Peek() == d) order.Pop(); }
         void EndLimits(int d)
         {
+            EndOrder(d);
             while (limits.Count > 0 && limits.Peek().depth == d) { var l = limits.Pop(); Emit("LIMIT " + l.limit); if (l.wrap) Emit(")"); }
         }
         for (int i = 0; i < t.Count; i++)
@@ -257,13 +262,15 @@ class Translator
                 case K.Op:
                     if (k.Text == "(") depth++;
                     if (k.Text == ")") { EndLimits(depth); depth--; }
+                    if (k.Text == ",") Nulls(depth);
                     Emit(k.Text, k.Text != "." && !(o.Length > 0 && o[^1] == '.')); continue;
             }
             // words and [names]
             bool afterDot = o.Length > 0 && o[^1] == '.';
             string w = k.Text.ToLowerInvariant();
             if (afterDot) { Emit(k.Kind == K.Quoted ? Quote(w) : w, false); continue; }
-            if ((w == "union" || w == "except" || w == "intersect") && depth >= 0) { EndLimits(depth); }
+            if (w is "union" or "except" or "intersect" or "offset") EndLimits(depth);
+            if (w == "order" && Next().Is("BY")) { Emit("ORDER BY"); i++; order.Push(depth); continue; }
             if (w == "select")
             {
                 int j = i + 1; string pre = "";
