@@ -14,12 +14,12 @@ alive() { [ -f "$1" ] && kill -0 "$(cat "$1")" 2>/dev/null; }
 
 start() {
   mkdir -p "$run"
+  # the postgres user must reach the data folder below the repository
+  d=$run; while [ "$d" != / ]; do chmod o+x "$d" 2>/dev/null || true; d=$(dirname "$d"); done
   if [ ! -f "$pgdata/PG_VERSION" ]; then
     mkdir -p "$pgdata"; chown postgres "$pgdata"; chmod 700 "$pgdata"
     pg initdb -D "$pgdata" -U postgres --auth=trust -E UTF8 --locale=C.UTF-8 >"$run/initdb.log"
   fi
-  # the postgres user must reach the data folder below the repository
-  d=$pgdata; while [ "$d" != / ]; do d=$(dirname "$d"); chmod o+x "$d" 2>/dev/null || true; done
   if ! pg pg_ctl -D "$pgdata" status >/dev/null 2>&1; then
     pg pg_ctl -D "$pgdata" -l "$pgdata/server.log" -w -o "-c listen_addresses=127.0.0.1 -p $pgport -c unix_socket_directories=''" start >/dev/null
   fi

@@ -81,6 +81,39 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void TSqlOfTheProgramRunsOnPostgreSql()
+        {
+            using (var c = Open())
+            {
+                var id = Guid.NewGuid();
+                // a date as hu-HU formats it, bit as 0, DELETE without FROM, TOP, ISNULL on bit, case-insensitive compare
+                new SqlCommand("insert into iratok (id, city_id, ugyirat_targya, storno, iktatas_idopontja) values ('" + id + "', 'CC40E954-3957-41DC-B909-65D500CC4D05', N'Teszt tárgy', 0, '2024. 03. 04. 10:11:12')", c).ExecuteNonQuery();
+                var sel = new SqlCommand("select top 1 Year(iktatas_idopontja) from iratok where isnull(storno,'false')<>'true' AND isNull(storno,0)=0 AND [ugyirat_targya]='TESZT TÁRGY' AND iktatas_idopontja>='2024.03.04.' AND id='" + id.ToString().ToUpper() + "'", c);
+                Assert.AreEqual(2024, sel.ExecuteScalar());
+                Assert.AreEqual(1, new SqlCommand("Delete iratok where iratok.id ='" + id + "'", c).ExecuteNonQuery());
+            }
+        }
+
+        [Test]
+        public void StoredProcedureCopiesCaseFieldsToItsDocuments()
+        {
+            using (var c = Open())
+            {
+                Guid konyv = Guid.NewGuid(), ugyirat = Guid.NewGuid(), irat = Guid.NewGuid();
+                string insert = "insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, ugyirat_targya) values ('{0}', 'CC40E954-3957-41DC-B909-65D500CC4D05', '" + konyv + "', 7, {1}, N'{2}')";
+                new SqlCommand(string.Format(insert, ugyirat, 1, "Új tárgy"), c).ExecuteNonQuery();
+                new SqlCommand(string.Format(insert, irat, 2, "Régi tárgy"), c).ExecuteNonQuery();
+                // as CEiktat.Update_IratUgyiratRowsByStoredProcedure calls it
+                var cmd = new SqlCommand("dbo.sp_UpdateIratok", c) { CommandType = CommandType.StoredProcedure };
+                cmd.Parameters.Add("iktatokonyv_id", SqlDbType.UniqueIdentifier).Value = konyv;
+                cmd.Parameters.Add("foszam", SqlDbType.Int).Value = 7;
+                cmd.ExecuteNonQuery();
+                Assert.AreEqual("Új tárgy", new SqlCommand("select ugyirat_targya from iratok where id='" + irat + "'", c).ExecuteScalar());
+                new SqlCommand("delete from iratok where iktatokonyv_id='" + konyv + "'", c).ExecuteNonQuery();
+            }
+        }
+
+        [Test]
         public void BackupAndRestoreRoundTrip()
         {
             string file = Path.Combine(Path.GetTempPath(), "eiktat_standin_test.bak");
