@@ -600,7 +600,7 @@ class Session : IDisposable
         string pg = PgName(name);
         if (pg == "postgres" || !Exists(pg)) throw new SqlError(3701, $"Cannot drop the database '{name}', because it does not exist or you do not have permission.");
         DropPg(pg);
-        File.Delete(cfg.Detached(pg));
+        if (File.Exists(cfg.Detached(pg))) File.Delete(cfg.Detached(pg));
     }
 
     void Backup(List<Tok> t)
