@@ -185,9 +185,9 @@ namespace e_iktat
                         {
                             string newID = Guid.NewGuid().ToString();
                             string insert = "insert into irattari_tetelek (id, agazati_jel_id, sorszam, evszam";
-                            insert += !SelejtezhetosegIdopontja.HasValue ? "" : " ,selejtezhetoseg_idopontja";
+                            insert += !SelejtezhetosegIdopontja.HasValue ? "" : " ,selejtezhetosegi_ido";
                             insert += !SelejtezesIdopontja.HasValue ? "" : ", selejtezes_idopontja";
-                            insert += !IrattarbaVevoUserID.HasValue ? "" : ", irattarba_vevo_user_id";
+                            insert += !IrattarbaVevoUserID.HasValue ? "" : ", irattarba_atvevo_user_id";
                             insert = insert + ") values ('" + newID.ToString() + "','" + agazatiJelID + "',1,@evszam";
                             insert += !SelejtezhetosegIdopontja.HasValue ? "" : string.Concat(", '", SelejtezhetosegIdopontja, "'");
                             insert += !SelejtezesIdopontja.HasValue ? "" : string.Concat(", '", SelejtezesIdopontja, "'");
@@ -318,7 +318,7 @@ namespace e_iktat
             if (table.Rows.Count == 0)
             {
                 Guid newID = Guid.NewGuid();
-                SQLInsertByText(string.Concat(new object[] { "insert into iktatokonyvek (city_id, id, nev, ev, aktiv, sorszam, egyedi_azon, kezdosorszam,maxsorszam, aktualis_foszam,gyujto, hatosagi_statba) values ('", cityID, "', '", newID, "',@nev,", ev.ToString(), ", 1, ", kovetkezo_iktatokonyv_sorszam(ev), ", @egyediAzon, 1,1001,0,'False','", hatStat.ToString(), "')" }), TextParameter("@nev", iktknev), TextParameter("@egyediAzon", egyediAzon.Trim()));
+                SQLInsertByText(string.Concat(new object[] { "insert into iktatokonyvek (city_id, id, nev, ev, aktiv, sorszam, egyedi_azon, kezdosorszam,maxsorszam, aktualis_foszam,gyuito, hatosagi_statba) values ('", cityID, "', '", newID, "',@nev,", ev.ToString(), ", 1, ", kovetkezo_iktatokonyv_sorszam(ev), ", @egyediAzon, 1,1001,0,'False','", hatStat.ToString(), "')" }), TextParameter("@nev", iktknev), TextParameter("@egyediAzon", egyediAzon.Trim()));
                 return newID;
             }
             return new Guid(table.Rows[0][0].ToString());

@@ -430,7 +430,7 @@ namespace e_iktat
 
                     // The priority text is compared case-insensitively.
                     if (!dr.IsNull("PRIORITAS") && dr["PRIORITAS"].ToString().ToLower() == "magas")
-                        dc.Add("kezdeseites_prioritasa", "'True'");
+                        dc.Add("kezbesites_prioritasa", "'True'");
 
                     DB.DBStr(dc, dr, "eloirat_iktatoszam", new string[] { "ELOIRAT" }, "");
 
