@@ -43,11 +43,11 @@ namespace e_iktat
                 iktatokonyv_id.DataSource = konyvek;
                 iktatokonyv_id.DisplayMember = "azon_nev";
                 iktatokonyv_id.ValueMember = "id";
-            DataView osztalyok = new DataView(myDB.mySet.Tables["osztalyok"]);
-            osztalyok.Sort = "name";
-            osztaly_id.DataSource = osztalyok;
-            osztaly_id.DisplayMember = "name";
-            osztaly_id.ValueMember = "id";
+                DataView osztalyok = new DataView(myDB.mySet.Tables["osztalyok"]);
+                osztalyok.Sort = "name";
+                osztaly_id.DataSource = osztalyok;
+                osztaly_id.DisplayMember = "name";
+                osztaly_id.ValueMember = "id";
                 tol.Value = new DateTime(DateTime.Now.Year, 1, 1);
                 ig.Value = DateTime.Now.Date;
                 listsSet = true;

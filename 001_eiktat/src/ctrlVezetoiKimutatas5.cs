@@ -42,7 +42,9 @@ namespace e_iktat
                 iktatokonyv_id.DataSource = konyvek;
                 iktatokonyv_id.DisplayMember = "azon_nev";
                 iktatokonyv_id.ValueMember = "id";
-            ugyintezo_user_id.MYDB = myDB;
+                ugyintezo_user_id.MYDB = myDB;
+                // The report opens on the logged-in user's own documents.
+                ugyintezo_user_id.combo.Value = Program.g_Settings.actUser_id;
                 tol.Value = new DateTime(DateTime.Now.Year, 1, 1);
                 ig.Value = DateTime.Now.Date;
                 listsSet = true;

@@ -1,0 +1,198 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using e_iktat;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinChart;
+using NUnit.Framework;
+
+namespace eiktat.Tests
+{
+    /// <summary>
+    /// The user controls of 001 in the windows that host them: the register-book window (master-data
+    /// selector with its add popup, rights editor), the department window (button strip), the
+    /// management reports, and the sector / filing item rule. Seed rows through the SQL Server
+    /// stand-in (stubs/db.sh start); rows a test adds are deleted again.
+    /// </summary>
+    [TestFixture]
+    public class ControlsTests
+    {
+        const string ConnStr = "Data Source=127.0.0.1,14330;Initial Catalog=eiktat;User ID=eiktat;Pwd=eiktat";
+        static readonly Guid Admin = new Guid("8B5C21C3-D571-44DD-AE3A-78BB7E4DF78B");
+        static readonly Guid Konyv = new Guid("D24A1E90-8969-4D9B-9185-B8D6167938F3");
+        static readonly Guid AgazatA = new Guid("A2224082-1E11-4782-8DCD-93C7DB634ED6");
+        static readonly Guid IratTipusa = new Guid("D2FC8995-77A8-4663-B051-1E7F21D42EB0");
+
+        [SetUp]
+        public void SetUp()
+        {
+            Program.g_ConnectionString = ConnStr;
+            Program.g_Settings = new Program.IKTATO_SETTINGS();
+            Assert.IsTrue(Program.Bejelentkezes("admin", "admin"));
+            Program.BeallitasokBetoltese();
+            Analitka.initAnalitika();   // as the main window does: saves with analytics need its tables
+        }
+
+        static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        static object Sql(string sql, params object[] values)
+        {
+            using (SqlConnection c = new SqlConnection(ConnStr))
+            {
+                c.Open();
+                SqlCommand cmd = new SqlCommand(sql, c);
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Test]
+        public void RegisterBook_IratTipusaOffersItsMasterData_AndTheAddPopupSavesANewOne()
+        {
+            string nev = "Végzés " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (FmSysIktatokonyv fm = new FmSysIktatokonyv())
+            {
+                fm.Show();
+                Application.DoEvents();
+                ctrlTorzsadatSelectorAndAdd sel = F<ctrlTorzsadatSelectorAndAdd>(F<object>(fm, "ctrlIktatokonyvGyujtoExtendedProps1"), "_irat_tipusa_id");
+                UltraComboEditor combo = F<UltraComboEditor>(sel, "combo");
+                CollectionAssert.IsSubsetOf(new[] { "Határozat", "Kérelem", "Levél" }, combo.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToList());
+                try
+                {
+                    sel.GetType().GetMethod("combo_EditorButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sel, new object[] { combo, null });
+                    ctrlTorzsadatAdd add = F<ctrlTorzsadatAdd>(sel, "ctrlTorzsadatAdd1");
+                    F<UltraTextEditor>(add, "nev").Text = nev;
+                    F<UltraButton>(add, "btnOK").PerformClick();
+                    Assert.AreEqual(nev, combo.Text);
+                    Assert.AreEqual(1, Convert.ToInt32(Sql("select count(*) from torzsadatok where nev=@p0 and tipus_id=@p1 and aktiv=1", nev, IratTipusa)));
+                }
+                finally { Sql("delete from torzsadatok where nev=@p0", nev); }
+            }
+        }
+
+        [Test]
+        public void RegisterBook_RightsEditorSavesTheTickedRights()
+        {
+            using (FmSysIktatokonyv fm = new FmSysIktatokonyv())
+            {
+                fm.Show();
+                Application.DoEvents();
+                F<Infragistics.Win.UltraWinGrid.UltraCombo>(F<object>(fm, "ctrlSelector"), "combo").Value = Konyv;
+                ctrlUI_UsersToIktatokonyv jogok = F<ctrlUI_UsersToIktatokonyv>(fm, "ctrlUI_UsersToIktatokonyv1");
+                DataTable tabla = (DataTable)F<object>(jogok, "gridMain").GetType().GetProperty("DataSource").GetValue(F<object>(jogok, "gridMain"));
+                DataRow admin = tabla.Select("user_id='" + Admin + "'")[0];
+                Assert.IsTrue((bool)admin["iktato_jog"] && (bool)admin["alszam_iktato_jog"]);
+                try
+                {
+                    F<UltraButton>(fm, "btnJogosultsagBeall").PerformClick();
+                    Assert.IsTrue(jogok.Enabled);
+                    admin["alszam_iktato_jog"] = false;
+                    UltraButton save = F<UltraButton>(jogok, "btnSave");
+                    Assert.IsTrue(save.Enabled);
+                    save.PerformClick();
+                    Assert.IsFalse(save.Enabled);
+                    Assert.IsFalse(jogok.Enabled, "saving switches the window back to book editing");
+                    Assert.AreEqual(false, Sql("select alszam_iktato_jog from users_to_iktatokonyvek where user_id=@p0 and iktatokonyv_id=@p1", Admin, Konyv));
+                    Assert.AreEqual(true, Sql("select iktato_jog from users_to_iktatokonyvek where user_id=@p0 and iktatokonyv_id=@p1", Admin, Konyv));
+                }
+                finally { Sql("update users_to_iktatokonyvek set iktato_jog=1, alszam_iktato_jog=1 where user_id=@p0 and iktatokonyv_id=@p1", Admin, Konyv); }
+            }
+        }
+
+        [Test]
+        public void Departments_ButtonStripOpensTheNewRowAndSavesIt()
+        {
+            string nev = "Teszt osztály " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (FmSysSzervezetiRendszer fm = new FmSysSzervezetiRendszer())
+            {
+                fm.Show();
+                Application.DoEvents();
+                CtrlModBtnset strip = F<CtrlModBtnset>(fm, "ctrlModBtnset1");
+                UltraTextEditor name = F<UltraTextEditor>(fm, "name");
+                Assert.IsTrue(name.ReadOnly, "the fields are locked while browsing");
+                try
+                {
+                    F<UltraButton>(strip, "btnAdd").PerformClick();
+                    Assert.AreEqual(CtrlModBtnset.startmodes.add, strip.STARTMODE);
+                    Assert.IsFalse(name.ReadOnly);
+                    Assert.IsTrue(F<UltraButton>(strip, "btnCancel").Enabled);
+                    name.Text = nev;
+                    name.DataBindings["Value"].WriteValue();
+                    F<UltraButton>(strip, "btnAdd").PerformClick();
+                    Assert.AreEqual(CtrlModBtnset.startmodes.normal, strip.STARTMODE);
+                    Assert.IsTrue(name.ReadOnly);
+                    Assert.AreEqual(1, Convert.ToInt32(Sql("select count(*) from osztalyok where name=@p0", nev)));
+                }
+                finally { Sql("delete from osztalyok where name=@p0", nev); }
+            }
+        }
+
+        [Test]
+        public void ManagementReports_DrawTheFiledDocumentsOfTheYear()
+        {
+            Guid irat = Guid.NewGuid();
+            Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, irat_iranya, iktatas_idopontja, elintezes_idopontja, ugyintezo_user_id, agazati_besorolas_id, win_irat_helye_id, storno) " +
+                "values (@p0, @p1, @p2, 9999, 1, 2, @p3, @p3, @p4, @p5, 4, 0)", irat, Program.g_Settings.actCityID, Konyv, DateTime.Now.Date, Admin, AgazatA);
+            try
+            {
+                using (FmVezetoiInforrmacio fm = new FmVezetoiInforrmacio())
+                {
+                    fm.Show();
+                    Application.DoEvents();
+                    UltraComboEditor tipus = F<UltraComboEditor>(fm, "comboSelectKimutatasTipus");
+                    UltraChart chart = F<UltraChart>(fm, "chartMain");
+                    string[] sorok = { "Rendszergazda", "A Általános igazgatás", DateTime.Now.ToString("yyyy. MMMM", new System.Globalization.CultureInfo("hu-HU")), "0-8 nap", "Átmeneti irattárban" };
+                    for (int mode = 1; mode <= 5; mode++)
+                    {
+                        tipus.Value = mode;
+                        DataTable t = ((DataView)chart.DataSource).ToTable();
+                        DataRow[] row = t.Select("[" + t.Columns[0].ColumnName + "]='" + sorok[mode - 1] + "'");
+                        Assert.AreEqual(1, row.Length, "report " + mode);
+                        Assert.GreaterOrEqual(row[0].ItemArray.Skip(1).Sum(v => Convert.ToInt32(v)), 1, "report " + mode);
+                    }
+                }
+            }
+            finally { Sql("delete from iratok where id=@p0", irat); }
+        }
+
+        [Test]
+        public void SectorSelector_AFilingItemBringsItsSectorAndDefaults_AnotherSectorDropsIt()
+        {
+            Guid agazat = Guid.NewGuid(), tetel = Guid.NewGuid();
+            Sql("insert into torzsadatok (id, tipus_id, nev, city_id, aktiv, kod) values (@p0, '58A9C22E-E9C1-452B-A122-AB29F6121B44', 'Teszt ágazat', @p1, 1, 'T')", agazat, Program.g_Settings.actCityID);
+            Sql("insert into irattari_tetelek (id, city_id, agazati_jel_id, sorszam, evszam, irattari_jel, nev, torolve, ugyintezo_id) values (@p0, @p1, @p2, 2, @p3, 'A2-T', 'Teszt tétel', 0, @p4)",
+                tetel, Program.g_Settings.actCityID, AgazatA, Program.g_Settings.actEv, Admin);
+            try
+            {
+                DynmyDB db = new DynmyDB(ConnStr, false);
+                db.mySetCreate();
+                using (ctrlAgazati_irattari_selector sel = new ctrlAgazati_irattari_selector())
+                {
+                    sel.MYDB = db;
+                    sel.setCombos();
+                    UltraComboEditor agazati = F<UltraComboEditor>(sel, "agazati_besorolas"), irattari = F<UltraComboEditor>(sel, "irattari_tetelszam");
+                    irattari.Value = tetel;
+                    Assert.AreEqual(AgazatA, agazati.Value);
+                    Assert.AreEqual(Admin, sel.ACT_UgyintezoUserIrattariTemp);
+                    Assert.AreEqual(Guid.Empty, sel.ACT_OsztalyTempIrattari);
+                    agazati.Value = agazat;
+                    Assert.IsNull(irattari.Value);
+                    Assert.AreEqual(Guid.Empty, sel.ACT_UgyintezoUserIrattariTemp);
+                }
+                db.Dispose();
+            }
+            finally
+            {
+                Sql("delete from irattari_tetelek where id=@p0", tetel);
+                Sql("delete from torzsadatok where id=@p0", agazat);
+            }
+        }
+    }
+}
