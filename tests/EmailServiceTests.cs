@@ -32,6 +32,7 @@ namespace eiktat.Tests
             Program.g_Settings = new Program.IKTATO_SETTINGS();
             Assert.IsTrue(Program.Bejelentkezes("admin", "admin"));
             Program.BeallitasokBetoltese();
+            Analitka.initAnalitika();
             ksh = "T" + Guid.NewGuid().ToString("N").Substring(0, 10);          // a new organisation, an empty mailbox
             Program.g_Settings.actFelhasznaloiAzonosito = ksh;
             postafiok = Path.Combine(Root, ".run", "mail", ksh);                    // MailFolder of stubs/EmailService/emailservice.json
@@ -53,18 +54,18 @@ namespace eiktat.Tests
         {
             Directory.CreateDirectory(postafiok);
             File.WriteAllText(Path.Combine(postafiok, "level1.eml"), string.Join("\r\n",
-                "From: Kiss Anna <anna@mail.example>", "To: iktato@mail.example", "Subject: =?utf-8?B?S8OpcmVsZW0gw6lww610w6lzaSBlbmdlZMOpbHllesOpc3Jl?=",
+                "From: Kiss Anna <anna@mail.example>", "To: iktato@mail.example", "Subject: =?utf-8?B?S8OpcmVsZW0gw6lww610w6lzaSBlbmdlZMOpbHllesOpc3Jl?= " + ksh,
                 "Date: Tue, 1 Jul 2025 10:00:00 +0200", "MIME-Version: 1.0", "Content-Type: multipart/mixed; boundary=\"b1\"", "",
                 "--b1", "Content-Type: text/plain; charset=utf-8", "", "Mellékelve.", "--b1", "Content-Type: application/pdf",
                 "Content-Disposition: attachment; filename=\"" + ksh + ".pdf\"", "Content-Transfer-Encoding: base64", "", "JVBERi0xLjQK", "--b1--", ""));
 
             Assert.IsTrue(CEiktat.EmailErkeztetesEmailFogadasa(), Program.EmailFogadoServiceUzenet);
             Assert.AreEqual(1, Program.EmailPillanatnyiErkeztetettIratSzamUj);
-            Guid id = (Guid)Ertek("select id from iratok where irat_targya=@p", "Kérelem építési engedélyezésre");
+            Guid id = (Guid)Ertek("select id from iratok where irat_targya=@p", "Kérelem építési engedélyezésre " + ksh);
             Assert.AreEqual("Feladó:anna@mail.example,Címzett:iktato@mail.example,", Ertek("select megjegyzes from iratok where id=@p", id));
             Assert.AreEqual(true, Ertek("select kockazatos_email from iratok where id=@p", id));
             Assert.AreEqual(new Guid("86AB15DF-7F58-4D06-BF2F-CE2E3ACF056D"), Ertek("select beerkezes_modja_id from iratok where id=@p", id));
-            Assert.AreEqual(ksh + ".pdf", Ertek("select eredeti_nev from csatolt_iratok where irat_id=@p", id));
+            Assert.AreEqual(ksh + ".pdf", Ertek("select eredeti_nev from csatolt_iratok where irat_id=@p", id), Program.EmailFogadoServiceUzenet);
             string letoltott = Path.GetFullPath(System.Windows.Forms.Application.StartupPath + "\\edokumentumok/" + ksh + ".pdf");
             Assert.AreEqual("%PDF-1.4\n", File.ReadAllText(letoltott));
             File.Delete(letoltott);
