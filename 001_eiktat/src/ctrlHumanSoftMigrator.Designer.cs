@@ -55,7 +55,6 @@ namespace e_iktat
             this.btnStart.Enabled = true;
             this.btnStart.Location = new System.Drawing.Point(-1, 165);
             this.btnStart.Size = new System.Drawing.Size(765, 30);
-            this.btnStart.Click += new System.EventHandler(this.baseBtnStart_Click);
             // 
             // lblFejlec
             // 
