@@ -1,0 +1,133 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using e_iktat;
+using NUnit.Framework;
+
+namespace eiktat.Tests
+{
+    /// <summary>
+    /// Import from a legacy system (FmSysAdatImport) through the Magic Miktató converter: its two
+    /// fixed-width DOS text exports are written here and imported into the e-iktat database of the
+    /// SQL Server stand-in (stubs/db.sh start).
+    /// </summary>
+    [TestFixture]
+    public class MigratorTests
+    {
+        const string ConnStr = "Data Source=127.0.0.1,14330;Initial Catalog=eiktat;User ID=eiktat;Pwd=eiktat";
+        const string Konyv = "Iktatókönyv 1987";
+        string dir;
+
+        [SetUp]
+        public void SetUp()
+        {
+            Program.g_ConnectionString = ConnStr;
+            Program.g_Settings = new Program.IKTATO_SETTINGS();
+            Assert.IsTrue(Program.Bejelentkezes("admin", "admin"));
+            Program.BeallitasokBetoltese();
+            dir = Path.Combine(Path.GetTempPath(), "magic" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            Sql("delete from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)");
+            Sql("delete from users_to_iktatokonyvek where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)");
+            Sql("delete from iktatokonyvek where nev=@k");
+            Sql("delete from cimjegyzek where nev in ('Teszt Elek', 'Új Ügyfél Bt.')");
+            Directory.Delete(dir, true);
+        }
+
+        [Test, Timeout(120000)]
+        public void MagicMiktato_ImportsTheDocumentsIntoABookOfTheYear()
+        {
+            Import(new[] { Ugyirat(12, "Teszt Elek", "Építési engedély"), Ugyirat(13, "Új Ügyfél Bt.", "Bejelentés") },
+                   new[] { Irat(12, 1, "Kérelem"), Irat(12, 2, "Hiánypótlás"), Irat(13, 1, "Bejelentés őszről") });
+
+            DataTable t = Select("select i.foszam, i.alszam, i.ugyirat_targya, i.irat_targya, i.iktatas_idopontja, i.lezarva, c.nev " +
+                "from iratok i left join cimjegyzek c on c.id = i.ugyfel_cimjegyzek_id " +
+                "where i.iktatokonyv_id in (select id from iktatokonyvek where nev=@k and ev=1987) order by i.foszam, i.alszam");
+            Assert.AreEqual(3, t.Rows.Count);
+            Assert.AreEqual("12 2 Építési engedély Hiánypótlás Teszt Elek", t.Rows[1]["foszam"] + " " + t.Rows[1]["alszam"] + " " +
+                t.Rows[1]["ugyirat_targya"] + " " + t.Rows[1]["irat_targya"] + " " + t.Rows[1]["nev"]);
+            Assert.AreEqual("Bejelentés őszről", t.Rows[2]["irat_targya"]);
+            Assert.AreEqual(new DateTime(1987, 3, 2), t.Rows[0]["iktatas_idopontja"]);
+            Assert.AreEqual(true, t.Rows[2]["lezarva"]);
+        }
+
+        [Test, Timeout(120000)]
+        public void MagicMiktato_ReusesTheClientAlreadyInTheAddressBook()
+        {
+            Guid meglevo = Guid.NewGuid();
+            Sql("insert into cimjegyzek (id, nev, city_id, enabled) values (@id, 'Teszt Elek', @city, 1)",
+                new SqlParameter("@id", meglevo), new SqlParameter("@city", Program.g_Settings.actCityID));
+
+            Import(new[] { Ugyirat(12, "Teszt Elek", "Építési engedély") }, new[] { Irat(12, 1, "Kérelem"), Irat(12, 2, "Hiánypótlás") });
+
+            DataTable t = Select("select distinct ugyfel_cimjegyzek_id from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)");
+            Assert.AreEqual(1, t.Rows.Count);
+            Assert.AreEqual(meglevo, t.Rows[0][0]);
+            Assert.AreEqual(1, Select("select id from cimjegyzek where nev='Teszt Elek'").Rows.Count);
+        }
+
+        /// <summary>FSZFEJ.TXT line: főszám at 3, year at 9, filing date at 34, client at 71, subject at 248.</summary>
+        static string Ugyirat(int foszam, string ugyfel, string targy)
+        {
+            return Sor(3, foszam.ToString(), 9, "1987", 34, "1987-03-02", 71, ugyfel, 248, targy, 767, "0", 781, "0");
+        }
+
+        /// <summary>FSZSOR.TXT line: főszám at 3, year at 9, alszám at 14, filing date at 24, subject at 49.</summary>
+        static string Irat(int foszam, int alszam, string targy)
+        {
+            return Sor(3, foszam.ToString(), 9, "1987", 14, alszam.ToString(), 24, "1987-03-02", 49, targy);
+        }
+
+        static string Sor(params object[] mezok)
+        {
+            StringBuilder sb = new StringBuilder(new string(' ', 800));
+            for (int i = 0; i < mezok.Length; i += 2)
+            {
+                string s = (string)mezok[i + 1];
+                sb.Remove((int)mezok[i], s.Length).Insert((int)mezok[i], s);
+            }
+            return sb.ToString();
+        }
+
+        void Import(string[] fszfej, string[] fszsor)
+        {
+            File.WriteAllLines(Path.Combine(dir, "FSZFEJ.TXT"), fszfej, Encoding.GetEncoding(852));
+            File.WriteAllLines(Path.Combine(dir, "FSZSOR.TXT"), fszsor, Encoding.GetEncoding(852));
+
+            ctrlMagicMiktato m = new ctrlMagicMiktato();
+            typeof(ctrlMagicMiktato).GetField("rootDir", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, dir);
+            m.baseBtnStart_Click(m, EventArgs.Empty);
+        }
+
+        static DataTable Select(string sql)
+        {
+            DataTable t = new DataTable();
+            using (SqlDataAdapter da = new SqlDataAdapter(sql, ConnStr))
+            {
+                da.SelectCommand.Parameters.AddWithValue("@k", Konyv);
+                da.Fill(t);
+            }
+            return t;
+        }
+
+        static void Sql(string sql, params SqlParameter[] p)
+        {
+            using (SqlConnection c = new SqlConnection(ConnStr))
+            using (SqlCommand cmd = new SqlCommand(sql, c))
+            {
+                cmd.Parameters.AddWithValue("@k", Konyv);
+                cmd.Parameters.AddRange(p);
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+}
