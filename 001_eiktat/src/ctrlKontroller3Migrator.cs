@@ -27,6 +27,7 @@ namespace e_iktat
         /// </summary>
         void DO_CONVERT()
         {
+            baseINIT_and_load_eiktat();
             loadImportTables();
             doIktatokonyvek();
             doCities();
