@@ -11,6 +11,7 @@ namespace e_iktat
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
+    using Appearance = Infragistics.Win.Appearance;
 
     /// <summary>
     /// Dialog for adding or editing an address-book partner. The caller must set MYDB, COMBO_GRID
