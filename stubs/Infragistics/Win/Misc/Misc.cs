@@ -74,6 +74,13 @@ namespace Infragistics.Win.Misc
         public Size ImageSize { get; set; }
         public bool UseAppStyling { get; set; }
 
+        /// <summary>The space around the content, given as a size (the same left and right, top and bottom).</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
