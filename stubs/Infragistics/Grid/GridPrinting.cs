@@ -151,10 +151,94 @@ namespace Infragistics.Win.Printing
         public UltraPrintDocument(IContainer container) { container?.Add(this); }
     }
 
-    /// <summary>A print preview window for the Document.</summary>
-    public class UltraPrintPreviewDialog : PrintPreviewDialog
+    /// <summary>A print preview window: it draws the Document's pages itself (Mono's own preview needs an
+    /// installed printer); its Nyomtatás button prints the Document on the printer.</summary>
+    public class UltraPrintPreviewDialog : Form
     {
-        public UltraPrintPreviewDialog() { WindowState = FormWindowState.Maximized; }
+        readonly PictureBox picture = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize, BackColor = Color.White };
+        readonly ToolStripLabel pageLabel = new ToolStripLabel();
+        int page;
+
+        public UltraPrintPreviewDialog()
+        {
+            Text = "Nyomtatási kép";
+            Size = new Size(900, 700);
+            StartPosition = FormStartPosition.CenterScreen;
+            var panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = SystemColors.AppWorkspace };
+            panel.Controls.Add(picture);
+            var bar = new ToolStrip();
+            bar.Items.Add("Nyomtatás", null, (s, e) => PrintDocument());
+            bar.Items.Add("<", null, (s, e) => ShowPage(page - 1));
+            bar.Items.Add(pageLabel);
+            bar.Items.Add(">", null, (s, e) => ShowPage(page + 1));
+            bar.Items.Add("Bezár", null, (s, e) => Close());
+            Controls.Add(panel);
+            Controls.Add(bar);
+        }
+
         public UltraPrintPreviewDialog(IContainer container) : this() { container?.Add(this); }
+
+        public PrintDocument Document { get; set; }
+
+        /// <summary>The pages of the Document as drawn for the preview.</summary>
+        public List<Image> Pages { get; } = new List<Image>();
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            Pages.Clear();
+            if (Document != null) Pages.AddRange(RenderPages(Document));
+            ShowPage(0);
+        }
+
+        void ShowPage(int i)
+        {
+            if (Pages.Count == 0) { pageLabel.Text = "0 / 0"; return; }
+            page = Math.Max(0, Math.Min(Pages.Count - 1, i));
+            picture.Image = Pages[page];
+            pageLabel.Text = (page + 1) + " / " + Pages.Count;
+        }
+
+        void PrintDocument()
+        {
+            try { Document?.Print(); }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Nyomtatás", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
+        }
+
+        /// <summary>Draws the pages of a document on bitmaps (A4, 100 dpi, 1 inch margins), as its PrintPage handlers draw them.</summary>
+        internal static List<Image> RenderPages(PrintDocument doc)
+        {
+            bool landscape = false;
+            try { landscape = doc.DefaultPageSettings.Landscape; }
+            catch (InvalidPrinterException)
+            {
+                // Mono answers only with a printer installed; the value set is in its field.
+                object v = typeof(PageSettings).GetField("landscape", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(doc.DefaultPageSettings);
+                landscape = v is bool b ? b : Convert.ToString(v) == "True";
+            }
+            var pageBounds = landscape ? new Rectangle(0, 0, 1169, 827) : new Rectangle(0, 0, 827, 1169);
+            var margins = Rectangle.Inflate(pageBounds, -100, -100);
+            var type = typeof(PrintDocument);
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var pages = new List<Image>();
+            type.GetMethod("OnBeginPrint", flags).Invoke(doc, new object[] { new PrintEventArgs() });
+            bool more = true;
+            while (more && pages.Count < 500)
+            {
+                var bmp = new Bitmap(pageBounds.Width, pageBounds.Height);
+                bmp.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    g.PageUnit = GraphicsUnit.Display;
+                    var args = new PrintPageEventArgs(g, margins, pageBounds, new PageSettings());
+                    type.GetMethod("OnPrintPage", flags).Invoke(doc, new object[] { args });
+                    more = args.HasMorePages && !args.Cancel;
+                }
+                pages.Add(bmp);
+            }
+            type.GetMethod("OnEndPrint", flags).Invoke(doc, new object[] { new PrintEventArgs() });
+            return pages;
+        }
     }
 }
