@@ -59,7 +59,7 @@ namespace Infragistics.Win.UltraWinEditors
     public class EditorButtonsCollection : IEnumerable<EditorButtonBase>
     {
         private readonly List<EditorButtonBase> buttons = new List<EditorButtonBase>();
-        private readonly Dictionary<EditorButtonBase, ButtonBase> shown = new Dictionary<EditorButtonBase, ButtonBase>();
+        private readonly Dictionary<EditorButtonBase, ButtonFace> shown = new Dictionary<EditorButtonBase, ButtonFace>();
         private Control owner;
         private int rightInset;
         private Action<EditorButtonBase> click;
@@ -88,19 +88,13 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void Show(EditorButtonBase b)
         {
-            ButtonBase c;
-            StateEditorButton state = b as StateEditorButton;
-            if (state != null)
+            ButtonFace c = new ButtonFace { Font = owner.Font, Cursor = Cursors.Default };
+            c.Click += delegate
             {
-                CheckBox check = new CheckBox { Appearance = System.Windows.Forms.Appearance.Button, TextAlign = ContentAlignment.MiddleCenter };
-                check.Click += delegate { state.Checked = check.Checked; };
-                c = check;
-            }
-            else c = new Button();
-            c.TabStop = false;
-            c.Cursor = Cursors.Default;
-            c.Font = owner.Font;
-            c.Click += delegate { if (click != null) click(b); };
+                StateEditorButton state = b as StateEditorButton;
+                if (state != null) state.Checked = !state.Checked;
+                if (click != null) click(b);
+            };
             shown[b] = c;
             owner.Controls.Add(c);
             Layout();
@@ -113,18 +107,45 @@ namespace Infragistics.Win.UltraWinEditors
             int h = Math.Max(owner.ClientSize.Height, 16);
             foreach (EditorButtonBase b in buttons)
             {
-                ButtonBase c;
+                ButtonFace c;
                 if (!shown.TryGetValue(b, out c)) continue;
-                Image img = b.Appearance != null ? b.Appearance.Image : null;
-                c.Image = img;
-                c.Text = img == null ? (b.Text ?? "...") : b.Text;
-                if (b is StateEditorButton) ((CheckBox)c).Checked = ((StateEditorButton)b).Checked;
+                c.Image = b.Appearance != null ? b.Appearance.Image : null;
+                c.Text = c.Image == null ? (b.Text ?? "...") : b.Text;
+                c.Pushed = b is StateEditorButton && ((StateEditorButton)b).Checked;
                 c.Visible = b.Visible;
+                c.Invalidate();
                 if (!b.Visible) continue;
-                int w = img != null ? img.Width + 6 : TextRenderer.MeasureText(c.Text, c.Font).Width + 8;
-                if (b.Text != null && img != null) w += TextRenderer.MeasureText(c.Text, c.Font).Width;
+                int w = (c.Image != null ? c.Image.Width + 4 : 0) + (string.IsNullOrEmpty(c.Text) ? 0 : TextRenderer.MeasureText(c.Text, c.Font).Width) + 6;
                 x -= w;
                 c.SetBounds(x, 0, w, h);
+            }
+        }
+
+        /// <summary>A small button drawn by hand, so that its text fits the low height of an editor.</summary>
+        private class ButtonFace : Control
+        {
+            public Image Image;
+            public bool Pushed;
+
+            public ButtonFace()
+            {
+                SetStyle(ControlStyles.Selectable, false);
+                SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer, true);
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                Rectangle r = ClientRectangle;
+                ControlPaint.DrawButton(e.Graphics, r, Pushed ? ButtonState.Pushed : ButtonState.Normal);
+                int x = 3;
+                if (Image != null)
+                {
+                    e.Graphics.DrawImage(Image, x, (r.Height - Image.Height) / 2, Image.Width, Image.Height);
+                    x += Image.Width + 4;
+                }
+                if (!string.IsNullOrEmpty(Text))
+                    TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(x, 0, r.Width - x - 3, r.Height), Enabled ? ForeColor : SystemColors.GrayText,
+                        TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
             }
         }
 
