@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinEditors
     {
         private readonly object emptyValue;
         private string pattern;
-        private bool readOnly, initialising;
+        private bool readOnly, initialising, settingValue;
         private DateTime readOnlyValue;
         private object lastValue;
 
@@ -34,6 +34,7 @@ namespace Infragistics.Win.UltraWinEditors
             get { return Checked ? (object)Trim(base.Value) : emptyValue; }
             set
             {
+                settingValue = true;
                 if (value == null || value is DBNull || (value is string && ((string)value).Length == 0)) Checked = false;
                 else
                 {
@@ -43,6 +44,7 @@ namespace Infragistics.Win.UltraWinEditors
                     base.Value = d;
                     Checked = true;
                 }
+                settingValue = false;
                 readOnlyValue = base.Value;
                 ApplyFormat();
                 CheckValueChanged();
@@ -89,9 +91,22 @@ namespace Infragistics.Win.UltraWinEditors
                 base.Value = readOnlyValue;
                 return;
             }
+            // A date picked while the box was empty fills it.
+            if (!Checked && !settingValue) Checked = true;
+            Sync();
+        }
+
+        /// <summary>Ticking or unticking the box does not always raise ValueChanged (Mono), so the
+        /// shown format and the event are brought up to date after each mouse or key action.</summary>
+        private void Sync()
+        {
             ApplyFormat();
             CheckValueChanged();
         }
+
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); Sync(); }
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); Sync(); }
+        protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Sync(); }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
