@@ -38,13 +38,13 @@ namespace Infragistics.Win
             set { TextVAlign = (VAlign)Enum.Parse(typeof(VAlign), value, true); }
         }
 
-        /// <summary>The text alignment as a WinForms ContentAlignment (Default counts as left / middle).</summary>
+        /// <summary>The text alignment as a WinForms ContentAlignment (Default counts as left / top).</summary>
         public ContentAlignment ContentAlignment
         {
             get
             {
                 int col = TextHAlign == HAlign.Center ? 1 : TextHAlign == HAlign.Right ? 2 : 0;
-                int row = TextVAlign == VAlign.Top ? 0 : TextVAlign == VAlign.Bottom ? 2 : 1;
+                int row = TextVAlign == VAlign.Middle ? 1 : TextVAlign == VAlign.Bottom ? 2 : 0;
                 return (ContentAlignment)(1 << (row * 4 + col));
             }
         }

@@ -103,7 +103,6 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             tabs = new UltraTabsCollection(this);
             strip.TabStop = true;
-            strip.Selecting += OnStripSelecting;
             strip.SelectedIndexChanged += OnStripSelectedIndexChanged;
             Controls.Add(strip);
         }
@@ -202,19 +201,12 @@ namespace Infragistics.Win.UltraWinTabControl
             PerformLayout();
         }
 
-        private void OnStripSelecting(object sender, TabControlCancelEventArgs e)
-        {
-            if (syncing || initialising || e.TabPageIndex < 0 || e.TabPageIndex >= tabs.Count) return;
-            SelectedTabChangingEventArgs a = new SelectedTabChangingEventArgs(tabs[e.TabPageIndex]);
-            OnSelectedTabChanging(a);
-            if (a.Cancel) e.Cancel = true;
-        }
-
         private void OnStripSelectedIndexChanged(object sender, EventArgs e)
         {
             if (syncing) return;
+            // Asked after the strip has moved (Mono raises no Selecting); a cancel moves it back.
             int i = strip.SelectedIndex;
-            Select(i >= 0 && i < tabs.Count ? tabs[i] : null, false);
+            Select(i >= 0 && i < tabs.Count ? tabs[i] : null, true);
         }
 
         protected override void OnLayout(LayoutEventArgs e)

@@ -212,7 +212,9 @@ namespace Infragistics.Win.UltraWinEditors
                 items.Sort(sortStyle);
                 BeginUpdate();
                 base.Items.Clear();
-                foreach (ValueListItem item in items) base.Items.Add(item);
+                ValueListItem[] all = new ValueListItem[items.Count];
+                for (int n = 0; n < all.Length; n++) all[n] = items[n];
+                base.Items.AddRange(all);
                 EndUpdate();
                 int i = keep != null ? IndexOfValue(keep) : -1;
                 if (i >= 0) base.SelectedIndex = i;
