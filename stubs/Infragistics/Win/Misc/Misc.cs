@@ -67,7 +67,9 @@ namespace Infragistics.Win.Misc
                         : value.ImageHAlign == HAlign.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
                     if (!string.IsNullOrEmpty(Text) && ImageAlign == ContentAlignment.MiddleLeft) TextImageRelation = TextImageRelation.ImageBeforeText;
                 }
-                if (value.TextHAlign != HAlign.Default) TextAlign = value.ContentAlignment;
+                // A button's text stays in the middle row unless the appearance says otherwise.
+                if (value.TextHAlign != HAlign.Default)
+                    TextAlign = value.TextVAlign == VAlign.Default ? (ContentAlignment)((int)value.ContentAlignment << 4) : value.ContentAlignment;
             }
         }
 
