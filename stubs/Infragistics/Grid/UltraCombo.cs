@@ -15,7 +15,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         const int ArrowWidth = 18;
         readonly TextBox box = new TextBox { BorderStyle = BorderStyle.None };
-        readonly Button arrow = new Button { Text = "▾", TabStop = false, FlatStyle = FlatStyle.Flat, Cursor = Cursors.Default };
+        readonly Control arrow = new Control { TabStop = false, Cursor = Cursors.Default };
         readonly UltraGrid list = new UltraGrid { DropDownMode = true, Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle };
         readonly EditorButtonsCollection buttonsRight = new EditorButtonsCollection();
         DropDownForm drop;
@@ -28,7 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             BackColor = SystemColors.Window;
             SetStyle(ControlStyles.ResizeRedraw, true);
-            arrow.FlatAppearance.BorderSize = 0;
+            arrow.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, arrow.ClientRectangle, Enabled ? ButtonState.Normal : ButtonState.Inactive);
             Controls.Add(box);
             Controls.Add(arrow);
             Size = new Size(120, 21);
@@ -219,6 +219,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             int i = SelectedRow == null ? -1 : list.DisplayRows.IndexOf(SelectedRow);
             if (i < 0 || i >= list.RowCount) return;
+            list.Selected.Rows.Clear();
+            list.Selected.Rows.Add(SelectedRow);
             var firstVisible = list.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
             if (firstVisible != null) list.CurrentCell = list[firstVisible.Index, i];
         }
@@ -235,8 +237,15 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnLayout(e);
             arrow.SetBounds(Width - ArrowWidth - 1, 1, ArrowWidth, Math.Max(1, Height - 2));
-            int right = Controls.OfType<ButtonBase>().Where(b => b != arrow && b.Visible).Select(b => b.Left).DefaultIfEmpty(arrow.Left).Min();
+            int right = buttonsRight.Any(b => b.Visible) ? Controls.Cast<Control>().Where(b => b != arrow && b != box).Select(b => b.Left).DefaultIfEmpty(arrow.Left).Min() : arrow.Left;
             box.SetBounds(3, Math.Max(1, (Height - box.Height) / 2), Math.Max(1, right - 4), box.Height);
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            // The editor buttons are placed by their collection: the text box makes room for them.
+            if (e.Control != arrow && e.Control != box) e.Control.LocationChanged += (s, a) => PerformLayout();
         }
 
         protected override void OnFontChanged(EventArgs e)
