@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinMaskedEdit
@@ -17,6 +18,13 @@ namespace Infragistics.Win.UltraWinMaskedEdit
     {
         private string inputMask;
         private EditAsType editAs;
+
+        /// <summary>A see-through colour (which the real editors take) is ignored, as this control can't show it.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { if (value.A == 255) base.BackColor = value; }
+        }
 
         public event EventHandler ValueChanged;
 

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinProgressBar
@@ -14,6 +15,13 @@ namespace Infragistics.Win.UltraWinProgressBar
     public class UltraProgressBar : ProgressBar, ISupportInitialize
     {
         private ProgressBarStyle style;
+
+        /// <summary>A see-through colour (which the real editors take) is ignored, as this control can't show it.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { if (value.A == 255) base.BackColor = value; }
+        }
 
         public event EventHandler ValueChanged;
 

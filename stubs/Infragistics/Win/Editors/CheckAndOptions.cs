@@ -186,6 +186,13 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>A TrackBar (which already has BeginInit / EndInit).</summary>
     public class UltraTrackBar : TrackBar
     {
+        /// <summary>A see-through colour (which the real editors take) is ignored, as this control can't show it.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { if (value.A == 255) base.BackColor = value; }
+        }
+
         public int MaxValue { get { return Maximum; } set { Maximum = value; } }
     }
 }

@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
@@ -25,6 +26,13 @@ namespace Infragistics.Win.UltraWinEditors
             Checked = false;
             lastValue = emptyValue;
             ApplyFormat();
+        }
+
+        /// <summary>A see-through colour (which the real editors take) is ignored, as this control can't show it.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { if (value.A == 255) base.BackColor = value; }
         }
 
         /// <summary>The empty value (null or DBNull), or the shown DateTime.</summary>

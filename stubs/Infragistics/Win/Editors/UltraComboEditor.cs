@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
@@ -33,6 +34,13 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler ValueChanged;
         public event EditorButtonEventHandler EditorButtonClick;
+
+        /// <summary>A see-through colour (which the real editors take) is ignored, as this control can't show it.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { if (value.A == 255) base.BackColor = value; }
+        }
 
         public new ValueListItemsCollection Items { get { EnsureItems(); return items; } }
         public EditorButtonsCollection ButtonsRight { get { return buttonsRight; } }

@@ -2,6 +2,7 @@
 // in 001_eiktat. Only the members the code uses.
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
@@ -22,6 +23,13 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraTextEditor()
         {
             buttonsRight.Host(this, 0, b => OnEditorButtonClick(new EditorButtonEventArgs(b)));
+        }
+
+        /// <summary>A see-through colour (which the real editors take) is ignored, as this control can't show it.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { if (value.A == 255) base.BackColor = value; }
         }
 
         public event EventHandler ValueChanged;
