@@ -418,8 +418,12 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnCellValuePushed(e);
             UltraGridRow row = DisplayRow(e.RowIndex);
+            if (row == null && e.RowIndex == DisplayRows.Count && AllowUserToAddRows) { StartNewRow(); row = newRow; }
             UltraGridColumn c = ColumnAt(row, e.ColumnIndex);
             if (c == null || c.ReadOnly) return;
+            // Mono pushes unchanged cells too: only a change counts.
+            Func<object, object> norm = v => v == null || v is DBNull || (v is string s && s.Length == 0) ? null : v;
+            if (Equals(norm(row.GetValue(c)), norm(e.Value))) return;
             var args = new BeforeExitEditModeEventArgs();
             BeforeExitEditMode?.Invoke(this, args);
             if (args.Cancel) return;
@@ -437,23 +441,40 @@ namespace Infragistics.Win.UltraWinGrid
             if (IsHandleCreated) Invalidate();
         }
 
-        protected override void OnNewRowNeeded(DataGridViewRowEventArgs e)
+        // A new row: the list's AddNew object, made when a value is first entered in the grid's new
+        // row and added to the list when the user leaves the row (Mono raises no NewRowNeeded or
+        // RowValidated, and moves to the next new row after an edit there).
+        void StartNewRow()
         {
-            base.OnNewRowNeeded(e);
-            if (boundList == null || !boundList.AllowNew) return;
+            if (newRow != null || boundList == null || !boundList.AllowNew) return;
             newRow = new UltraGridRow(this, DisplayLayout.Bands[0], boundList.AddNew(), null);
+        }
+
+        void CommitNewRow()
+        {
+            if (newRow == null) return;
+            (newRow.ListObject as IEditableObject)?.EndEdit();
+            newRow = null;
+            rowsDirty = true;
+            if (IsHandleCreated && !refreshPosted) { refreshPosted = true; BeginInvoke((MethodInvoker)RefreshDisplay); }
         }
 
         protected override void OnRowValidated(DataGridViewCellEventArgs e)
         {
             base.OnRowValidated(e);
-            if (newRow != null && e.RowIndex == DisplayRows.Count && !IsCurrentRowDirty)
-            {
-                (newRow.ListObject as IEditableObject)?.EndEdit();
-                newRow = null;
-                rowsDirty = true;
-                if (!refreshPosted) { refreshPosted = true; BeginInvoke((MethodInvoker)RefreshDisplay); }
-            }
+            if (e.RowIndex == DisplayRows.Count && !IsCurrentRowDirty) CommitNewRow();
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            if (newRow != null && CurrentCellAddress.Y != DisplayRows.Count) CommitNewRow();
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (!IsCurrentCellInEditMode) CommitNewRow();
+            base.OnLeave(e);
         }
 
         protected override void OnCancelRowEdit(QuestionEventArgs e)
@@ -463,7 +484,7 @@ namespace Infragistics.Win.UltraWinGrid
             (newRow.ListObject as IEditableObject)?.CancelEdit();
             newRow = null;
             rowsDirty = true;
-            if (!refreshPosted) { refreshPosted = true; BeginInvoke((MethodInvoker)RefreshDisplay); }
+            if (IsHandleCreated && !refreshPosted) { refreshPosted = true; BeginInvoke((MethodInvoker)RefreshDisplay); }
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
