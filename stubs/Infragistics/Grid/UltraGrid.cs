@@ -233,7 +233,7 @@ namespace Infragistics.Win.UltraWinGrid
             syncing = true;
             try
             {
-                int count = DisplayRows.Count + (AllowUserToAddRows ? 1 : 0);
+                int count = base.Columns.Count == 0 ? 0 : DisplayRows.Count + (AllowUserToAddRows ? 1 : 0);
                 if (RowCount != count)
                 {
                     // Mono keeps removed rows in its selection: clear it before the count changes.
@@ -315,7 +315,7 @@ namespace Infragistics.Win.UltraWinGrid
                     foreach (UltraGridColumn c in band.Columns) if (OwnsView(c)) ApplyColumn(c);
                 }
                 LayoutChanged();
-                int count = DisplayRows.Count + (AllowUserToAddRows ? 1 : 0);
+                int count = base.Columns.Count == 0 ? 0 : DisplayRows.Count + (AllowUserToAddRows ? 1 : 0);
                 if (RowCount != count) RowCount = count;
                 ApplySelectionToView();
             }
