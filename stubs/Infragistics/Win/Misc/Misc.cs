@@ -67,12 +67,21 @@ namespace Infragistics.Win.Misc
                         : value.ImageHAlign == HAlign.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
                     if (!string.IsNullOrEmpty(Text) && ImageAlign == ContentAlignment.MiddleLeft) TextImageRelation = TextImageRelation.ImageBeforeText;
                 }
-                if (value.TextHAlign != HAlign.Default) TextAlign = value.ContentAlignment;
+                // A button's text stays in the middle row unless the appearance says otherwise.
+                if (value.TextHAlign != HAlign.Default)
+                    TextAlign = value.TextVAlign == VAlign.Default ? (ContentAlignment)((int)value.ContentAlignment << 4) : value.ContentAlignment;
             }
         }
 
         public Size ImageSize { get; set; }
         public bool UseAppStyling { get; set; }
+
+        /// <summary>The space around the content, given as a size (the same left and right, top and bottom).</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
 
         public void BeginInit() { }
         public void EndInit() { }
