@@ -167,7 +167,7 @@ namespace e_iktat
 
                 iratokGrid.DataSource = ViewIratokToGrid;
 
-                iratokGrid.DisplayLayout.Bands[0].Columns["a_adatlap"].Style = ColumnStyle.Button;
+                iratokGrid.DisplayLayout.Bands[0].Columns["a_adatlap"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
                 iratokGrid.DisplayLayout.Bands[0].Override.ButtonStyle = Infragistics.Win.UIElementButtonStyle.WindowsXPButton;
                 iratokGrid.DisplayLayout.Bands[0].Columns["a_adatlap"].CellAppearance.BackColor = Color.LightYellow;
                 iratokGrid.DisplayLayout.Bands[0].Columns["a_adatlap"].CellAppearance.TextHAlign = Infragistics.Win.HAlign.Center;
