@@ -65,7 +65,7 @@ namespace Infragistics.Win.Misc
                     Image = value.Image;
                     ImageAlign = value.ImageHAlign == HAlign.Center ? ContentAlignment.MiddleCenter
                         : value.ImageHAlign == HAlign.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
-                    if (!string.IsNullOrEmpty(Text) && ImageAlign == ContentAlignment.MiddleLeft) TextImageRelation = TextImageRelation.ImageBeforeText;
+                    if (ImageAlign == ContentAlignment.MiddleLeft) TextImageRelation = TextImageRelation.ImageBeforeText;
                 }
                 // A button's text stays in the middle row unless the appearance says otherwise.
                 if (value.TextHAlign != HAlign.Default)
