@@ -1634,7 +1634,7 @@ namespace e_iktat
       {
         // Opens the template with whatever program the shell associates with its extension.
         // Failures, such as a file deleted since the list was built, are shown as a warning.
-        System.Diagnostics.Process.Start(Application.StartupPath + @"\Nyomtatas\Eloadoiiv\" + comboEloadoiIvek.Value.ToString());
+        System.Diagnostics.Process.Start(Application.StartupPath + @"\Nyomtatas\EloadoiIv\" + comboEloadoiIvek.Value.ToString());
       }
 		  catch(Exception ee)
 		  {
@@ -1651,7 +1651,7 @@ namespace e_iktat
     
     /// <summary>
     /// Fills the template combo with the .txt and .rtf file names (case-insensitive) from
-    /// Nyomtatas\Eloadoiiv under the application folder. If the folder is missing, it warns and
+    /// Nyomtatas\EloadoiIv under the application folder. If the folder is missing, it warns and
     /// leaves the combo as it was.
     /// </summary>
     private void setEloadoivCombo()
@@ -1659,7 +1659,7 @@ namespace e_iktat
 
       //******************************
       //Élőadói íves formátumok listája:      
-      string FilePath = Application.StartupPath + @"\Nyomtatas\Eloadoiiv";
+      string FilePath = Application.StartupPath + @"\Nyomtatas\EloadoiIv";
       string[] Files = null;
       string strExt = "";
       if (Directory.Exists(FilePath))
