@@ -22,7 +22,7 @@ namespace EIUpdate
         {
             Int32 iRet = 0;
 
-            String strFilename = m_strRootDirectory + @"\EIupdate\copylist.txt";
+            String strFilename = m_strRootDirectory + @"\EIUpdate\copylist.txt";
             if (File.Exists(strFilename))
             {
                 try
@@ -137,7 +137,7 @@ namespace EIUpdate
         /// </summary>
         public void RemoveFiles()
         {
-            String strFilename = m_strRootDirectory + @"\EIupdate\directories.txt";
+            String strFilename = m_strRootDirectory + @"\EIUpdate\directories.txt";
             if (File.Exists(strFilename))
             {
                 try

@@ -203,7 +203,7 @@ namespace EIUpdate
             string strPath = strEIktatDir + "\\e-iktat.exe.config";
             string strXmlContent = "";
 
-            string strAttachConnStr = "Data Source=.\\SQLEXPRESS;Initial Catalog=EIktat;Integrated Security=True;Connect Timeout=60";
+            string strAttachConnStr = "Data Source=.\\SQLEXPRESS;Initial Catalog=EIktat;User ID=eiktat;Password=eiktat;Connect Timeout=60";
 
             try
             {
@@ -244,7 +244,7 @@ namespace EIUpdate
                     // attach then fails.
                     sm_strConnection = strAttachConnStr;
                     // Kapcsolodas az adatbazishoz
-                    strAttachConnStr = "Data Source=.\\SQLEXPRESS;Initial Catalog=master;Integrated Security=True;Connect Timeout=60";
+                    strAttachConnStr = "Data Source=.\\SQLEXPRESS;Initial Catalog=master;User ID=eiktat;Password=eiktat;Connect Timeout=60";
                     using (SqlConnection db = new SqlConnection(strAttachConnStr))
                     {
                         // Single quotes in the directory are doubled so the path stays inside the
@@ -302,7 +302,7 @@ namespace EIUpdate
             }
 
             // Used when the config file is missing, unreadable or has no connStr setting.
-            string strRet = "Data Source=.\\SQLEXPRESS;Initial Catalog=eiktat;Integrated Security=True;Connect Timeout=60";
+            string strRet = "Data Source=.\\SQLEXPRESS;Initial Catalog=eiktat;User ID=eiktat;Password=eiktat;Connect Timeout=60";
             string strPath = strEIktatDir + "\\e-iktat.exe.config";
             try
             {
@@ -350,7 +350,7 @@ namespace EIUpdate
             }
             catch { }
 
-            string strDefaultValue = "Data Source=.\\SQLEXPRESS;AttachDbFilename=Data\\eiktat.MDF;Integrated Security=True;Connect Timeout=60;User Instance=True";
+            string strDefaultValue = "Data Source=.\\SQLEXPRESS;AttachDbFilename=Data\\eiktat.MDF;User ID=eiktat;Password=eiktat;Connect Timeout=60;User Instance=True";
 
             // The stock default uses a relative AttachDbFilename. With bAddPath it is made
             // absolute under the given directory, because the updater runs from a different
@@ -359,7 +359,7 @@ namespace EIUpdate
             {
                 strRet = "Data Source=.\\SQLEXPRESS;AttachDbFilename=";
                 strRet += strEIktatDir;
-                strRet += "\\Data\\eiktat.MDF;Integrated Security=True;Connect Timeout=60;User Instance=True";
+                strRet += "\\Data\\eiktat.MDF;User ID=eiktat;Password=eiktat;Connect Timeout=60;User Instance=True";
             }
 
             // Any AttachDbFilename form, whether from the user or the default, marks the database
@@ -369,7 +369,7 @@ namespace EIUpdate
 
             if (!TestConnectionString(strRet))
             {
-                strRet = "Server=.\\SQLEXPRESS;Initial Catalog=eiktat;Integrated Security=True;Connect Timeout=60";
+                strRet = "Server=.\\SQLEXPRESS;Initial Catalog=eiktat;User ID=eiktat;Password=eiktat;Connect Timeout=60";
                 // On success the dialog's chosen connection (CONNINFO) replaces the fallback
                 // string.
                 if (!FormDBconnect.VerifyDbConnection(strRet))
