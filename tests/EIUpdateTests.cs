@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Reflection.Emit;
@@ -141,6 +142,48 @@ namespace eiktat.Tests
 
             Assert.IsFalse(Directory.Exists(Path.Combine(upd, "Nyomtatas")));
             Assert.IsTrue(File.Exists(Path.Combine(upd, "copylist.txt")));
+        }
+
+        [Test]
+        public void DoUpdate_BringsDatabaseFrom1022To1023()
+        {
+            // A database of its own on the SQL Server stand-in (stubs/db.sh start).
+            string strDb = "eiupdate" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string strConn = "Data Source=.\\SQLEXPRESS;Initial Catalog={0};User ID=eiktat;Password=eiktat;Connect Timeout=10";
+            try { Sql(string.Format(strConn, "master"), "CREATE DATABASE " + strDb); }
+            catch (SqlException ex) { Assert.Ignore("SQL Server stand-in: " + ex.Message); }
+            try
+            {
+                Sql(string.Format(strConn, strDb), "CREATE TABLE torzsadatok (ID int NOT NULL)",
+                    "INSERT INTO torzsadatok (ID) VALUES (1)",
+                    "CREATE TABLE verzio (Verzio nvarchar(20) NULL, Modositva datetime NOT NULL)",
+                    "INSERT INTO verzio (Verzio, Modositva) VALUES ('1.0.2.2', GETDATE())");
+                File.WriteAllText(Path.Combine(dir, "e-iktat.exe.config"), Config(string.Format(strConn, strDb)));
+                EIktatExe(upd, "1.0.0.2", "1.0.2.3");
+                // The connection is resolved from the installed program's config.
+                Kapcsolat.Set("");
+                var proc = new UpdateProc(dir);
+
+                Assert.IsTrue(proc.CheckVersions());
+                Assert.AreEqual(new Version(1, 0, 2, 2), proc.VersionDatabase);
+                Assert.IsTrue(proc.DoUpdate());
+                Assert.AreEqual(new Version(1, 0, 2, 3), new DBversion().GetActDbVersion(dir));
+            }
+            finally
+            {
+                Kapcsolat.Set("");
+                Sql(string.Format(strConn, "master"), "DROP DATABASE " + strDb);
+            }
+        }
+
+        static void Sql(string strConn, params string[] commands)
+        {
+            using (var db = new SqlConnection(strConn))
+            {
+                db.Open();
+                foreach (string strSql in commands)
+                    new SqlCommand(strSql, db).ExecuteNonQuery();
+            }
         }
     }
 }
