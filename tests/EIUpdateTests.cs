@@ -150,8 +150,7 @@ namespace eiktat.Tests
             // A database of its own on the SQL Server stand-in (stubs/db.sh start).
             string strDb = "eiupdate" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string strConn = "Data Source=.\\SQLEXPRESS;Initial Catalog={0};User ID=eiktat;Password=eiktat;Connect Timeout=10";
-            try { Sql(string.Format(strConn, "master"), "CREATE DATABASE " + strDb); }
-            catch (SqlException ex) { Assert.Ignore("SQL Server stand-in: " + ex.Message); }
+            Sql(string.Format(strConn, "master"), "CREATE DATABASE " + strDb);
             try
             {
                 Sql(string.Format(strConn, strDb), "CREATE TABLE torzsadatok (ID int NOT NULL)",
