@@ -974,8 +974,8 @@ BEGIN
 END
 GO
 
-INSERT INTO dbo.cities (id, name, szervezet_neve, address, visible, kovetkezo_erkeztetesi_sorszam, eloadoi_iv_formatum, atvetelinyomtkell, iratot_nem_kell_atvenni, iratot_vissza_lehet_venni, foszam_alszama, eloadoiivprint, alszamkepzes, alszamkepzesGyujto, act_erkeztetesi_azon, is_proszto_kereso, alsz_ikt_jog_ugyintezo, e_mail_olvaso_bekapcsolva, e_mail_lekerdezes_gyakorisaga, running_mode, e_ugyintezes_bekapcsolva, analitika_migracio)
-VALUES ('CC40E954-3957-41DC-B909-65D500CC4D05', N'Minta Önkormányzat', N'Minta Önkormányzat', N'1000 Minta, Fő utca 1.', 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1)
+INSERT INTO dbo.cities (id, name, szervezet_neve, address, visible, kovetkezo_erkeztetesi_sorszam, eloadoi_iv_formatum, atvetelinyomtkell, iratot_nem_kell_atvenni, iratot_vissza_lehet_venni, foszam_alszama, eloadoiivprint, eloadoiivprintName, alszamkepzes, alszamkepzesGyujto, act_erkeztetesi_azon, is_proszto_kereso, alsz_ikt_jog_ugyintezo, e_mail_olvaso_bekapcsolva, e_mail_lekerdezes_gyakorisaga, running_mode, e_ugyintezes_bekapcsolva, analitika_migracio)
+VALUES ('CC40E954-3957-41DC-B909-65D500CC4D05', N'Minta Önkormányzat', N'Minta Önkormányzat', N'1000 Minta, Fő utca 1.', 1, 1, 0, 0, 0, 0, 0, 0, N'eloadoi_iv_A4.rtf', 0, 0, 0, 0, 0, 0, 0, 0, 0, 1)
 GO
 
 INSERT INTO dbo.beallitasok (id, city_id, nev, leiras, belso_azon, kiv_ertek, def_ertek)
