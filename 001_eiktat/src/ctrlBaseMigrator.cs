@@ -632,7 +632,7 @@ namespace e_iktat
             if (talalat.Count == 0) return;
             DataRow tetel = talalat[0];
             foreach (DataRow r in talalat)
-                if (r["evszam"].ToString() == ev.Trim()) { tetel = r; break; }
+                if (r["evszam"].ToString() == (ev ?? "").Trim()) { tetel = r; break; }
             b_irattari_id = (Guid)tetel["id"];
             b_agazati_id = (Guid)tetel["agazati_jel_id"];
         }
