@@ -20,6 +20,7 @@ namespace eiktat.Tests
         const string ConnStr = "Data Source=127.0.0.1,14330;Initial Catalog=eiktat;User ID=eiktat;Pwd=eiktat";
         const string Konyv = "Iktatókönyv 1987";
         string dir;
+        object erkeztetoSzamlalo;
 
         [SetUp]
         public void SetUp()
@@ -28,6 +29,7 @@ namespace eiktat.Tests
             Program.g_Settings = new Program.IKTATO_SETTINGS();
             Assert.IsTrue(Program.Bejelentkezes("admin", "admin"));
             Program.BeallitasokBetoltese();
+            erkeztetoSzamlalo = Select("select act_erkeztetesi_azon from cities").Rows[0][0];
             dir = Path.Combine(Path.GetTempPath(), "magic" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
         }
@@ -39,6 +41,7 @@ namespace eiktat.Tests
             Sql("delete from users_to_iktatokonyvek where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)");
             Sql("delete from iktatokonyvek where nev=@k");
             Sql("delete from cimjegyzek where nev in ('Teszt Elek', 'Új Ügyfél Bt.')");
+            Sql("update cities set act_erkeztetesi_azon=@a", new SqlParameter("@a", erkeztetoSzamlalo));
             Directory.Delete(dir, true);
         }
 
