@@ -12,6 +12,32 @@ namespace SqlServerStandIn;
 
 class ReturnSignal : Exception { }
 
+/// The variables of a scope with the T-SQL types they were declared with, so that a NULL reaches PostgreSQL typed
+/// (a string stays untyped: PostgreSQL takes the type of the column it meets, as SQL Server converts nvarchar).
+class Vars : Dictionary<string, object>
+{
+    public readonly Dictionary<string, NpgsqlDbType> Types = new(StringComparer.OrdinalIgnoreCase);
+    public Vars() : base(StringComparer.OrdinalIgnoreCase) { }
+
+    /// Takes the types of a declaration: "@a int, @b nvarchar(50) = NULL OUTPUT" or "DECLARE @c AS datetime".
+    public void Declare(List<Tok> t)
+    {
+        for (int i = 0; i + 1 < t.Count; i++)
+        {
+            if (t[i].Kind != K.Var) continue;
+            var k = t[i + 1].Is("AS") && i + 2 < t.Count ? t[i + 2] : t[i + 1];
+            string pg = k.IsName ? Translator.PgType(k.Text) : null;
+            if (pg != null) Types[t[i].Text] = pg switch
+            {
+                "uuid" => NpgsqlDbType.Uuid, "integer" => NpgsqlDbType.Integer, "smallint" => NpgsqlDbType.Smallint, "bigint" => NpgsqlDbType.Bigint,
+                "boolean" => NpgsqlDbType.Boolean, "double precision" => NpgsqlDbType.Double, "real" => NpgsqlDbType.Real, "bytea" => NpgsqlDbType.Bytea,
+                "date" => NpgsqlDbType.Date, "time" => NpgsqlDbType.Time, _ when pg.StartsWith("numeric") => NpgsqlDbType.Numeric,
+                _ when pg.StartsWith("timestamp") => NpgsqlDbType.Timestamp, _ => NpgsqlDbType.Unknown,
+            };
+        }
+    }
+}
+
 class Session : IDisposable
 {
     readonly Settings cfg;
@@ -22,7 +48,7 @@ class Session : IDisposable
     long rowCount;
     int doneToken = 0xFD;
     string text = "";
-    Dictionary<string, object> vars = new(StringComparer.OrdinalIgnoreCase);
+    Vars vars = new();
     NpgsqlConnection tx; NpgsqlTransaction txn;
     public static readonly Dictionary<string, string> Spelling = new();
     static readonly HashSet<string> Ready = new();
@@ -70,7 +96,8 @@ class Session : IDisposable
         try { new NpgsqlCommand(sql, c).ExecuteNonQuery(); } finally { c.Dispose(); }
     }
 
-    /// The prelude (schema sys) in a database that lacks it; int -> boolean stays implicit (bit columns compared with 1/0).
+    /// The prelude (schema sys, and the catalog settings that a dump does not carry: int -> boolean implicit for bit
+    /// columns compared with 1/0, strings assigned to datetime columns) in a database the first time it is opened.
     public void EnsureReady(string pg)
     {
         lock (Ready)
@@ -79,15 +106,8 @@ class Session : IDisposable
             var c = Open(pg);
             try
             {
-                if (new NpgsqlCommand("select to_regnamespace('sys') is null", c).ExecuteScalar() is true)
-                {
-                    using var s = typeof(Session).Assembly.GetManifestResourceStream("prelude.sql");
-                    new NpgsqlCommand(new StreamReader(s).ReadToEnd(), c).ExecuteNonQuery();
-                }
-                // catalog settings that a dump does not carry: 1/0 for bit, strings assigned to datetime columns
-                new NpgsqlCommand(@"UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype;
-                    DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'timestamp'::regtype) THEN
-                    CREATE CAST (text AS timestamp) WITH INOUT AS ASSIGNMENT; END IF; END $$", c).ExecuteNonQuery();
+                using var s = typeof(Session).Assembly.GetManifestResourceStream("prelude.sql");
+                new NpgsqlCommand(new StreamReader(s).ReadToEnd(), c).ExecuteNonQuery();
                 c.ReloadTypes();
             }
             finally { c.Dispose(); }
@@ -100,7 +120,7 @@ class Session : IDisposable
     public void Batch(string sql)
     {
         LastError = null;
-        vars = new(StringComparer.OrdinalIgnoreCase);
+        vars = new();
         try { Run(sql); W.Done(0xFD, 0, 0, 0); }
         catch (Exception e) { Fail(e); W.Done(0xFD, 0x02, 0, 0); }
     }
@@ -231,6 +251,7 @@ class Session : IDisposable
 
     void Declare(List<Tok> t)
     {
+        vars.Declare(t);
         for (int i = 1; i < t.Count; i++)
         {
             if (t[i].Kind != K.Var) continue;
@@ -281,12 +302,14 @@ class Session : IDisposable
         var names = new List<string>();
         string sql = new Translator(t, names) { SysVar = SysVar }.Run();
         var cmd = new NpgsqlCommand(sql, c);
-        foreach (var n in names)
-        {
+        foreach (var p in names)
+        {   // "@p IS NULL" has a parameter of its own, so that it does not need the type of the others
+            string n = p.EndsWith(" IS NULL") ? p[..^8] : p;
             if (!vars.TryGetValue(n, out var v)) throw new SqlError(137, $"Must declare the scalar variable \"{n}\".");
-            cmd.Parameters.Add(Param(v));
+            cmd.Parameters.Add(n != p ? new NpgsqlParameter { Value = v is null or DBNull ? DBNull.Value : "", NpgsqlDbType = NpgsqlDbType.Text }
+                : Param(v, vars.Types.TryGetValue(n, out var type) ? type : NpgsqlDbType.Unknown));
         }
-        if (Trace) Console.WriteLine($"[{db}] {sql}" + string.Concat(names.Select(n => $" {n}={vars[n]}")));
+        if (Trace) Console.WriteLine($"[{db}] {sql}" + string.Concat(cmd.Parameters.Select(x => $" {x.ParameterName}={x.Value}")));
         return cmd;
     }
 
@@ -297,9 +320,9 @@ class Session : IDisposable
         _ => "NULL"
     };
 
-    static NpgsqlParameter Param(object v) => v switch
+    static NpgsqlParameter Param(object v, NpgsqlDbType nullType) => v switch
     {
-        null or DBNull => new NpgsqlParameter { Value = DBNull.Value, NpgsqlDbType = NpgsqlDbType.Unknown },
+        null or DBNull => new NpgsqlParameter { Value = DBNull.Value, NpgsqlDbType = nullType },
         string s => new NpgsqlParameter { Value = s, NpgsqlDbType = NpgsqlDbType.Unknown },
         DateTime d => new NpgsqlParameter { Value = DateTime.SpecifyKind(d, DateTimeKind.Unspecified), NpgsqlDbType = NpgsqlDbType.Timestamp },
         byte b => new NpgsqlParameter { Value = (short)b },
@@ -446,7 +469,8 @@ class Session : IDisposable
         {
             case "sp_executesql":
                 {
-                    var scope = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+                    var scope = new Vars();
+                    if (Arg(1) != null) scope.Declare(Lexer.Lex(Arg(1)));
                     foreach (var a in args.Skip(2)) scope[a.name] = a.value;
                     RunScope(Arg(0), scope); return;
                 }
@@ -477,7 +501,7 @@ class Session : IDisposable
             pars = rd.GetString(0); body = rd.GetString(1);
         }
         finally { Close(cn); }
-        var decl = Lexer.Lex(pars); var vals = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        var decl = Lexer.Lex(pars); var vals = new Vars(); vals.Declare(decl);
         int pos = 0;
         for (int i = 0; i < decl.Count; i++)
         {
@@ -495,7 +519,7 @@ class Session : IDisposable
         try { RunScope(body, vals); } finally { doneToken = saved; }
     }
 
-    void RunScope(string sql, Dictionary<string, object> scope)
+    void RunScope(string sql, Vars scope)
     {
         var saved = vars; vars = scope;
         try { Run(sql); } catch (ReturnSignal) { } finally { vars = saved; }

@@ -187,6 +187,7 @@ class Translator
         ["text"] = "citext", ["sysname"] = "citext", ["xml"] = "text", ["sql_variant"] = "text",
     };
     public static bool IsType(Tok k) => k.IsName && Types.ContainsKey(k.Text);
+    public static string PgType(string name) => Types.TryGetValue(name, out var pg) ? pg : null;
 
     /// The PostgreSQL type for the T-SQL type at i; strings become citext in tables and varchar(n)/text in conversions.
     static string MapType(List<Tok> t, ref int i, bool conversion)
@@ -255,8 +256,9 @@ class Translator
                 case K.Str: Emit(Literal(k.Text)); continue;
                 case K.Num: Emit(k.Text); continue;
                 case K.Var:
-                    int n = pars.FindIndex(p => p.Equals(k.Text, StringComparison.OrdinalIgnoreCase));
-                    if (n < 0) { pars.Add(k.Text); n = pars.Count - 1; }
+                    string pn = Next().Is("IS") && (Next(2).Is("NULL") || Next(2).Is("NOT") && Next(3).Is("NULL")) ? k.Text + " IS NULL" : k.Text;
+                    int n = pars.FindIndex(p => p.Equals(pn, StringComparison.OrdinalIgnoreCase));
+                    if (n < 0) { pars.Add(pn); n = pars.Count - 1; }
                     Emit("$" + (n + 1)); continue;
                 case K.SysVar: Emit(SysVar(k.Text.ToLowerInvariant())); continue;
                 case K.Op:
