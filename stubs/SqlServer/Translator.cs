@@ -229,7 +229,7 @@ class Translator
     {
         var o = new StringBuilder();
         var limits = new Stack<(int depth, string limit, bool wrap)>();
-        bool cascade = false;
+        bool cascade = false, setList = false;
         int depth = 0;
         bool alter = t.Count > 1 && t[0].Is("ALTER") && t[1].Is("TABLE"), createTable = t.Count > 1 && t[0].Is("CREATE") && t[1].Is("TABLE");
         bool ddl = alter || createTable || t.Count > 1 && t[0].Is("CREATE") && t.Take(4).Any(x => x.Is("INDEX"));
@@ -272,6 +272,9 @@ class Translator
             string w = k.Text.ToLowerInvariant();
             if (afterDot) { Emit(k.Kind == K.Quoted ? Quote(w) : w, false); continue; }
             if (w is "union" or "except" or "intersect" or "offset") EndLimits(depth);
+            // UPDATE t SET t.a = ...: PostgreSQL names the column alone
+            if (depth == 0 && t[0].Is("UPDATE")) setList = w == "set" || setList && w is not ("from" or "where");
+            if (setList && (t[i - 1].Is("SET") || t[i - 1].IsOp(",")) && Next().IsOp(".") && Next(2).IsName && Next(3).IsOp("=")) { i++; continue; }
             if (w == "order" && Next().Is("BY")) { Emit("ORDER BY"); i++; order.Push(depth); continue; }
             if (w == "select")
             {

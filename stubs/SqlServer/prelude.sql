@@ -8,6 +8,12 @@ DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regt
   CREATE CAST (text AS timestamp) WITH INOUT AS ASSIGNMENT; END IF; END $$;
 -- + joins strings as in T-SQL
 DO $$ BEGIN CREATE OPERATOR sys.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat); EXCEPTION WHEN duplicate_function THEN END $$;
+-- a string compared with a number is converted to the number, as in T-SQL
+CREATE OR REPLACE FUNCTION sys.eq(citext, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select $1::text::integer = $2';
+CREATE OR REPLACE FUNCTION sys.ne(citext, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select $1::text::integer <> $2';
+DO $$ BEGIN CREATE OPERATOR sys.= (LEFTARG = citext, RIGHTARG = integer, FUNCTION = sys.eq, NEGATOR = OPERATOR(sys.<>));
+  CREATE OPERATOR sys.<> (LEFTARG = citext, RIGHTARG = integer, FUNCTION = sys.ne, NEGATOR = OPERATOR(sys.=));
+  EXCEPTION WHEN duplicate_function THEN END $$;
 CREATE OR REPLACE FUNCTION sys.isnull(anyelement, anyelement) RETURNS anyelement LANGUAGE sql IMMUTABLE AS 'select coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION sys.isnull(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'select coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION sys.isnull(integer, integer) RETURNS integer LANGUAGE sql IMMUTABLE AS 'select coalesce($1, $2)';
