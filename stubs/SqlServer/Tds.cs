@@ -210,8 +210,9 @@ class TdsReader
     DateTime DateTime(int len)
     {
         if (len == 4) { int days = U16(); int min = U16(); return new DateTime(1900, 1, 1).AddDays(days).AddMinutes(min); }
+        // 1/300 s ticks to whole milliseconds, as the timestamp(3) columns keep them (the values stay equal in a round trip)
         int d = I32(); long ticks = (uint)I32();
-        return new DateTime(1900, 1, 1).AddDays(d).AddTicks((long)Math.Round(ticks * 10000000.0 / 300));
+        return new DateTime(1900, 1, 1).AddDays(d).AddMilliseconds(Math.Round(ticks * 10 / 3.0));
     }
 }
 

@@ -24,7 +24,9 @@ CREATE OR REPLACE FUNCTION sys.isnull(timestamp, timestamp) RETURNS timestamp LA
 CREATE OR REPLACE FUNCTION sys.isnull(uuid, uuid) RETURNS uuid LANGUAGE sql IMMUTABLE AS 'select coalesce($1, $2)';
 CREATE OR REPLACE FUNCTION sys.isnull(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select coalesce($1, $2 <> 0)';
 CREATE OR REPLACE FUNCTION sys.isnull(boolean, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'select coalesce($1, $2::boolean)';
-CREATE OR REPLACE FUNCTION sys.getdate() RETURNS timestamp(3) LANGUAGE sql STABLE AS 'select localtimestamp(3)';
+-- the time on the 1/300 s steps of datetime, so that it reads back equal through TDS
+CREATE OR REPLACE FUNCTION sys.getdate() RETURNS timestamp(3) LANGUAGE sql STABLE AS
+  $$select date_trunc('second', localtimestamp) + round(round(extract(microseconds from localtimestamp) % 1000000 * 0.0003) / 0.3) * interval '1 millisecond'$$;
 CREATE OR REPLACE FUNCTION sys.newid() RETURNS uuid LANGUAGE sql VOLATILE AS 'select gen_random_uuid()';
 CREATE OR REPLACE FUNCTION sys.year(timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS 'select extract(year from $1)::int';
 CREATE OR REPLACE FUNCTION sys.month(timestamp) RETURNS int LANGUAGE sql IMMUTABLE AS 'select extract(month from $1)::int';
