@@ -90,7 +90,23 @@ namespace eiktat.Tests
                 new SqlCommand("insert into iratok (id, city_id, ugyirat_targya, storno, iktatas_idopontja) values ('" + id + "', 'CC40E954-3957-41DC-B909-65D500CC4D05', N'Teszt tárgy', 0, '2024. 03. 04. 10:11:12')", c).ExecuteNonQuery();
                 var sel = new SqlCommand("select top 1 Year(iktatas_idopontja) from iratok where isnull(storno,'false')<>'true' AND isNull(storno,0)=0 AND [ugyirat_targya]='TESZT TÁRGY' AND iktatas_idopontja>='2024.03.04.' AND id='" + id.ToString().ToUpper() + "'", c);
                 Assert.AreEqual(2024, sel.ExecuteScalar());
+                // SET with the table's name before the column (FmSysGyujto)
+                Assert.AreEqual(1, new SqlCommand("Update iratok SET iratok.irattari_tetel_id='4CE1383E-CD65-482A-9BB7-004335BB0E4C',iratok.agazati_besorolas_id='A2224082-1E11-4782-8DCD-93C7DB634ED6' Where iratok.id='" + id + "'", c).ExecuteNonQuery());
                 Assert.AreEqual(1, new SqlCommand("Delete iratok where iratok.id ='" + id + "'", c).ExecuteNonQuery());
+            }
+        }
+
+        [Test]
+        public void ConstraintIsFoundByItsNameInAnyCase()
+        {
+            using (var c = Open())
+            {
+                // ctrlKontroller3Migrator drops the key before loading the addresses and adds it again; twice, as a second run does
+                for (int i = 0; i < 2; i++)
+                {
+                    new SqlCommand("IF  EXISTS (SELECT * FROM sys.foreign_keys WHERE object_id = OBJECT_ID(N'[dbo].[FK_cimjegyzek_telepules]') AND parent_object_id = OBJECT_ID(N'[dbo].[cimjegyzek]')) ALTER TABLE [dbo].[cimjegyzek] DROP CONSTRAINT [FK_cimjegyzek_telepules]", c).ExecuteNonQuery();
+                    new SqlCommand("ALTER TABLE [dbo].[cimjegyzek]  WITH CHECK ADD  CONSTRAINT [FK_cimjegyzek_telepules] FOREIGN KEY([telepules_id]) REFERENCES [dbo].[torzsadatok] ([id])", c).ExecuteNonQuery();
+                }
             }
         }
 
