@@ -187,6 +187,7 @@ class Translator
         ["text"] = "citext", ["sysname"] = "citext", ["xml"] = "text", ["sql_variant"] = "text",
     };
     public static bool IsType(Tok k) => k.IsName && Types.ContainsKey(k.Text);
+    public static string PgType(string name) => Types.TryGetValue(name, out var pg) ? pg : null;
 
     /// The PostgreSQL type for the T-SQL type at i; strings become citext in tables and varchar(n)/text in conversions.
     static string MapType(List<Tok> t, ref int i, bool conversion)
@@ -228,7 +229,7 @@ class Translator
     {
         var o = new StringBuilder();
         var limits = new Stack<(int depth, string limit, bool wrap)>();
-        bool cascade = false;
+        bool cascade = false, setList = false;
         int depth = 0;
         bool alter = t.Count > 1 && t[0].Is("ALTER") && t[1].Is("TABLE"), createTable = t.Count > 1 && t[0].Is("CREATE") && t[1].Is("TABLE");
         bool ddl = alter || createTable || t.Count > 1 && t[0].Is("CREATE") && t.Take(4).Any(x => x.Is("INDEX"));
@@ -255,8 +256,9 @@ class Translator
                 case K.Str: Emit(Literal(k.Text)); continue;
                 case K.Num: Emit(k.Text); continue;
                 case K.Var:
-                    int n = pars.FindIndex(p => p.Equals(k.Text, StringComparison.OrdinalIgnoreCase));
-                    if (n < 0) { pars.Add(k.Text); n = pars.Count - 1; }
+                    string pn = Next().Is("IS") && (Next(2).Is("NULL") || Next(2).Is("NOT") && Next(3).Is("NULL")) ? k.Text + " IS NULL" : k.Text;
+                    int n = pars.FindIndex(p => p.Equals(pn, StringComparison.OrdinalIgnoreCase));
+                    if (n < 0) { pars.Add(pn); n = pars.Count - 1; }
                     Emit("$" + (n + 1)); continue;
                 case K.SysVar: Emit(SysVar(k.Text.ToLowerInvariant())); continue;
                 case K.Op:
@@ -270,6 +272,9 @@ class Translator
             string w = k.Text.ToLowerInvariant();
             if (afterDot) { Emit(k.Kind == K.Quoted ? Quote(w) : w, false); continue; }
             if (w is "union" or "except" or "intersect" or "offset") EndLimits(depth);
+            // UPDATE t SET t.a = ...: PostgreSQL names the column alone
+            if (depth == 0 && t[0].Is("UPDATE")) setList = w == "set" || setList && w is not ("from" or "where");
+            if (setList && (t[i - 1].Is("SET") || t[i - 1].IsOp(",")) && Next().IsOp(".") && Next(2).IsName && Next(3).IsOp("=")) { i++; continue; }
             if (w == "order" && Next().Is("BY")) { Emit("ORDER BY"); i++; order.Push(depth); continue; }
             if (w == "select")
             {

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
@@ -33,6 +34,13 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler ValueChanged;
         public event EditorButtonEventHandler EditorButtonClick;
+
+        /// <summary>A see-through colour (which the real editors take) is ignored, as this control can't show it.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { if (value.A == 255) base.BackColor = value; }
+        }
 
         public new ValueListItemsCollection Items { get { EnsureItems(); return items; } }
         public EditorButtonsCollection ButtonsRight { get { return buttonsRight; } }
@@ -212,7 +220,9 @@ namespace Infragistics.Win.UltraWinEditors
                 items.Sort(sortStyle);
                 BeginUpdate();
                 base.Items.Clear();
-                foreach (ValueListItem item in items) base.Items.Add(item);
+                ValueListItem[] all = new ValueListItem[items.Count];
+                for (int n = 0; n < all.Length; n++) all[n] = items[n];
+                base.Items.AddRange(all);
                 EndUpdate();
                 int i = keep != null ? IndexOfValue(keep) : -1;
                 if (i >= 0) base.SelectedIndex = i;
