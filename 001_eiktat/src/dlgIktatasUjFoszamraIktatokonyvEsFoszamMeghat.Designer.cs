@@ -1,0 +1,105 @@
+namespace e_iktat
+{
+    partial class dlgIktatasUjFoszamraIktatokonyvEsFoszamMeghat
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.ctrlIktatokonyvGyujtoSelector1 = new ctrlIktatokonyvGyujtoSelector();
+            this.lblFoszam = new System.Windows.Forms.Label();
+            this.txtFoszam = new System.Windows.Forms.TextBox();
+            this.lblError = new System.Windows.Forms.Label();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnMegse = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // ctrlIktatokonyvGyujtoSelector1
+            // 
+            this.ctrlIktatokonyvGyujtoSelector1.ACT_EvszuroEnabled1 = false;
+            this.ctrlIktatokonyvGyujtoSelector1.ACT_KATEGORIA = e_iktat.ctrlIktatokonyvGyujtoSelector.igy.iktatokonyvek;
+            this.ctrlIktatokonyvGyujtoSelector1.ACT_showINaktiv = false;
+            this.ctrlIktatokonyvGyujtoSelector1.Location = new System.Drawing.Point(10, 10);
+            this.ctrlIktatokonyvGyujtoSelector1.Name = "ctrlIktatokonyvGyujtoSelector1";
+            this.ctrlIktatokonyvGyujtoSelector1.Size = new System.Drawing.Size(420, 30);
+            this.ctrlIktatokonyvGyujtoSelector1.TabIndex = 0;
+            // 
+            // lblFoszam
+            // 
+            this.lblFoszam.Location = new System.Drawing.Point(10, 50);
+            this.lblFoszam.Name = "lblFoszam";
+            this.lblFoszam.Size = new System.Drawing.Size(100, 20);
+            this.lblFoszam.Text = "Főszám:";
+            // 
+            // txtFoszam
+            // 
+            this.txtFoszam.Location = new System.Drawing.Point(110, 47);
+            this.txtFoszam.Name = "txtFoszam";
+            this.txtFoszam.Size = new System.Drawing.Size(100, 20);
+            this.txtFoszam.TabIndex = 1;
+            // 
+            // lblError
+            // 
+            this.lblError.ForeColor = System.Drawing.Color.Red;
+            this.lblError.Location = new System.Drawing.Point(10, 75);
+            this.lblError.Name = "lblError";
+            this.lblError.Size = new System.Drawing.Size(420, 20);
+            // 
+            // btnOK
+            // 
+            this.btnOK.Location = new System.Drawing.Point(200, 100);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(110, 25);
+            this.btnOK.TabIndex = 2;
+            this.btnOK.Text = "OK";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnMegse
+            // 
+            this.btnMegse.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnMegse.Location = new System.Drawing.Point(320, 100);
+            this.btnMegse.Name = "btnMegse";
+            this.btnMegse.Size = new System.Drawing.Size(110, 25);
+            this.btnMegse.TabIndex = 3;
+            this.btnMegse.Text = "Mégse";
+            // 
+            // dlgIktatasUjFoszamraIktatokonyvEsFoszamMeghat
+            // 
+            this.AcceptButton = this.btnOK;
+            this.CancelButton = this.btnMegse;
+            this.ClientSize = new System.Drawing.Size(440, 135);
+            this.Controls.Add(this.ctrlIktatokonyvGyujtoSelector1);
+            this.Controls.Add(this.lblFoszam);
+            this.Controls.Add(this.txtFoszam);
+            this.Controls.Add(this.lblError);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.btnMegse);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "dlgIktatasUjFoszamraIktatokonyvEsFoszamMeghat";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Iktatókönyv és főszám megadása";
+            this.Load += new System.EventHandler(this.dlgIktatasUjFoszamraIktatokonyvEsFoszamMeghat_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.dlgIktatasUjFoszamraIktatokonyvEsFoszamMeghat_FormClosed);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private ctrlIktatokonyvGyujtoSelector ctrlIktatokonyvGyujtoSelector1;
+        private System.Windows.Forms.Label lblFoszam;
+        private System.Windows.Forms.TextBox txtFoszam;
+        private System.Windows.Forms.Label lblError;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnMegse;
+    }
+}
