@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+
+namespace e_iktat
+{
+    /// <summary>
+    /// Attaches a file (e-document) to the document in MYDB's "iratok" table: the file is copied
+    /// into the attachment folder (csatoltfile_helye, else edokumentumok beside the program) and a
+    /// "csatolt_iratok" row of MYDB is written for it.
+    /// </summary>
+    public partial class dlgEdokumentumAdd : Form
+    {
+        private DynmyDB myDB;
+        public DynmyDB MYDB { get { return myDB; } set { myDB = value; } }
+
+        public dlgEdokumentumAdd()
+        {
+            InitializeComponent();
+        }
+
+        private void btnTalloz_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            if (ofd.ShowDialog() != DialogResult.OK) return;
+            txtFile.Text = ofd.FileName;
+            if (txtCim.Text == "") txtCim.Text = Path.GetFileNameWithoutExtension(ofd.FileName);
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (!C.chkTextsEmpty(new Control[] { txtFile })) return;
+            if (!File.Exists(txtFile.Text)) { C.warningMsg("A fájl nem létezik:" + txtFile.Text); return; }
+            DataRow irat = myDB.mySet.Tables["iratok"].Rows[0];
+
+            string mappa = !string.IsNullOrEmpty(Program.g_Settings.csatoltfile_helye) ? Program.g_Settings.csatoltfile_helye
+                : Path.Combine(Application.StartupPath, "edokumentumok");
+            Directory.CreateDirectory(mappa);
+            string eredeti = Path.GetFileName(txtFile.Text);
+            // A name already taken in the folder gets a unique prefix.
+            string tarolt = File.Exists(Path.Combine(mappa, eredeti)) ? Guid.NewGuid().ToString("N") + "_" + eredeti : eredeti;
+            File.Copy(txtFile.Text, Path.Combine(mappa, tarolt));
+
+            if (!myDB.mySet.Tables.Contains("csatolt_iratok")) DataBaseEngine.TableLoader(myDB, DataBaseEngine.t.csatolt_iratokFull);
+            DataRow row = myDB.mySet.Tables["csatolt_iratok"].NewRow();
+            row["irat_id"] = irat["id"];
+            row["letrehozas_datuma"] = DateTime.Now;
+            row["eredeti_nev"] = eredeti;
+            row["tarolt_nev"] = tarolt;
+            row["cim"] = txtCim.Text != "" ? txtCim.Text : eredeti;
+            row["masolatkeszito_user_id"] = Program.g_Settings.actUser_id;
+            myDB.mySet.Tables["csatolt_iratok"].Rows.Add(row);
+            myDB.mySetAddRow("csatolt_iratok", false, false);
+            DialogResult = DialogResult.OK;
+        }
+    }
+}
