@@ -69,6 +69,15 @@ namespace e_iktat.Properties {
             }
         }
         
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:14390/")]
+        public string FrissitesLetoltesCime {
+            get {
+                return ((string)(this["FrissitesLetoltesCime"]));
+            }
+        }
+        
         public Settings() {
         }
         
