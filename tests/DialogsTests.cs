@@ -27,6 +27,7 @@ namespace eiktat.Tests
             Program.g_Settings = new Program.IKTATO_SETTINGS();
             Assert.IsTrue(Program.Bejelentkezes("admin", "admin"));
             Program.BeallitasokBetoltese();
+            Analitka.initAnalitika();    // the change log the saves write to
         }
 
         static T Mezo<T>(object o, string nev)
@@ -86,9 +87,10 @@ namespace eiktat.Tests
                 Assert.AreEqual(DialogResult.OK, dlg.DialogResult);
                 dlg.Dispose();
 
-                db.mySetRefillTable("select id from a_adatlapok_win where irat_id='" + irat + "'", "lap");
+                db.mySetRefillTable("select a2, a3, a4, alairo_user_id from a_adatlapok_win where irat_id='" + irat + "'", "lap");
                 Assert.AreEqual(1, db.mySet.Tables["lap"].Rows.Count);
-                Assert.AreEqual("31------", CEiktat.getAAdatlapRpresentationString((Guid)db.mySet.Tables["lap"].Rows[0]["id"]));
+                DataRow lap = db.mySet.Tables["lap"].Rows[0];
+                Assert.AreEqual(new object[] { 3, 1, DBNull.Value, Program.g_Settings.actUser_id }, lap.ItemArray);
                 db.Dispose();
             }
             finally

@@ -126,7 +126,9 @@ namespace e_iktat
                 ctrlUgyiratJellemzok3Helye1.birtoklo_user_id.combo.Value = Program.g_Settings.actUser_id;
             }
             if (beerkezes_modja_id.combo.Value == null) beerkezes_modja_id.combo.SelectedIndex = beerkezes_modja_id.combo.FindStringExact("levél");
-            if (ctrlErkeztetesRedukalt1.ctrlKuldo.combo.Value == null) ctrlErkeztetesRedukalt1.ctrlKuldo.combo.Text = "ÜGYFÉL";
+            // The sender defaults to the address-book entry named ÜGYFÉL where there is one.
+            DataRow[] ugyfel = ctrlErkeztetesRedukalt1.ctrlKuldo.MYDB_intrnal.mySet.Tables["cimjegyzek"].Select("nev='ÜGYFÉL'");
+            if (ctrlErkeztetesRedukalt1.ctrlKuldo.combo.Value == null && ugyfel.Length > 0) ctrlErkeztetesRedukalt1.ctrlKuldo.combo.Value = ugyfel[0]["id"];
             if (ctrlErkeztetesRedukalt1.irat_jellege.Value == null) ctrlErkeztetesRedukalt1.irat_jellege.Value = false;
         }
 

@@ -23,6 +23,7 @@ namespace e_iktat
             this.datum = new System.Windows.Forms.DateTimePicker();
             this.lblAlairo = new System.Windows.Forms.Label();
             this.alairo_user_id = new ctrlUsersSelector();
+            this.lblHiba = new System.Windows.Forms.Label();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnMegse = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -37,7 +38,7 @@ namespace e_iktat
             // 
             this.panelMezok.Location = new System.Drawing.Point(10, 32);
             this.panelMezok.Name = "panelMezok";
-            this.panelMezok.Size = new System.Drawing.Size(560, 112);
+            this.panelMezok.Size = new System.Drawing.Size(520, 112);
             this.panelMezok.TabIndex = 0;
             // 
             // lblIrattariJel
@@ -83,6 +84,13 @@ namespace e_iktat
             this.alairo_user_id.Size = new System.Drawing.Size(350, 28);
             this.alairo_user_id.TabIndex = 3;
             // 
+            // lblHiba
+            // 
+            this.lblHiba.ForeColor = System.Drawing.Color.Red;
+            this.lblHiba.Location = new System.Drawing.Point(10, 218);
+            this.lblHiba.Name = "lblHiba";
+            this.lblHiba.Size = new System.Drawing.Size(320, 20);
+            // 
             // btnOK
             // 
             this.btnOK.Location = new System.Drawing.Point(340, 215);
@@ -113,6 +121,7 @@ namespace e_iktat
             this.Controls.Add(this.datum);
             this.Controls.Add(this.lblAlairo);
             this.Controls.Add(this.alairo_user_id);
+            this.Controls.Add(this.lblHiba);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnMegse);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -134,6 +143,7 @@ namespace e_iktat
         private System.Windows.Forms.DateTimePicker datum;
         private System.Windows.Forms.Label lblAlairo;
         private ctrlUsersSelector alairo_user_id;
+        private System.Windows.Forms.Label lblHiba;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnMegse;
     }

@@ -95,7 +95,7 @@ namespace e_iktat
                 if (!double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d) || (mezok[i] != "a12" && d != Math.Floor(d)))
                 {
                     mezoBoxok[i].Focus();
-                    C.warningMsg("A " + (i + 2) + ". mező értéke szám kell legyen!");
+                    lblHiba.Text = "A " + (i + 2) + ". mező értéke szám kell legyen!";
                     return;
                 }
                 ertekek[i] = mezok[i] == "a12" ? (object)d : (object)(int)d;
