@@ -64,6 +64,8 @@ namespace e_iktat
 
         private void dlgImputInteger_Load(object sender, EventArgs e)
         {
+            // The caption is what the caller set in ACT_Cim.
+            if (this.cim != null) this.Text = this.cim;
             // Focus goes to the field on load so typing starts there.
             this.txtValue.Focus();
         }
