@@ -1,0 +1,86 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using e_iktat;
+using NUnit.Framework;
+
+namespace eiktat.Tests
+{
+    /// <summary>
+    /// The start of e-iktat as Program joins it (login, settings, main window) and the year closing
+    /// that the main window runs; the seed rows through the SQL Server stand-in (stubs/db.sh start).
+    /// </summary>
+    [TestFixture]
+    public class MainFormTests
+    {
+        const string ConnStr = @"Data Source=.\SQLEXPRESS;Initial Catalog=eiktat;User ID=eiktat;Pwd=eiktat";
+
+        /// <summary>The entries that open an MDI child (the others open modal dialogs).</summary>
+        static readonly string[] MdiEntries = {
+            "mnuErkeztetes", "mnuErkeztetettIktatasa", "mnuGyorsiktatas", "mnuKimenoIktatas", "mnuTertiveveny",
+            "mnuTomegesIktatas", "mnuTomegesAadatlap", "mnuTomegesIrattarazas", "mnuTomegesNyomtatas", "mnuIratjegyzek",
+            "mnuIktatokonyv", "mnuMutatokonyv", "mnuAtadokonyv", "mnuNapiAtadolista", "mnuUgyiratforgalmi",
+            "mnuHatralekosLista", "mnuHataridobeHelyezett", "mnuIntezkedesiLista", "mnuElszamoltatas", "mnuFelulvizsgalat",
+            "mnuAadatlapok", "mnuVezetoiInformacio", "mnuAlapadatok", "mnuIktatokonyvek", "mnuGyujtokonyvek",
+            "mnuIrattariTetelek", "mnuTorzsadatok", "mnuUgyfelek", "mnuUgyintezok", "mnuSzervezetiRendszer", "mnuNaptar",
+            "mnuAnalitika", "mnuAdatImport", "mnuMentes", "mnuBetoltes", "mnuFrissites" };
+
+        [SetUp]
+        public void SetUp()
+        {
+            Program.g_ConnectionString = ConnStr;
+            Program.g_Settings = new Program.IKTATO_SETTINGS();
+            Assert.IsTrue(Program.Bejelentkezes("admin", "admin"));
+            Program.BeallitasokBetoltese();
+            DataBaseEngine.INIT_DataBaseEngine();
+            Program.debugForm = new Fmdebug();
+        }
+
+        [Test]
+        public void MainWindow_OpensWithItsMenu_AndEachEntryOpensItsForm()
+        {
+            using (FmmainForm f = new FmmainForm())
+            {
+                Program.MainForm = f;
+                f.Show();
+                Application.DoEvents();
+                Assert.IsTrue(f.IsMdiContainer);
+                ToolStripMenuItem[] entries = f.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
+                    .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).ToArray();
+                CollectionAssert.IsSubsetOf(new[] { "mnuErkeztetes", "mnuKeresesModositas", "mnuEvzaras", "mnuKilepes" }, entries.Select(m => m.Name).ToArray());
+                foreach (ToolStripMenuItem m in entries.Where(m => m.Enabled && MdiEntries.Contains(m.Name)))
+                {
+                    int n = f.MdiChildren.Length;
+                    m.PerformClick();
+                    Application.DoEvents();
+                    Assert.AreEqual(n + 1, f.MdiChildren.Length, m.Name);
+                }
+                f.Close();
+            }
+        }
+
+        [Test]
+        public void YearClosing_MakesTheNextYearCurrent_AndOnlyItsBooksActive()
+        {
+            int ev = Program.g_Settings.actEv;
+            try
+            {
+                CEiktat.changeAktualisEv_EvAndIrattariTeteChangelOnly(ev + 1);
+                Assert.AreEqual(ev + 1, Program.g_Settings.actEv);
+                Program.BeallitasokBetoltese();
+                Assert.AreEqual(ev + 1, Program.g_Settings.actEv);
+                DynmyDB db = new DynmyDB(ConnStr, false);
+                db.doSQL("select count(id) from iktatokonyvek where aktiv=1 and ev=" + ev, 2);
+                Assert.AreEqual(0, db.eredmenyInt);
+                db.Dispose();
+            }
+            finally
+            {
+                CEiktat.changeAktualisEv_EvAndIrattariTeteChangelOnly(ev);
+            }
+            Program.BeallitasokBetoltese();
+            Assert.AreEqual(ev, Program.g_Settings.actEv);
+        }
+    }
+}
