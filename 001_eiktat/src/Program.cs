@@ -94,6 +94,7 @@ namespace e_iktat
                 BeallitasokBetoltese();
                 info.WriteInfo("Adatbázis motor indítása...");
                 DataBaseEngine.INIT_DataBaseEngine();
+                Analitka.initAnalitika();
                 KERESO_DLG = new dlgKeresoMain();
                 debugForm = new Fmdebug();
                 info.WriteInfo("Indítás kész.");
