@@ -8,7 +8,7 @@ dotnet build eiktat.sln -nologo -v q -clp:ErrorsOnly
 runner=$(ls -d ~/.nuget/packages/nunit.consolerunner/*/tools | tail -n 1)
 set +e
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner/nunit3-console.exe" tests/bin/eiktat.Tests.dll \
-  --noheader --result=tests/bin/TestResult.xml > tests/bin/nunit.log 2>&1
+  --noheader --timeout=120000 --result=tests/bin/TestResult.xml > tests/bin/nunit.log 2>&1
 rc=$?
 set -e
 grep -E '^\s*(Failed|Error|Test Count|  [0-9]+\))' -A3 tests/bin/nunit.log | head -200 || true
