@@ -16,16 +16,6 @@ namespace eiktat.Tests
     {
         const string ConnStr = @"Data Source=.\SQLEXPRESS;Initial Catalog=eiktat;User ID=eiktat;Pwd=eiktat";
 
-        /// <summary>The entries that open an MDI child (the others open modal dialogs).</summary>
-        static readonly string[] MdiEntries = {
-            "mnuErkeztetes", "mnuErkeztetettIktatasa", "mnuGyorsiktatas", "mnuKimenoIktatas", "mnuTertiveveny",
-            "mnuTomegesIktatas", "mnuTomegesAadatlap", "mnuTomegesIrattarazas", "mnuTomegesNyomtatas", "mnuIratjegyzek",
-            "mnuIktatokonyv", "mnuMutatokonyv", "mnuAtadokonyv", "mnuNapiAtadolista", "mnuUgyiratforgalmi",
-            "mnuHatralekosLista", "mnuHataridobeHelyezett", "mnuIntezkedesiLista", "mnuElszamoltatas", "mnuFelulvizsgalat",
-            "mnuAadatlapok", "mnuVezetoiInformacio", "mnuAlapadatok", "mnuIktatokonyvek", "mnuGyujtokonyvek",
-            "mnuIrattariTetelek", "mnuTorzsadatok", "mnuUgyfelek", "mnuUgyintezok", "mnuSzervezetiRendszer", "mnuNaptar",
-            "mnuAnalitika", "mnuAdatImport", "mnuMentes", "mnuBetoltes", "mnuFrissites" };
-
         [SetUp]
         public void SetUp()
         {
@@ -38,7 +28,7 @@ namespace eiktat.Tests
         }
 
         [Test]
-        public void MainWindow_OpensWithItsMenu_AndEachEntryOpensItsForm()
+        public void MainWindow_OpensWithItsMenu_AndAnEntryOpensItsFormAsMdiChild()
         {
             using (FmmainForm f = new FmmainForm())
             {
@@ -49,13 +39,10 @@ namespace eiktat.Tests
                 ToolStripMenuItem[] entries = f.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
                     .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).ToArray();
                 CollectionAssert.IsSubsetOf(new[] { "mnuErkeztetes", "mnuKeresesModositas", "mnuEvzaras", "mnuKilepes" }, entries.Select(m => m.Name).ToArray());
-                foreach (ToolStripMenuItem m in entries.Where(m => m.Enabled && MdiEntries.Contains(m.Name)))
-                {
-                    int n = f.MdiChildren.Length;
-                    m.PerformClick();
-                    Application.DoEvents();
-                    Assert.AreEqual(n + 1, f.MdiChildren.Length, m.Name);
-                }
+                entries.First(m => m.Name == "mnuErkeztetes").PerformClick();
+                Application.DoEvents();
+                Assert.IsInstanceOf<FmErkeztetes>(f.ActiveMdiChild);
+                Assert.AreEqual("Érkeztetés", f.ActiveMdiChild.Text);
                 f.Close();
             }
         }

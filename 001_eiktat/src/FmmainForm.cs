@@ -30,7 +30,7 @@ namespace e_iktat
             evKiirasa();
             mnuEmailErkeztetes.Enabled = Program.g_Settings.e_mail_olvaso_bekapcsolva;
             mnuOCR.Enabled = Program.g_Settings.ocr_cel_mappa_helye != "";
-            mnuDebug.Visible = mnuFejlesztoiMunkak.Visible = Program.debugMode;
+            mnuDebug.Visible = mnuFejlesztoiMunkak.Visible = toolStripSeparator4.Visible = Program.debugMode;
             timerIdozitett.Start();
         }
 

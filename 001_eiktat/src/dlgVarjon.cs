@@ -40,7 +40,9 @@ namespace e_iktat
             if (Program.DlgVarjonStopped)
             {
                 timerProgress.Stop();    
-                this.Close();
+                // Dispose, not Close: Mono ignores Close while a modal dialog is open, such as the
+                // message box that often follows DlgVarjonStop.
+                this.Dispose();
                 return;
             }
 
