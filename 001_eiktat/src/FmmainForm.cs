@@ -10,7 +10,8 @@ namespace e_iktat
     /// <summary>
     /// The main window (Program.MainForm): MDI parent of the work forms, which its menu opens.
     /// A timer runs the e-mail receipt and the OCR folder scan as the settings switch them, and
-    /// once a day looks for a newer program version on the server.
+    /// once a day looks for a newer program version on the server; the scheduled migration
+    /// service starts if it is switched on.
     /// </summary>
     public partial class FmmainForm : Form
     {
@@ -32,6 +33,8 @@ namespace e_iktat
             mnuOCR.Enabled = Program.g_Settings.ocr_cel_mappa_helye != "";
             mnuDebug.Visible = mnuFejlesztoiMunkak.Visible = toolStripSeparator4.Visible = Program.debugMode;
             timerIdozitett.Start();
+            // The scheduled upload to ASP runs if it is switched on (Alapadatok, Migráció tab).
+            if (MigrationService.Instance.Config.IsStarting) MigrationService.Instance.StartService();
         }
 
         private void evKiirasa()
