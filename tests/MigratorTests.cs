@@ -4,7 +4,9 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using e_iktat;
+using MySql.Data.MySqlClient;
 using NUnit.Framework;
 
 namespace eiktat.Tests
@@ -12,13 +14,15 @@ namespace eiktat.Tests
     /// <summary>
     /// Import from a legacy system (FmSysAdatImport) through the Magic Miktató converter: its two
     /// fixed-width DOS text exports are written here and imported into the e-iktat database of the
-    /// SQL Server stand-in (stubs/db.sh start).
+    /// SQL Server stand-in (stubs/db.sh start); and through the Netteam regiszter converter from a
+    /// MySQL database on MariaDB (stubs/mariadb.sh start, which stubs/db.sh calls).
     /// </summary>
     [TestFixture]
     public class MigratorTests
     {
         const string ConnStr = "Data Source=127.0.0.1,14330;Initial Catalog=eiktat;User ID=eiktat;Pwd=eiktat";
         const string Konyv = "Iktatókönyv 1987";
+        const string MariaDb = "Data Source=127.0.0.1;Port=13306;User Id=eiktat;Password=eiktat";
         string dir;
         object erkeztetoSzamlalo;
 
@@ -37,6 +41,7 @@ namespace eiktat.Tests
         [TearDown]
         public void TearDown()
         {
+            Sql("delete from a_adatlapok_win where irat_id in (select id from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k))");
             Sql("delete from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)");
             Sql("delete from users_to_iktatokonyvek where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)");
             Sql("delete from iktatokonyvek where nev=@k");
@@ -75,6 +80,30 @@ namespace eiktat.Tests
             Assert.AreEqual(1, t.Rows.Count);
             Assert.AreEqual(meglevo, t.Rows[0][0]);
             Assert.AreEqual(1, Select("select id from cimjegyzek where nev='Teszt Elek'").Rows.Count);
+        }
+
+        [Test, Timeout(120000)]
+        public void NetteamRegiszter_ImportsFromMariaDB()
+        {
+            try { MariaDbSql("drop database if exists netteam_teszt; create database netteam_teszt"); }
+            catch (MySqlException) { Assert.Ignore("MariaDB is not running on 127.0.0.1:13306 (stubs/mariadb.sh start)"); }
+            try
+            {
+                MariaDbSql(File.ReadAllText(Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "data", "netteam_regiszter.sql")), "netteam_teszt");
+                ctrlKontroller1Migrator m = new ctrlKontroller1Migrator();
+                ((Control)m.txtBackupFile).Text = MariaDb + ";Database=netteam_teszt";
+                m.baseBtnStart_Click(m, EventArgs.Empty);
+
+                DataTable t = Select("select i.foszam, i.alszam, i.irat_iranya, i.storno, i.iktatas_idopontja, i.kuldo_adatai_nev, a.a3 " +
+                    "from iratok i left join a_adatlapok_win a on a.irat_id = i.id " +
+                    "where i.iktatokonyv_id in (select id from iktatokonyvek where nev=@k and ev=1987) order by i.foszam, i.alszam");
+                Assert.AreEqual(3, t.Rows.Count);
+                Assert.AreEqual("1 2 2 True Teszt Elek", t.Rows[1]["foszam"] + " " + t.Rows[1]["alszam"] + " " +
+                    t.Rows[1]["irat_iranya"] + " " + t.Rows[1]["storno"] + " " + t.Rows[1]["kuldo_adatai_nev"]);
+                Assert.AreEqual(new DateTime(1987, 2, 1), t.Rows[0]["iktatas_idopontja"]);
+                Assert.AreEqual(2, t.Rows[2]["a3"]);
+            }
+            finally { MariaDbSql("drop database netteam_teszt"); }
         }
 
         /// <summary>FSZFEJ.TXT line: főszám at 3, year at 9, filing date at 34, client at 71, subject at 248.</summary>
@@ -119,6 +148,16 @@ namespace eiktat.Tests
                 da.Fill(t);
             }
             return t;
+        }
+
+        static void MariaDbSql(string sql, string db = null)
+        {
+            using (MySqlConnection c = new MySqlConnection(MariaDb + (db == null ? "" : ";Database=" + db)))
+            using (MySqlCommand cmd = new MySqlCommand(sql, c))
+            {
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
         }
 
         static void Sql(string sql, params SqlParameter[] p)
