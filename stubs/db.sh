@@ -15,6 +15,7 @@ alive() { [ -f "$1" ] && kill -0 "$(cat "$1")" 2>/dev/null; }
 start() {
   mkdir -p "$run"
   "$root/stubs/mail.sh" start   # the e-mail web service stand-in
+  "$root/stubs/mariadb.sh" start   # MariaDB for the MySQL converters' tests, when installed
   # the postgres user must reach the data folder below the repository
   d=$run; while [ "$d" != / ]; do chmod o+x "$d" 2>/dev/null || true; d=$(dirname "$d"); done
   if [ ! -f "$pgdata/PG_VERSION" ]; then
@@ -44,6 +45,7 @@ stop_standin() {
 }
 stop() {
   "$root/stubs/mail.sh" stop
+  "$root/stubs/mariadb.sh" stop
   stop_standin
   [ -f "$pgdata/PG_VERSION" ] && pg pg_ctl -D "$pgdata" status >/dev/null 2>&1 && pg pg_ctl -D "$pgdata" -m fast -w stop >/dev/null
   return 0
