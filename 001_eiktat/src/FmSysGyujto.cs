@@ -299,7 +299,7 @@ namespace e_iktat
                 AddRowView = myView.AddNew();
                 AddRowView["city_id"] = Program.g_Settings.actCityID;
                 AddRowView["aktiv"] = true;
-                AddRowView["gyujto"] = true;
+                AddRowView["gyuito"] = true;
                 AddRowView["is_iktatas_utan_elintezett"] = false;
                 AddRowView["is_expido_equal_iktido"] = false;
                 AddRowView["irat_jellege"] = false;
@@ -384,7 +384,7 @@ namespace e_iktat
             if (egyedi_azon.Value == null) setsql += "AND egyedi_azon is NULL "; else setsql += "AND egyedi_azon='" + egyedi_azon.Text.Replace("'", "''") + "' ";
             if ((Guid)CtrlIktatasi_hely_id.combo.Value == Guid.Empty) setsql += "AND iktatasi_hely_id is NULL "; else setsql += "AND iktatasi_hely_id='" + CtrlIktatasi_hely_id.combo.Value + "' ";
             if (nev.Value == null) setsql += "AND nev is NULL "; else setsql += "AND nev='" + nev.Value.ToString().Replace("'", "''") + "' ";
-            setsql += "AND gyujto = 'True' ";
+            setsql += "AND gyuito = 'True' ";
             setsql += "AND (city_id='" + Program.g_Settings.actCityID + "' OR city_id is null)";
             myDB.doSQL(setsql, 2);
             return myDB.eredmenyInt;
@@ -397,7 +397,7 @@ namespace e_iktat
             if (egyedi_azon.Value == null) setsql += "AND egyedi_azon is NULL "; else setsql += "AND egyedi_azon='" + egyedi_azon.Text.Replace("'", "''") + "' ";
             if ((Guid)CtrlIktatasi_hely_id.combo.Value == Guid.Empty) setsql += "AND iktatasi_hely_id is NULL "; else setsql += "AND iktatasi_hely_id='" + CtrlIktatasi_hely_id.combo.Value + "' ";
             if (aktualis_foszam.Value == null) setsql += "AND aktualis_foszam is NULL "; else setsql += "AND aktualis_foszam=" + aktualis_foszam.Value + " ";
-            setsql += "AND gyujto = 'True' ";
+            setsql += "AND gyuito = 'True' ";
             setsql += "AND (city_id='" + Program.g_Settings.actCityID + "' OR city_id is null)";
             myDB.doSQL(setsql, 2);
             return myDB.eredmenyInt;

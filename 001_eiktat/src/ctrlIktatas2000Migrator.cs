@@ -427,7 +427,7 @@ namespace e_iktat
           else
             row2["aktiv"] = (object) false;
           row2["aktualis_foszam"] = (object) 0;
-          row2["gyujto"] = (object) false;
+          row2["gyuito"] = (object) false;
           row2["hatosagi_statba"] = (object) true;
           table2.Rows.Add(row2);
           DataRow row3 = table3.NewRow();
