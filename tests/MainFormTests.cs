@@ -48,23 +48,40 @@ namespace eiktat.Tests
         }
 
         [Test]
-        public void YearClosing_MakesTheNextYearCurrent_AndOnlyItsBooksActive()
+        public void YearClosing_FromTheMenu_MakesTheNextYearCurrent_OnlyItsBooksActive_AndArrivalNumbersStartAt1()
         {
             int ev = Program.g_Settings.actEv;
+            DynmyDB db = new DynmyDB(ConnStr, false);
+            db.doSQL("select act_erkeztetesi_azon from cities where id='" + Program.g_Settings.actCityID + "'", 2);
+            int azon = db.eredmenyInt;
+            db.doSQL("select count(id) from naptar where Year(nap)=" + (ev + 1), 2);
+            int napok = db.eredmenyInt;
             try
             {
-                CEiktat.changeAktualisEv_EvAndIrattariTeteChangelOnly(ev + 1);
-                Assert.AreEqual(ev + 1, Program.g_Settings.actEv);
+                using (FmmainForm f = new FmmainForm())
+                {
+                    Program.MainForm = f;
+                    f.Show();
+                    Timer igen = new Timer { Interval = 200 };
+                    igen.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Text == "KÉRDÉS").ToArray()) m.DialogResult = DialogResult.Yes; };
+                    igen.Start();
+                    f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                        .First(m => m.Name == "mnuEvzaras").PerformClick();
+                    igen.Stop();
+                    f.Close();
+                }
                 Program.BeallitasokBetoltese();
                 Assert.AreEqual(ev + 1, Program.g_Settings.actEv);
-                DynmyDB db = new DynmyDB(ConnStr, false);
                 db.doSQL("select count(id) from iktatokonyvek where aktiv=1 and ev=" + ev, 2);
                 Assert.AreEqual(0, db.eredmenyInt);
-                db.Dispose();
+                Assert.AreEqual("1/" + (ev + 1), CEiktat.getNewErkeztetesiAzonosito(db));
             }
             finally
             {
                 CEiktat.changeAktualisEv_EvAndIrattariTeteChangelOnly(ev);
+                db.doSQL("Update cities SET act_erkeztetesi_azon=" + azon + " Where id='" + Program.g_Settings.actCityID + "'", DB.EXECUTENONQUERY);
+                if (napok == 0) db.doSQL("delete from naptar where Year(nap)=" + (ev + 1), DB.EXECUTENONQUERY);
+                db.Dispose();
             }
             Program.BeallitasokBetoltese();
             Assert.AreEqual(ev, Program.g_Settings.actEv);

@@ -422,7 +422,8 @@ namespace e_iktat
 
         /// <summary>
         /// Year closing: the next year becomes the current one (beallitasok, active register
-        /// books, filing-plan items), and its weekends go into the work calendar.
+        /// books, filing-plan items), its arrival numbers start again from 1, and its weekends go
+        /// into the work calendar.
         /// </summary>
         private void mnuEvzaras_Click(object sender, EventArgs e)
         {
@@ -432,6 +433,7 @@ namespace e_iktat
             try
             {
                 CEiktat.changeAktualisEv_EvAndIrattariTeteChangelOnly(ujEv);
+                ParamSQL.Exec("Update cities SET act_erkeztetesi_azon=0 Where id=@p0", Program.g_Settings.actCityID);
                 CEiktat.NaptarFillHetvegekOnYear(ujEv);
             }
             finally
