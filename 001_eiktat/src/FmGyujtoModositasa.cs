@@ -43,7 +43,7 @@ namespace e_iktat
                 DataBaseEngine.TableLoader(myDB, DataBaseEngine.t.users_AllRow_But_id_teljes_nevAktivOnly);
                 DataBaseEngine.TableLoader(myDB, DataBaseEngine.t.osztalyok_AllRowBut_id_name_OsztVezeto_Only);
             }
-            DataTable host = ParamSQL.Refill(myDB, "Select iratok.iktatokonyv_id, iratok.foszam, iratok.iktatoszam, iktatokonyvek.nev, iktatokonyvek.gyuito " +
+            DataTable host = ParamSQL.Refill(myDB.mySet, "Select iratok.iktatokonyv_id, iratok.foszam, iratok.iktatoszam, iktatokonyvek.nev, iktatokonyvek.gyuito " +
                 "From iratok LEFT OUTER JOIN iktatokonyvek ON iratok.iktatokonyv_id=iktatokonyvek.id Where iratok.id=@p0", "gyujtoUgyirat", ugyirat_id);
             if (host.Rows.Count == 0 || host.Rows[0].IsNull("foszam")) { C.warningMsg("nincs az ügyiratnak főszáma!"); Close(); return; }
             iktatokonyv_id = (Guid)host.Rows[0]["iktatokonyv_id"];
@@ -59,7 +59,7 @@ namespace e_iktat
         private void refreshIratok()
         {
             Guid sel = viewIratok == null ? Guid.Empty : C.ultraGridGetSelectedID(gridIratok);
-            ParamSQL.Refill(myDB, "Select * From iratok Where iktatokonyv_id=@p0 AND foszam=@p1 AND (city_id=@p2 OR city_id is NULL)",
+            ParamSQL.Refill(myDB.mySet, "Select * From iratok Where iktatokonyv_id=@p0 AND foszam=@p1 AND (city_id=@p2 OR city_id is NULL)",
                 "iratok", iktatokonyv_id, foszam, Program.g_Settings.actCityID);
             if (viewIratok == null)
             {

@@ -44,7 +44,7 @@ namespace e_iktat
             DataBaseEngine.TableLoader(myDB, DataBaseEngine.t.irattari_tetelek_full);
             curIktatokonyv = myDB.mySet.Tables["iktatokonyvek"].Rows[0];
 
-            DataTable t = ParamSQL.Refill(myDB, "Select * From iratok Where iktatokonyv_id=@p0 AND foszam=@p1 AND alszam=1", "ugyirat", actIktatokonyv_id, actFoszam);
+            DataTable t = ParamSQL.Refill(myDB.mySet, "Select * From iratok Where iktatokonyv_id=@p0 AND foszam=@p1 AND alszam=1", "ugyirat", actIktatokonyv_id, actFoszam);
             if (t.Rows.Count == 0) { C.warningMsg("Nincs ilyen főszám az iktatókönyvben!"); act_isVirtualErkeztetesre = false; Close(); return; }
             if (CEiktat.isAlszamFoszamaStorno(myDB, actIktatokonyv_id, actFoszam)) { C.warningMsg("A főszám stornózott, nem iktathat rá!"); act_isVirtualErkeztetesre = false; Close(); return; }
             ugyirat = t.Rows[0];

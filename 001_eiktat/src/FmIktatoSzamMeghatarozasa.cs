@@ -138,7 +138,7 @@ namespace e_iktat
             Program.KERESO_DLG.ACT_Mode = dlgKeresoMain.m.DialogResultOKWhenSelected;
             if (Program.KERESO_DLG.ShowDialog() != DialogResult.OK) return;
 
-            DataTable t = ParamSQL.Refill(myDB, "Select * From iratok Where id=@p0", "elozmeny", Program.KERESO_DLG.SELECTEDS.selected_irat_id);
+            DataTable t = ParamSQL.Refill(myDB.mySet, "Select * From iratok Where id=@p0", "elozmeny", Program.KERESO_DLG.SELECTEDS.selected_irat_id);
             if (t.Rows.Count == 0 || t.Rows[0].IsNull("foszam")) { C.warningMsg("A kiválasztott iratnak nincs iktatószáma!"); return; }
             DataRow elozmeny = t.Rows[0];
             if (!elozmeny.IsNull("utoirat"))
@@ -160,7 +160,7 @@ namespace e_iktat
         {
             Guid iktatokonyv_id = valasztIktatokonyv();
             if (iktatokonyv_id == Guid.Empty) return;
-            DataTable ugyirat = ParamSQL.Refill(myDB, "Select * From iratok Where id=@p0", "elozmenyUgyirat", CEiktat.getIratUgyirataID((Guid)elozmeny["id"]));
+            DataTable ugyirat = ParamSQL.Refill(myDB.mySet, "Select * From iratok Where id=@p0", "elozmenyUgyirat", CEiktat.getIratUgyirataID((Guid)elozmeny["id"]));
             GO_Foszam(iktatokonyv_id, elozmeny["iktatoszam"].ToString(), ugyirat.Rows.Count > 0 ? ugyirat.Rows[0] : elozmeny);
         }
 

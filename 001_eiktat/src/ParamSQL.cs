@@ -5,26 +5,27 @@ using System.Data.SqlClient;
 namespace e_iktat
 {
     /// <summary>
-    /// The queries that the dialogs added to the program send: values go as parameters @p0, @p1, …
-    /// in the order given, on the program's connection.
+    /// The queries of the code added to the program: values go as parameters @p0, @p1, … in the
+    /// order given, on the program's connection, without a time limit (as DynmyDB's commands).
     /// </summary>
     internal static class ParamSQL
     {
         private static SqlCommand command(SqlConnection conn, string sql, object[] values)
         {
             SqlCommand cmd = new SqlCommand(sql, conn);
+            cmd.CommandTimeout = 0;
             for (int i = 0; i < values.Length; i++)
                 cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
             return cmd;
         }
 
-        /// <summary>Empties (or creates) the table of myDB's data set and fills it with the result.</summary>
-        public static DataTable Refill(DynmyDB myDB, string sql, string tabla, params object[] values)
+        /// <summary>Empties (or creates) the table of the data set and fills it with the result.</summary>
+        public static DataTable Refill(DataSet set, string sql, string tabla, params object[] values)
         {
-            if (myDB.mySet.Tables.Contains(tabla)) myDB.mySet.Tables[tabla].Rows.Clear();
+            if (set.Tables.Contains(tabla)) set.Tables[tabla].Rows.Clear();
             using (SqlConnection conn = new SqlConnection(Program.g_ConnectionString))
-                new SqlDataAdapter(command(conn, sql, values)).Fill(myDB.mySet, tabla);
-            return myDB.mySet.Tables[tabla];
+                new SqlDataAdapter(command(conn, sql, values)).Fill(set, tabla);
+            return set.Tables[tabla];
         }
 
         /// <summary>First column of the first row, or null when there is no row.</summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -119,12 +118,7 @@ namespace e_iktat
         /// </summary>
         public static bool Bejelentkezes(string login_nev, string passw)
         {
-            DataTable users = new DataTable();
-            using (SqlDataAdapter da = new SqlDataAdapter("select id, teljes_nev, city_id, passw, aktiv from users where login_nev=@login_nev", g_ConnectionString))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@login_nev", login_nev);
-                da.Fill(users);
-            }
+            DataTable users = ParamSQL.Refill(new DataSet(), "select id, teljes_nev, city_id, passw, aktiv from users where login_nev=@p0", "users", login_nev);
             foreach (DataRow u in users.Rows)
             {
                 if (!(u["aktiv"] is bool && (bool)u["aktiv"]) || u["passw"].ToString() != passw) continue;
@@ -142,12 +136,7 @@ namespace e_iktat
         /// </summary>
         public static void BeallitasokBetoltese()
         {
-            DataTable t = new DataTable();
-            using (SqlDataAdapter da = new SqlDataAdapter(g_Settings.actCityID == Guid.Empty ? "select top 1 * from cities" : "select * from cities where id=@id", g_ConnectionString))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@id", g_Settings.actCityID);
-                da.Fill(t);
-            }
+            DataTable t = ParamSQL.Refill(new DataSet(), g_Settings.actCityID == Guid.Empty ? "select top 1 * from cities" : "select * from cities where id=@p0", "cities", g_Settings.actCityID);
             if (t.Rows.Count == 0) throw new ApplicationException("Nincs szervezet (cities) az adatbázisban!");
             DataRow c = t.Rows[0];
             IKTATO_SETTINGS s = g_Settings;
@@ -174,19 +163,10 @@ namespace e_iktat
             s.e_ugyintezes_bekapcsolva = c["e_ugyintezes_bekapcsolva"] is bool && (bool)c["e_ugyintezes_bekapcsolva"];
 
             s.actEv = DateTime.Now.Year;
-            using (SqlConnection con = new SqlConnection(g_ConnectionString))
-            {
-                SqlCommand cmd = new SqlCommand("select kiv_ertek, def_ertek from beallitasok where city_id=@city_id and nev=@nev", con);
-                cmd.Parameters.AddWithValue("@city_id", s.actCityID);
-                cmd.Parameters.AddWithValue("@nev", "Aktuális év");
-                con.Open();
-                using (SqlDataReader dr = cmd.ExecuteReader())
-                {
-                    int ev;
-                    if (dr.Read() && (int.TryParse(dr[0].ToString(), out ev) || int.TryParse(dr[1].ToString(), out ev)))
-                        s.actEv = ev;
-                }
-            }
+            DataTable b = ParamSQL.Refill(new DataSet(), "select kiv_ertek, def_ertek from beallitasok where city_id=@p0 and nev=@p1", "beallitasok", s.actCityID, "Aktuális év");
+            int ev;
+            if (b.Rows.Count != 0 && (int.TryParse(b.Rows[0][0].ToString(), out ev) || int.TryParse(b.Rows[0][1].ToString(), out ev)))
+                s.actEv = ev;
         }
 
         /// <summary>

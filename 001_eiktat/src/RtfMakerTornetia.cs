@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 
@@ -37,16 +36,8 @@ namespace e_iktat
         public void IRATOK_MakeMultiPageRtfFromTomegesIktatas(Guid tomeges_iktatas_id)
         {
             iratIds.Clear();
-            using (SqlConnection con = new SqlConnection(Program.g_ConnectionString))
-            {
-                SqlCommand cmd = new SqlCommand("select kepzett_irat_id from tomeges_iktatas_adatok where tomeges_iktatas_id=@id and kepzett_irat_id is not null and kepzett_irat_id<>@ures order by sorszam", con);
-                cmd.Parameters.AddWithValue("@id", tomeges_iktatas_id);
-                cmd.Parameters.AddWithValue("@ures", Guid.Empty);
-                con.Open();
-                using (SqlDataReader dr = cmd.ExecuteReader())
-                    while (dr.Read())
-                        iratIds.Add(dr.GetGuid(0));
-            }
+            foreach (DataRow r in ParamSQL.Refill(new DataSet(), "select kepzett_irat_id from tomeges_iktatas_adatok where tomeges_iktatas_id=@p0 and kepzett_irat_id is not null and kepzett_irat_id<>@p1 order by sorszam", "iratok", tomeges_iktatas_id, Guid.Empty).Rows)
+                iratIds.Add((Guid)r[0]);
             Nyomtat("");
         }
 

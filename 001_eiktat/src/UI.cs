@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 
 namespace e_iktat
 {
@@ -54,12 +53,7 @@ namespace e_iktat
         /// </summary>
         private static HashSet<Guid> konyvek(bool csakIktatoJog)
         {
-            DataTable jogok = new DataTable();
-            using (SqlDataAdapter da = new SqlDataAdapter("select iktatokonyv_id, iktato_jog, alszam_iktato_jog from users_to_iktatokonyvek where user_id=@user_id", Program.g_ConnectionString))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@user_id", Program.g_Settings.actUser_id);
-                da.Fill(jogok);
-            }
+            DataTable jogok = ParamSQL.Refill(new DataSet(), "select iktatokonyv_id, iktato_jog, alszam_iktato_jog from users_to_iktatokonyvek where user_id=@p0", "jogok", Program.g_Settings.actUser_id);
             HashSet<Guid> res = new HashSet<Guid>();
             foreach (DataRow r in jogok.Rows)
             {
@@ -72,14 +66,8 @@ namespace e_iktat
 
         private static bool csakUgyintezoIktathatAlszamot()
         {
-            using (SqlConnection con = new SqlConnection(Program.g_ConnectionString))
-            {
-                SqlCommand cmd = new SqlCommand("select alsz_ikt_jog_ugyintezo from cities where id=@id", con);
-                cmd.Parameters.AddWithValue("@id", Program.g_Settings.actCityID);
-                con.Open();
-                object o = cmd.ExecuteScalar();
-                return o is bool && (bool)o;
-            }
+            object o = ParamSQL.Scalar("select alsz_ikt_jog_ugyintezo from cities where id=@p0", Program.g_Settings.actCityID);
+            return o is bool && (bool)o;
         }
 
         private static void szur(DataTable t, string oszlop, HashSet<Guid> konyvek)

@@ -739,10 +739,9 @@ namespace e_iktat
         /// </summary>
         public void b_ErkeztetesiSazmlaloKitolteseCitiesben()
         {
-            object db = sqlErtek("select count(id) from iratok where erkeztetesi_azonosito is not null AND year(beerkezes_idopontja)=@ev AND (city_id=@city_id OR city_id is null)",
-                new SqlParameter("@ev", Program.g_Settings.actEv), new SqlParameter("@city_id", b_city_id));
-            sqlParancs("Update cities SET act_erkeztetesi_azon=@db Where id=@city_id",
-                new SqlParameter("@db", Convert.ToInt32(db)), new SqlParameter("@city_id", b_city_id));
+            object db = ParamSQL.Scalar("select count(id) from iratok where erkeztetesi_azonosito is not null AND year(beerkezes_idopontja)=@p0 AND (city_id=@p1 OR city_id is null)",
+                Program.g_Settings.actEv, b_city_id);
+            ParamSQL.Exec("Update cities SET act_erkeztetesi_azon=@p0 Where id=@p1", Convert.ToInt32(db), b_city_id);
         }
 
         public void b_DeleteEmptyIktatokonyvek()
@@ -756,32 +755,8 @@ namespace e_iktat
         /// </summary>
         public void b_GyujtoStilusMezoBeallitasaUtolag()
         {
-            sqlParancs("update iratok set is_gyujto_stilus=1 where city_id=@city_id AND (is_gyujto_stilus is null OR is_gyujto_stilus=0) AND exists " +
-                "(select u.id from iratok u where u.iktatokonyv_id=iratok.iktatokonyv_id AND u.foszam=iratok.foszam AND u.alszam=1 AND u.is_gyujto_stilus=1)",
-                new SqlParameter("@city_id", b_city_id));
-        }
-
-        private object sqlErtek(string sql, params SqlParameter[] parameterek)
-        {
-            using (SqlConnection conn = new SqlConnection(Program.g_ConnectionString))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                cmd.Parameters.AddRange(parameterek);
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private int sqlParancs(string sql, params SqlParameter[] parameterek)
-        {
-            using (SqlConnection conn = new SqlConnection(Program.g_ConnectionString))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                cmd.CommandTimeout = 0;
-                cmd.Parameters.AddRange(parameterek);
-                conn.Open();
-                return cmd.ExecuteNonQuery();
-            }
+            ParamSQL.Exec("update iratok set is_gyujto_stilus=1 where city_id=@p0 AND (is_gyujto_stilus is null OR is_gyujto_stilus=0) AND exists " +
+                "(select u.id from iratok u where u.iktatokonyv_id=iratok.iktatokonyv_id AND u.foszam=iratok.foszam AND u.alszam=1 AND u.is_gyujto_stilus=1)", b_city_id);
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace e_iktat
@@ -43,7 +42,7 @@ namespace e_iktat
 
         public void setCtrl()
         {
-            tabIratok.Text = "Iratok (" + actFoszam + ")";
+            tabIratok.Text = "Iratok (" + ultraGridIratok.Rows.Count + ")";
             getOrRefresh_AadatlapTable();
         }
 
@@ -52,15 +51,8 @@ namespace e_iktat
         /// </summary>
         public void getOrRefresh_AadatlapTable()
         {
-            DataTable table = new DataTable("a_adatlapok");
-            using (SqlDataAdapter da = new SqlDataAdapter(
-                "select iratok.iktatoszam AS [Iktatószám], a_adatlapok_win.* from a_adatlapok_win INNER JOIN iratok ON a_adatlapok_win.irat_id=iratok.id " +
-                "where iratok.iktatokonyv_id=@iktatokonyv_id AND iratok.foszam=@foszam order by iratok.alszam", Program.g_ConnectionString))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@iktatokonyv_id", actIktkonyvId);
-                da.SelectCommand.Parameters.AddWithValue("@foszam", actFoszam);
-                da.Fill(table);
-            }
+            DataTable table = ParamSQL.Refill(new DataSet(), "select iratok.iktatoszam AS [Iktatószám], a_adatlapok_win.* from a_adatlapok_win INNER JOIN iratok ON a_adatlapok_win.irat_id=iratok.id " +
+                "where iratok.iktatokonyv_id=@p0 AND iratok.foszam=@p1 order by iratok.alszam", "a_adatlapok", actIktkonyvId, actFoszam);
             bool first = aadatlapTable == null;
             aadatlapTable = table;
             gridAadatlap.DataSource = aadatlapTable;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace e_iktat
@@ -60,16 +59,9 @@ namespace e_iktat
         {
             loading = true;
             jogok.Rows.Clear();
-            DataTable users = new DataTable();
-            DataTable rights = new DataTable();
-            using (SqlDataAdapter da = new SqlDataAdapter("select id, teljes_nev from users where (city_id=@city_id OR city_id is null) AND aktiv='true' order by teljes_nev", Program.g_ConnectionString))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@city_id", Program.g_Settings.actCityID);
-                da.Fill(users);
-                da.SelectCommand = new SqlCommand("select user_id, iktato_jog, alszam_iktato_jog from users_to_iktatokonyvek where iktatokonyv_id=@iktatokonyv_id", da.SelectCommand.Connection);
-                da.SelectCommand.Parameters.AddWithValue("@iktatokonyv_id", actIktKonyvId);
-                da.Fill(rights);
-            }
+            DataSet ds = new DataSet();
+            DataTable users = ParamSQL.Refill(ds, "select id, teljes_nev from users where (city_id=@p0 OR city_id is null) AND aktiv='true' order by teljes_nev", "users", Program.g_Settings.actCityID);
+            DataTable rights = ParamSQL.Refill(ds, "select user_id, iktato_jog, alszam_iktato_jog from users_to_iktatokonyvek where iktatokonyv_id=@p0", "rights", actIktKonyvId);
             foreach (DataRow user in users.Rows)
             {
                 DataRow[] jog = rights.Select("user_id='" + user["id"] + "'");
@@ -94,24 +86,12 @@ namespace e_iktat
         public void saveAcces()
         {
             if (actIktKonyvId == Guid.Empty) return;
-            using (SqlConnection conn = new SqlConnection(Program.g_ConnectionString))
+            ParamSQL.Exec("delete from users_to_iktatokonyvek where iktatokonyv_id=@p0", actIktKonyvId);
+            foreach (DataRow jog in jogok.Rows)
             {
-                conn.Open();
-                SqlTransaction tr = conn.BeginTransaction();
-                SqlCommand del = new SqlCommand("delete from users_to_iktatokonyvek where iktatokonyv_id=@iktatokonyv_id", conn, tr);
-                del.Parameters.AddWithValue("@iktatokonyv_id", actIktKonyvId);
-                del.ExecuteNonQuery();
-                foreach (DataRow jog in jogok.Rows)
-                {
-                    if (!(bool)jog["iktato_jog"] && !(bool)jog["alszam_iktato_jog"]) continue;
-                    SqlCommand ins = new SqlCommand("insert into users_to_iktatokonyvek (user_id, iktatokonyv_id, iktato_jog, alszam_iktato_jog) values (@user_id, @iktatokonyv_id, @iktato_jog, @alszam_iktato_jog)", conn, tr);
-                    ins.Parameters.AddWithValue("@user_id", jog["user_id"]);
-                    ins.Parameters.AddWithValue("@iktatokonyv_id", actIktKonyvId);
-                    ins.Parameters.AddWithValue("@iktato_jog", jog["iktato_jog"]);
-                    ins.Parameters.AddWithValue("@alszam_iktato_jog", jog["alszam_iktato_jog"]);
-                    ins.ExecuteNonQuery();
-                }
-                tr.Commit();
+                if (!(bool)jog["iktato_jog"] && !(bool)jog["alszam_iktato_jog"]) continue;
+                ParamSQL.Exec("insert into users_to_iktatokonyvek (user_id, iktatokonyv_id, iktato_jog, alszam_iktato_jog) values (@p0, @p1, @p2, @p3)",
+                    jog["user_id"], actIktKonyvId, jog["iktato_jog"], jog["alszam_iktato_jog"]);
             }
             jogok.AcceptChanges();
             btnSave.Enabled = false;

@@ -1,62 +1,23 @@
 using System;
 using System.Data;
-using System.Windows.Forms;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.Win.UltraWinChart;
 
 namespace e_iktat
 {
     /// <summary>
-    /// Management report 3, "Havi forgalmi statisztika": Incoming, outgoing and internal documents filed per month of the period (columns).
-    /// The window sets MYDB (with its users, osztalyok and iktatokonyvek tables) and
-    /// ACT_ChartMain, then calls SET_Ctrl, which draws the current year up to today.
+    /// Management report 3: incoming, outgoing and internal documents filed per month of the period (columns).
     /// </summary>
-    public partial class ctrlVezetoiKimutatas3 : UserControl
+    public partial class ctrlVezetoiKimutatas3 : ctrlBaseVezetoiKimutatas
     {
-        private DynmyDB myDB;
-        public DynmyDB MYDB
-        {
-            get { return myDB; }
-            set { myDB = value; }
-        }
-
-        private UltraChart chartMain;
-        public UltraChart ACT_ChartMain
-        {
-            get { return chartMain; }
-            set { chartMain = value; }
-        }
-
-        private bool listsSet;
-
         public ctrlVezetoiKimutatas3()
         {
             InitializeComponent();
+            chartTipus = ChartType.ColumnChart;
         }
 
-        public void SET_Ctrl()
+        protected override DataTable kimutatas()
         {
-            if (!listsSet)
-            {
-                DataView konyvek = new DataView(myDB.mySet.Tables["iktatokonyvek"]);
-                iktatokonyv_id.DataSource = konyvek;
-                iktatokonyv_id.DisplayMember = "azon_nev";
-                iktatokonyv_id.ValueMember = "id";
-                tol.Value = new DateTime(DateTime.Now.Year, 1, 1);
-                ig.Value = DateTime.Now.Date;
-                listsSet = true;
-            }
-            doKimutatas();
-        }
-
-        private void doKimutatas()
-        {
-            if (tol.Value == null || ig.Value == null)
-            {
-                C.warningMsg("Adja meg az időszakot!");
-                return;
-            }
-            DataTable iratok = ctrlVezetoiKimutatas1.lekerdez("select iratok.iktatas_idopontja, iratok.irat_iranya from iratok where {0}", tol.DateTime, ig.DateTime, iktatokonyv_id.Value, null, null);
+            DataTable iratok = lekerdez("select iratok.iktatas_idopontja, iratok.irat_iranya from iratok where {0}");
             DataTable table = new DataTable("havi");
             table.Columns.Add("Hónap", typeof(string));
             table.Columns.Add("Bejövő", typeof(int));
@@ -76,19 +37,7 @@ namespace e_iktat
                 string oszlop = irany == 2 ? "Kimenő" : irany == 3 ? "Belső" : "Bejövő";
                 table.Rows[sor][oszlop] = (int)table.Rows[sor][oszlop] + 1;
             }
-            chartMain.ChartType = ChartType.ColumnChart;
-            chartMain.TitleTop.Text = "Havi forgalmi statisztika (" + tol.DateTime.ToShortDateString() + " - " + ig.DateTime.ToShortDateString() + ")";
-            chartMain.DataSource = table.DefaultView;
-        }
-
-        private void btnLekerdez_Click(object sender, EventArgs e)
-        {
-            doKimutatas();
-        }
-
-        private void combosLeaveEvent(object sender, EventArgs e)
-        {
-            C.combosLeaveEvent(sender);
+            return table;
         }
     }
 }

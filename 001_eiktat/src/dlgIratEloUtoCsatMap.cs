@@ -27,7 +27,7 @@ namespace e_iktat
 
         private DataRow iratByIktatoszam(string iktatoszam)
         {
-            DataTable t = ParamSQL.Refill(myDB, "Select id, iktatoszam, irat_targya, eloirat_iktatoszam, utoirat From iratok Where iktatoszam=@p0", "map", iktatoszam);
+            DataTable t = ParamSQL.Refill(myDB.mySet, "Select id, iktatoszam, irat_targya, eloirat_iktatoszam, utoirat From iratok Where iktatoszam=@p0", "map", iktatoszam);
             return t.Rows.Count > 0 ? t.Rows[0] : null;
         }
 
@@ -35,7 +35,7 @@ namespace e_iktat
         {
             myDB = new DynmyDB(Program.g_ConnectionString, false);
             myDB.mySetCreate();
-            DataTable t = ParamSQL.Refill(myDB, "Select id, iktatoszam, irat_targya, eloirat_iktatoszam, utoirat From iratok Where id=@p0", "map", actIrat_id);
+            DataTable t = ParamSQL.Refill(myDB.mySet, "Select id, iktatoszam, irat_targya, eloirat_iktatoszam, utoirat From iratok Where id=@p0", "map", actIrat_id);
             if (t.Rows.Count == 0) return;
             DataRow irat = t.Rows[0];
             TreeNode gyoker = treeMap.Nodes.Add(felirat(irat));
@@ -57,7 +57,7 @@ namespace e_iktat
                 uto = r != null ? r["utoirat"].ToString() : "";
             }
             TreeNode csatNode = gyoker.Nodes.Add("Csatolt iratok");
-            DataTable csat = ParamSQL.Refill(myDB, "Select iratok.iktatoszam, iratok.irat_targya From iratkapcsolodas INNER JOIN iratok ON " +
+            DataTable csat = ParamSQL.Refill(myDB.mySet, "Select iratok.iktatoszam, iratok.irat_targya From iratkapcsolodas INNER JOIN iratok ON " +
                 "(iratok.id=iratkapcsolodas.irat2_id AND iratkapcsolodas.irat1_id=@p0) OR (iratok.id=iratkapcsolodas.irat1_id AND iratkapcsolodas.irat2_id=@p0)", "mapCsat", actIrat_id);
             foreach (DataRow r in csat.Rows) csatNode.Nodes.Add(felirat(r));
             treeMap.ExpandAll();
