@@ -163,6 +163,25 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void CaseEditor_DocumentsTabCountsTheDocumentsOfTheCase()
+        {
+            Guid ugyirat = Guid.NewGuid(), irat = Guid.NewGuid();
+            foreach (object[] r in new[] { new object[] { ugyirat, 1 }, new object[] { irat, 2 } })
+                Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, irat_iranya, ido, iktatoszam, storno) values (@p0, @p1, @p2, 9, @p3, 1, @p4, @p5, 0)",
+                    r[0], Program.g_Settings.actCityID, Konyv, r[1], DateTime.Now, "9-" + r[1] + "/teszt");
+            try
+            {
+                using (FmIktatasModositasa fm = new FmIktatasModositasa { ACT_UGYIRAT_ID = ugyirat })
+                {
+                    fm.Show();
+                    Application.DoEvents();
+                    Assert.AreEqual("Iratok (2)", F<TabPage>(F<object>(fm, "ctrlIktatasiAdatokTab1"), "tabIratok").Text);
+                }
+            }
+            finally { Sql("delete from iratok where foszam=9 and iktatokonyv_id=@p0", Konyv); }
+        }
+
+        [Test]
         public void SectorSelector_AFilingItemBringsItsSectorAndDefaults_AnotherSectorDropsIt()
         {
             Guid agazat = Guid.NewGuid(), tetel = Guid.NewGuid();
