@@ -5,6 +5,12 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build eiktat.sln -nologo -v q -clp:ErrorsOnly
 [ -x stubs/db.sh ] && stubs/db.sh start
+# the tests run in the hu-HU culture, as the programs do (see run.sh)
+if ! locale -a 2>/dev/null | grep -qix hu_HU.utf8; then
+  [ -d .run/locale/hu_HU.UTF-8 ] || { mkdir -p .run/locale; localedef -i hu_HU -f UTF-8 .run/locale/hu_HU.UTF-8 2>/dev/null || true; }
+  export LOCPATH=$PWD/.run/locale
+fi
+export LANG=hu_HU.UTF-8 LC_ALL=hu_HU.UTF-8
 runner=$(ls -d ~/.nuget/packages/nunit.consolerunner/*/tools | tail -n 1)
 set +e
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner/nunit3-console.exe" tests/bin/eiktat.Tests.dll \

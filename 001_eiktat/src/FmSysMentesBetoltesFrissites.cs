@@ -177,7 +177,7 @@ namespace e_iktat
                     zip.ExtractAll(strPath);
                 }
 
-                Process.Start(strPath + "\\EIUpdate.exe");
+                Process.Start(Path.Combine(Application.StartupPath, "EIUpdate", "EIUpdate.exe"));
             }
             catch (System.Exception ex)
             {

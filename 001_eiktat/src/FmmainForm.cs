@@ -103,7 +103,7 @@ namespace e_iktat
             {
                 z.ExtractAll(strPath);
             }
-            Process.Start(strPath + "\\EIUpdate.exe");
+            Process.Start(Path.Combine(Application.StartupPath, "EIUpdate", "EIUpdate.exe"));
         }
 
         private void mnuEmailErkeztetes_Click(object sender, EventArgs e)

@@ -261,9 +261,8 @@ namespace e_iktat
                 }
                 OnMigrationStart(new MessageEventArgs(""));
 
-                // The relative path resolves against the current working directory, not
-                // necessarily the executable's folder.
-                ProcessStartInfo psi = new ProcessStartInfo(@"IktatMigralo.CSVMigrator.Console.exe");
+                // The console beside e-iktat.exe (Windows finds it there by its bare name).
+                ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), @"IktatMigralo.CSVMigrator.Console.exe"));
                 psi.UseShellExecute = false;
                 psi.RedirectStandardOutput = true;
                 psi.CreateNoWindow = true;

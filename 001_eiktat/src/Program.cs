@@ -81,6 +81,8 @@ namespace e_iktat
             XmlConfigurator.Configure(new FileInfo(Path.Combine(Application.StartupPath, "lognet.config")));
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As on Windows: an error in a window's handler is shown (and logged), the program goes on.
+            Application.ThreadException += (s, e) => { logger.Error("Nem kezelt hiba", e.Exception); C.warningMsg("Hiba!\n" + e.Exception.Message); };
 
             g_ConnectionString = Properties.Settings.Default.connStr;
             dlgInitInfo info = new dlgInitInfo();

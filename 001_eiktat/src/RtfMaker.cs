@@ -121,7 +121,7 @@ namespace e_iktat
             try
             {
                 using (StreamReader sr =
-                 new StreamReader(m_strInputRtfOrTxtPath, Encoding.Default))
+                 new StreamReader(m_strInputRtfOrTxtPath, Encoding.GetEncoding(1250)))
                 {
 
                     string line;
@@ -162,7 +162,7 @@ namespace e_iktat
                     File.Delete(m_strOutputRtfPath);
                 }
 
-                using (StreamWriter sw = new StreamWriter(m_strOutputRtfPath, false, Encoding.Default))
+                using (StreamWriter sw = new StreamWriter(m_strOutputRtfPath, false, Encoding.GetEncoding(1250)))
                 {
                     sw.Write(m_strRtfTxt);
                     bRet = true;
