@@ -19,7 +19,7 @@ if ! locale -a 2>/dev/null | grep -qix hu_HU.utf8; then
   [ -d "$root/.run/locale/hu_HU.UTF-8" ] || { mkdir -p "$root/.run/locale"; localedef -i hu_HU -f UTF-8 "$root/.run/locale/hu_HU.UTF-8" 2>/dev/null || true; }
   export LOCPATH=$root/.run/locale
 fi
-export LANG=hu_HU.UTF-8 LC_ALL=hu_HU.UTF-8
+export LANG=hu_HU.UTF-8 LC_ALL=hu_HU.UTF-8 2>/dev/null   # bash itself does not read LOCPATH
 cd "$root/out"
 if [ -z "$DISPLAY" ] && [ "$prog" != export ]; then exec xvfb-run -a mono "$root/$exe" "$@"; fi
 exec mono "$root/$exe" "$@"

@@ -10,7 +10,7 @@ if ! locale -a 2>/dev/null | grep -qix hu_HU.utf8; then
   [ -d .run/locale/hu_HU.UTF-8 ] || { mkdir -p .run/locale; localedef -i hu_HU -f UTF-8 .run/locale/hu_HU.UTF-8 2>/dev/null || true; }
   export LOCPATH=$PWD/.run/locale
 fi
-export LANG=hu_HU.UTF-8 LC_ALL=hu_HU.UTF-8
+export LANG=hu_HU.UTF-8 LC_ALL=hu_HU.UTF-8 2>/dev/null   # bash itself does not read LOCPATH
 runner=$(ls -d ~/.nuget/packages/nunit.consolerunner/*/tools | tail -n 1)
 set +e
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner/nunit3-console.exe" tests/bin/eiktat.Tests.dll \

@@ -101,6 +101,32 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void HataridobeHelyezett_ListsTheDocumentsDueByTheChosenDay()
+        {
+            // The list writes its date literal from the culture's short date (test.sh runs the tests in hu-HU).
+            Guid irat = Guid.NewGuid();
+            DateTime nap = new DateTime(2031, 3, 14);
+            Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, irat_targya, hatarido, win_irat_helye_id) values (@p0, @p1, @p2, @p3, 1, 'Határidő teszt', @p4, 2)",
+                irat, Program.g_Settings.actCityID, Konyv, 900000 + new Random().Next(99999), nap.AddHours(15));
+            try
+            {
+                FmHataridobeHelyezett fm = new FmHataridobeHelyezett();
+                fm.Show();
+                var hatarido = Mezo<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(fm, "hatarido");
+                DataTable lista = ((DataView)Mezo<Infragistics.Win.UltraWinGrid.UltraGrid>(fm, "gridMain").DataSource).Table;
+                hatarido.Value = nap;
+                Assert.AreEqual(1, lista.Select("id='" + irat + "'").Length, "due on the chosen day");
+                hatarido.Value = nap.AddDays(-1);
+                Assert.AreEqual(0, lista.Select("id='" + irat + "'").Length, "due a day later");
+                fm.Dispose();
+            }
+            finally
+            {
+                Sql("delete from iratok where id=@p0", irat);
+            }
+        }
+
+        [Test]
         public void MigracioFeloldas_RefusesAWrongKey_AndStoresNothing()
         {
             MigrationConfig elotte = MigrationConfigManager.Instance.LoadConfig();

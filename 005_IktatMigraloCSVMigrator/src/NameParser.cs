@@ -44,7 +44,7 @@ namespace IktatMigralo.CSVMigrator
             // name.
             if (File.Exists(path))
             {
-                foreach (var item in File.ReadAllLines(path, Encoding.GetEncoding(1250)))
+                foreach (var item in File.ReadAllLines(path, Encoding.Default))
                 {
                     // Entries are stored lower-case and without accents so Parse can compare them
                     // with words normalised the same way.
