@@ -169,7 +169,8 @@ namespace Infragistics.Win.Misc
 
         private void Fold()
         {
-            foreach (Control c in Controls) c.Visible = expanded;
+            // the panel fills the box (the designer leaves a folded one at -10000, -10000)
+            foreach (Control c in Controls) { c.Visible = expanded; if (expanded && c is UltraExpandableGroupBoxPanel) c.Dock = DockStyle.Fill; }
             Height = expanded ? ExpandedSize.Height : HeaderHeight;
         }
 
