@@ -13,7 +13,8 @@ namespace Infragistics.Win.UltraWinMaskedEdit
     public enum MaskMode { Default, Raw, IncludeLiterals, IncludePromptChars, IncludeBoth }
 
     /// <summary>A TextBox that takes only the characters its mask or EditAs type allows.
-    /// Value is an int (Integer, NonNegativeInt), a double (Number) or the text, and DBNull while empty.</summary>
+    /// Value is an int (Integer, NonNegativeInt, Number: a whole-number mask, which the forms unbox as Int32)
+    /// or the text, and DBNull while empty.</summary>
     public class UltraMaskedEdit : TextBox, ISupportInitialize
     {
         private string inputMask;
@@ -60,11 +61,9 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 {
                     case EditAsType.Integer:
                     case EditAsType.NonNegativeInt:
+                    case EditAsType.Number:
                         int i;
                         return int.TryParse(t, NumberStyles.Integer, CultureInfo.CurrentCulture, out i) ? (object)i : DBNull.Value;
-                    case EditAsType.Number:
-                        double d;
-                        return double.TryParse(t, NumberStyles.Number, CultureInfo.CurrentCulture, out d) ? (object)d : DBNull.Value;
                     default:
                         return t;
                 }
@@ -81,11 +80,9 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             }
             switch (editAs)
             {
-                case EditAsType.Integer: return char.IsDigit(c) || (c == '-' && position == 0);
+                case EditAsType.Integer:
+                case EditAsType.Number: return char.IsDigit(c) || (c == '-' && position == 0);
                 case EditAsType.NonNegativeInt: return char.IsDigit(c);
-                case EditAsType.Number:
-                    return char.IsDigit(c) || (c == '-' && position == 0)
-                        || CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.IndexOf(c) >= 0;
                 default: return true;
             }
         }
