@@ -94,7 +94,6 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Makes the bands from the DataSource, then the grid columns and rows.</summary>
         void Bind()
         {
-            if (boundList != null) boundList.ListChanged -= OnListChanged;
             Selected.Rows.List.Clear();
             rootMap.Clear(); childMap.Clear();
             sortColumn = null;
@@ -116,6 +115,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             else if (src is DataTable t) { table = t; src = t.DefaultView; }
             else if (src is DataView v) table = v.Table;
+            if (boundList != null) boundList.ListChanged -= OnListChanged;
             rootList = src == null ? null : ListBindingHelper.GetList(src) as IList;
             boundList = rootList as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
@@ -289,6 +289,8 @@ namespace Infragistics.Win.UltraWinGrid
             try
             {
                 if (base.Rows.Count > 0) ClearSelection();
+                // Mono leaves the current cell of the removed columns with rows already gone: give it up first.
+                if (CurrentCell != null) CurrentCell = null;
                 base.Columns.Clear();
                 var byKey = new Dictionary<string, DataGridViewColumn>(StringComparer.OrdinalIgnoreCase);
                 foreach (UltraGridBand band in DisplayLayout.Bands)
