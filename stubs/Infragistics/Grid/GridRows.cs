@@ -51,7 +51,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        internal object GetValue(UltraGridColumn c) => c.Descriptor?.GetValue(ListObject);
+        /// <summary>The column's value; none for a row that a refill has taken out of its table (it may be painted before the grid catches up).</summary>
+        internal object GetValue(UltraGridColumn c) => ListObject is DataRowView d && d.Row.RowState == DataRowState.Detached ? null : c.Descriptor?.GetValue(ListObject);
 
         /// <summary>Writes a value into the list object: at once for a DataRowView that is not being edited.</summary>
         internal void SetValue(UltraGridColumn c, object value)
