@@ -194,5 +194,27 @@ namespace eiktat.Tests
                 Sql("delete from torzsadatok where id=@p0", agazat);
             }
         }
+
+        [Test]
+        public void Calendar_TheSelectedRowsDayIsRemoved()
+        {
+            DateTime nap1 = new DateTime(2031, 5, 2), nap2 = new DateTime(2031, 5, 3);
+            Sql("insert into naptar (id, nap, tipus, megjegyzes) values (newid(), @p0, 1, ''), (newid(), @p1, 1, '')", nap1, nap2);
+            try
+            {
+                using (FmSysNaptar fm = new FmSysNaptar())
+                {
+                    fm.Show();
+                    Application.DoEvents();
+                    Infragistics.Win.UltraWinGrid.UltraGrid grid = F<Infragistics.Win.UltraWinGrid.UltraGrid>(fm, "gridMain");
+                    int sor = grid.Rows.First(r => (DateTime)r.Cells["nap"].Value == nap2).Index;
+                    grid.CurrentCell = grid[1, sor];
+                    F<UltraButton>(fm, "btnDatumRemove").PerformClick();
+                }
+                Assert.AreEqual(0, Convert.ToInt32(Sql("select count(*) from naptar where nap=@p0", nap2)));
+                Assert.AreEqual(1, Convert.ToInt32(Sql("select count(*) from naptar where nap=@p0", nap1)));
+            }
+            finally { Sql("delete from naptar where nap in (@p0, @p1)", nap1, nap2); }
+        }
     }
 }

@@ -471,6 +471,12 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnCurrentCellChanged(e);
             if (newRow != null && CurrentCellAddress.Y != DisplayRows.Count) CommitNewRow();
+            // As the real grid, the active row moves the position of the data source's CurrencyManager.
+            UltraGridRow row = ActiveRow;
+            if (syncing || DropDownMode || row == null || row == newRow || row.ParentRow != null || dataSource == null || BindingContext == null) return;
+            var cm = (dataSource is DataSet ? BindingContext[dataSource, DisplayLayout.Bands[0].Key] : BindingContext[dataSource]) as CurrencyManager;
+            int i = cm == null ? -1 : cm.List.IndexOf(row.ListObject);
+            if (i >= 0 && cm.Position != i) cm.Position = i;
         }
 
         protected override void OnLeave(EventArgs e)

@@ -94,7 +94,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnValueChanged(EventArgs e)
         {
-            if (readOnly && (base.Value != readOnlyValue))
+            // Only the user is kept from changing a read-only date; a value set by code (or a binding) stays.
+            if (readOnly && !settingValue && (base.Value != readOnlyValue))
             {
                 base.Value = readOnlyValue;
                 return;
