@@ -187,7 +187,12 @@ namespace Infragistics.Win.Misc
         }
     }
 
-    public class UltraExpandableGroupBoxPanel : Panel { }
+    /// <summary>The content of an UltraExpandableGroupBox: the group box places it over its content area
+    /// (a designer parks a folded one at -10000,-10000).</summary>
+    public class UltraExpandableGroupBoxPanel : Panel
+    {
+        public UltraExpandableGroupBoxPanel() { Dock = DockStyle.Fill; }
+    }
 
     /// <summary>Shows its PopupControl in a borderless window at the mouse; Close() or a click
     /// elsewhere hides it again.</summary>
