@@ -20,6 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
         object dataSource;
         IList rootList;
         IBindingList boundList;
+        readonly List<IBindingList> childLists = new List<IBindingList>();   // the child tables' views, for their new columns
         bool rowsDirty, refreshPosted, syncing, userInput, inCellUpdate;
         readonly RowsCollection rows = new RowsCollection();
         Dictionary<object, UltraGridRow> rootMap = new Dictionary<object, UltraGridRow>();
@@ -116,6 +117,8 @@ namespace Infragistics.Win.UltraWinGrid
             else if (src is DataTable t) { table = t; src = t.DefaultView; }
             else if (src is DataView v) table = v.Table;
             if (boundList != null) boundList.ListChanged -= OnListChanged;
+            foreach (IBindingList l in childLists) l.ListChanged -= OnListChanged;
+            childLists.Clear();
             rootList = src == null ? null : ListBindingHelper.GetList(src) as IList;
             boundList = rootList as IBindingList;
             if (boundList != null) boundList.ListChanged += OnListChanged;
@@ -141,6 +144,8 @@ namespace Infragistics.Win.UltraWinGrid
                 band.ParentBand = parent;
                 band.ChildList = new RelationDescriptor(rel);
                 band.SetProperties(ListBindingHelper.GetListItemProperties(rel.ChildTable.DefaultView), rel.ChildTable);
+                // Columns that a child table gets later (a merge on expanding a row) show in its band.
+                if (!childLists.Contains(rel.ChildTable.DefaultView)) { rel.ChildTable.DefaultView.ListChanged += OnListChanged; childLists.Add(rel.ChildTable.DefaultView); }
                 parent.ChildBands.Add(band);
                 AddChildBands(band, rel.ChildTable, old, depth + 1);
             }
@@ -399,6 +404,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             syncing = true;   // no selection is put back while the grid is taken apart
             if (disposing && boundList != null) boundList.ListChanged -= OnListChanged;
+            if (disposing) foreach (IBindingList l in childLists) l.ListChanged -= OnListChanged;
             base.Dispose(disposing);
         }
 
@@ -563,12 +569,6 @@ namespace Infragistics.Win.UltraWinGrid
             if (row != null) DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(row));
         }
 
-        protected override void OnRowHeaderMouseClick(DataGridViewCellMouseEventArgs e)
-        {
-            base.OnRowHeaderMouseClick(e);
-            UltraGridRow row = e.RowIndex >= 0 && e.RowIndex < DisplayRows.Count ? DisplayRows[e.RowIndex] : null;
-            if (row != null && row.Band.ChildBands.Count > 0 && e.X < 16) row.Expanded = !row.Expanded;
-        }
 
         protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
         {
@@ -601,8 +601,12 @@ namespace Infragistics.Win.UltraWinGrid
             RefreshDisplay();
         }
 
+        /// <summary>A click on a row's expand box shows or hides its child rows only: the row is not selected.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            UltraGridRow row = hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex < DisplayRows.Count ? DisplayRow(hit.RowIndex) : null;
+            if (e.Button == MouseButtons.Left && row != null && row.Band.ChildBands.Count > 0 && e.X < 16) { row.Expanded = !row.Expanded; return; }
             userInput = true;
             try { base.OnMouseDown(e); } finally { userInput = false; }
         }
