@@ -216,5 +216,49 @@ namespace eiktat.Tests
             }
             finally { Sql("delete from naptar where nap in (@p0, @p1)", nap1, nap2); }
         }
+        [Test]
+        public void RegisterBook_AChangedBookIsSaved()
+        {
+            string regi = (string)Sql("select nev from iktatokonyvek where id=@p0", Konyv), uj = regi + " i14";
+            try
+            {
+                using (FmSysIktatokonyv fm = new FmSysIktatokonyv())
+                {
+                    fm.Show();
+                    Application.DoEvents();
+                    F<Infragistics.Win.UltraWinGrid.UltraCombo>(F<object>(fm, "ctrlSelector"), "combo").Value = Konyv;
+                    UltraButton modosit = F<UltraButton>(F<object>(fm, "ctrlModBtnset1"), "btnUp");
+                    modosit.PerformClick();
+                    UltraTextEditor nev = F<UltraTextEditor>(fm, "nev");
+                    nev.Text = uj;
+                    nev.DataBindings["Value"].WriteValue();   // as leaving the field does
+                    modosit.PerformClick();
+                }
+                Assert.AreEqual(uj, Sql("select nev from iktatokonyvek where id=@p0", Konyv));
+            }
+            finally { Sql("update iktatokonyvek set nev=@p0 where id=@p1", regi, Konyv); }
+        }
+
+        [Test, Timeout(120000)]
+        public void Search_FiveSearchesInARowGiveTheSameHits()
+        {
+            using (dlgKeresoMain dlg = new dlgKeresoMain())
+            {
+                dlg.Show();
+                Application.DoEvents();
+                object kereso = F<object>(dlg, "ctrlKeresIktatottIratokDLG1");
+                Infragistics.Win.UltraWinGrid.UltraGrid grid = F<Infragistics.Win.UltraWinGrid.UltraGrid>(kereso, "gridResult");
+                MethodInfo keres = kereso.GetType().GetMethod("doKeres", BindingFlags.Instance | BindingFlags.NonPublic);
+                keres.Invoke(kereso, null);
+                int talalat = grid.Rows.Count;
+                Assert.Greater(talalat, 0);
+                for (int i = 0; i < 4; i++)
+                {
+                    keres.Invoke(kereso, null);
+                    Application.DoEvents();
+                    Assert.AreEqual(talalat, grid.Rows.Count);
+                }
+            }
+        }
     }
 }
