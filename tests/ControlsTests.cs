@@ -148,7 +148,7 @@ namespace eiktat.Tests
                     Application.DoEvents();
                     UltraComboEditor tipus = F<UltraComboEditor>(fm, "comboSelectKimutatasTipus");
                     UltraChart chart = F<UltraChart>(fm, "chartMain");
-                    string[] sorok = { "Rendszergazda", "A Általános igazgatás", DateTime.Now.ToString("yyyy. MMMM", new System.Globalization.CultureInfo("hu-HU")), "0-8 nap", "Átmeneti irattárban" };
+                    string[] sorok = { "Rendszergazda", Sql("select kod from torzsadatok where id=@p0", AgazatA) + " Általános igazgatás", DateTime.Now.ToString("yyyy. MMMM", new System.Globalization.CultureInfo("hu-HU")), "0-8 nap", "Átmeneti irattárban" };
                     for (int mode = 1; mode <= 5; mode++)
                     {
                         tipus.Value = mode;

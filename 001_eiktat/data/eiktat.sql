@@ -1039,11 +1039,14 @@ GO
 INSERT INTO dbo.torzsadatok (id, tipus_id, nev, city_id, aktiv) VALUES ('333E4A63-10D0-4242-ADC6-E7ABFF8BBC75', '53C7E843-40C5-402C-9499-CD689BC586A2', N'Személyes kézbesítés', 'CC40E954-3957-41DC-B909-65D500CC4D05', 1)
 GO
 
-INSERT INTO dbo.torzsadatok (id, tipus_id, nev, ertek, megjegyzes, city_id, aktiv, kod) VALUES ('A2224082-1E11-4782-8DCD-93C7DB634ED6', '58A9C22E-E9C1-452B-A122-AB29F6121B44', N'Általános igazgatás', N'1', N'999', 'CC40E954-3957-41DC-B909-65D500CC4D05', 1, N'A')
+INSERT INTO dbo.torzsadatok (id, tipus_id, nev, ertek, megjegyzes, city_id, aktiv, kod) VALUES ('A2224082-1E11-4782-8DCD-93C7DB634ED6', '58A9C22E-E9C1-452B-A122-AB29F6121B44', N'Általános igazgatás', N'1', N'999', 'CC40E954-3957-41DC-B909-65D500CC4D05', 1, N'A1')
 GO
 
 INSERT INTO dbo.irattari_tetelek (id, city_id, agazati_jel_id, sorszam, evszam, ugykorszam, selejtezhetosegi_kod, nev, torolve, irattari_jel)
 VALUES ('4CE1383E-CD65-482A-9BB7-004335BB0E4C', 'CC40E954-3957-41DC-B909-65D500CC4D05', 'A2224082-1E11-4782-8DCD-93C7DB634ED6', 1, YEAR(GETDATE()), 1, N'3', N'Általános ügyek', 0, N'A1-10')
+GO
+
+INSERT INTO dbo.cimjegyzek (id, nev, city_id, enabled, kategoria) VALUES ('4D4C16A2-5241-4ADF-9C48-2D17CB3CE937', N'ÜGYFÉL', 'CC40E954-3957-41DC-B909-65D500CC4D05', 1, 1)
 GO
 
 INSERT INTO dbo.users (id, is_superadmin, is_admin, city_id, teljes_nev, login_nev, passw, aktiv)

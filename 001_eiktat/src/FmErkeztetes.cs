@@ -137,6 +137,14 @@ namespace e_iktat
 
             myRow = myTable.NewRow();
 
+            // The prompt defaults to No. Answering No saves the record with no sender data. It comes
+            // before the arrival ID is taken, so going back to fill in the sender uses up no ID.
+            if ((ctrlKuldo.combo.SelectedRow == null) && C.yesnoMsgDefNo("A küldő nincs megadva! Kitölti?"))
+            {
+                ctrlKuldo.combo.Focus();
+                return Guid.Empty;
+            }
+
             //erkeztetesi_azonosito beleírtatásával.
             erkAzon = CEiktat.getNewErkeztetesiAzonosito(myDB);
             myRow["erkeztetesi_azonosito"] = erkAzon;
@@ -150,13 +158,6 @@ namespace e_iktat
             if (beerkezes_modja_id.combo.SelectedItem != null) myRow["beerkezes_modja_id"] = beerkezes_modja_id.combo.Value;
             if (_osztaly_id.SelectedItem != null) myRow["osztaly_id"] = _osztaly_id.Value;
             myRow["kezbesites_prioritasa"] = kezbesites_prioritasa.Value;
-            // The prompt defaults to No. Answering No saves the record with no sender data.
-            if ((ctrlKuldo.combo.SelectedRow == null) && C.yesnoMsgDefNo("A küldő nincs megadva! Kitölti?"))
-            {
-                ctrlKuldo.combo.Focus();
-                return Guid.Empty;
-            }
-
             if (ctrlKuldo.combo.SelectedRow != null)
             {
                 System.Data.DataRowView ctrlKuldoRow = (System.Data.DataRowView)ctrlKuldo.combo.SelectedRow.ListObject;
@@ -222,7 +223,10 @@ namespace e_iktat
         private void btnKovErkeztetese_Click(object sender, EventArgs e)
         {
             if (!C.chkTextsEmpty(new System.Windows.Forms.Control[] { beerkezes_modja_id.combo })) return;
-            actIrat_id = ADD_erkeztetes();
+            // A record already saved (by btnSaveAndScan) is not saved again; the next item starts
+            // with no saved record.
+            if (actIrat_id == Guid.Empty && ADD_erkeztetes() == Guid.Empty) return;
+            actIrat_id = Guid.Empty;
             setDefaultValues();
             ctrlKuldo.combo.Focus();
 
@@ -278,9 +282,9 @@ namespace e_iktat
             if (actIrat_id == Guid.Empty)
             {
                 // Guid.Empty means the user chose to go back and fill in the sender.
-                if (ADD_erkeztetes() == Guid.Empty) return;
+                if ((actIrat_id = ADD_erkeztetes()) == Guid.Empty) return;
             }
-            myDataRow = myDB.mySet.Tables["iratok"].Rows[0];
+            myDataRow = myDB.mySet.Tables["iratok"].Select("id='" + actIrat_id + "'")[0];
             myDataRow.BeginEdit();
             myDataRow["nem_kell_iktatni"] = true;
             myDataRow["iktatas_statusza"] = 2;

@@ -322,10 +322,10 @@ namespace e_iktat
                     // If this form was shown with ShowDialog, setting DialogResult closes it, and
                     // SEL_IRAT_ID then holds the chosen id.
                     this.DialogResult = DialogResult.OK;
-                    // Only the first MDI child is closed before the registration form is opened.
+                    // This list closes itself before the registration form is opened.
                     if (Program.MainForm.MdiChildren.Length > 0)
                     {
-                        Program.MainForm.MdiChildren[0].Close();
+                        this.Close();
                     }
                     FmIktatoSzamMeghatarozasa f = new FmIktatoSzamMeghatarozasa();
                     f.ACT_MyErkMode = FmIktatoSzamMeghatarozasa.erkmode.email_erkeztetett_bejovo;

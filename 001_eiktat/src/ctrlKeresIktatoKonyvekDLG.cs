@@ -95,7 +95,7 @@ namespace e_iktat
             }
             Program.DlgVarjonStart("");
 
-            string Q = "Select iktatokonyvek.id,iktatokonyvek.nev AS [Név],iktatokonyvek.sorszam AS [Jel],iktatokonyvek.ev AS [Évszám],iktatokonyvek.egyedi_azon AS [Azonosító],iktatasi_helyek.nev AS [Iktatási hely],osztalyok.name AS [Osztály],iktatokonyvek.hatosagi_statba AS [Hat.stat.-ban legyen],iktatokonyvek.aktiv AS [Lezárva] From iktatokonyvek LEFT OUTER JOIN iktatasi_helyek ON iktatokonyvek.iktatasi_hely_id=iktatasi_helyek.id LEFT OUTER JOIN osztalyok ON iktatokonyvek.osztaly_id=osztalyok.id WHERE (iktatokonyvek.city_id='"+Program.g_Settings.actCityID+"' OR iktatokonyvek.city_id is NULL) ";
+            string Q = "Select iktatokonyvek.id,iktatokonyvek.nev AS [Név],iktatokonyvek.sorszam AS [Jel],iktatokonyvek.ev AS [Évszám],iktatokonyvek.egyedi_azon AS [Azonosító],iktatasi_helyek.nev AS [Iktatási hely],osztalyok.name AS [Osztály],iktatokonyvek.hatosagi_statba AS [Hat.stat.-ban legyen],CAST(CASE WHEN iktatokonyvek.aktiv='false' THEN 1 ELSE 0 END AS bit) AS [Lezárva] From iktatokonyvek LEFT OUTER JOIN iktatasi_helyek ON iktatokonyvek.iktatasi_hely_id=iktatasi_helyek.id LEFT OUTER JOIN osztalyok ON iktatokonyvek.osztaly_id=osztalyok.id WHERE (iktatokonyvek.city_id='"+Program.g_Settings.actCityID+"' OR iktatokonyvek.city_id is NULL) ";
 
             if (nev.Value != null)
             {
@@ -129,7 +129,7 @@ namespace e_iktat
             }
             if (aktiv.Value != null)
             {
-                Q += "AND iktatokonyvek.aktiv='" + sqlText(aktiv.Value) + "' ";
+                Q += "AND iktatokonyvek.aktiv='" + sqlText(!(bool)aktiv.Value) + "' ";
             }
 
             Q += "Order By [Jel]";

@@ -198,9 +198,9 @@ namespace e_iktat
             if (myDB_result.mySet.Tables.Contains("simple_iratok")) { myDB_result.mySet.Tables.Remove("simple_iratok"); }
 
             doUgyiratok();
-            // With no matching cases the method returns early, so the wait dialog is closed here
-            // as well.
-            if (resultTableUgyirat.Rows.Count == 0) { Program.DlgVarjonStop(); return; }
+            // With no matching cases the method returns early, so the grid is emptied and the wait
+            // dialog is closed here as well.
+            if (resultTableUgyirat.Rows.Count == 0) { gridResult.DataSource = null; Program.DlgVarjonStop(); return; }
 
             doIratokOnlyKapcsolomezo();
 

@@ -134,7 +134,7 @@ namespace e_iktat
 
             if (iktatas_idopontja_high.Value != null)
             {
-                Cmd += " AND iratok.iktatas_idopontja<='" + Convert.ToString(C.convertDateTimeForSqlRetObject(iktatas_idopontja_high.Value)).Replace("'", "''") + "'";
+                Cmd += " AND iratok.iktatas_idopontja<='" + Convert.ToString(C.convertDateTimeForSqlRetObject(Convert.ToDateTime(iktatas_idopontja_high.Value).AddDays(1))).Replace("'", "''") + "'";
             }
 
             Cmd += " order by iratok.iktatokonyv_id,iratok.foszam";

@@ -72,7 +72,7 @@ namespace e_iktat
                 if ((int)actEredetiIrat["irat_iranya"] == 1)
                     txt = "Bejövő ";
                 
-                if ((int)actEredetiIrat["irat_iranya"] == 1 )
+                if ((int)actEredetiIrat["irat_iranya"] == 2 )
                     txt = "Kimenő ";
             }
             // Collection membership is checked first; otherwise alszam 1 marks a case, any other
@@ -97,7 +97,7 @@ namespace e_iktat
                 if ((int)actEredetiIrat["irat_iranya"] == 1)
                     txt = "Bejövő ";
 
-                if ((int)actEredetiIrat["irat_iranya"] == 1)
+                if ((int)actEredetiIrat["irat_iranya"] == 2)
                     txt = "Kimenő ";
             }
             // Compares against the option's DataValue ("Gyüjtőre"), not its display text, so it
