@@ -202,18 +202,18 @@ namespace e_iktat
             // 
             // is_gyujto_stilus
             // 
-            this.is_gyujto_stilus.Location = new System.Drawing.Point(6, 290);
+            this.is_gyujto_stilus.Location = new System.Drawing.Point(300, 234);
             this.is_gyujto_stilus.Name = "is_gyujto_stilus";
-            this.is_gyujto_stilus.Size = new System.Drawing.Size(496, 22);
+            this.is_gyujto_stilus.Size = new System.Drawing.Size(202, 22);
             this.is_gyujto_stilus.TabIndex = 15;
             this.is_gyujto_stilus.BackColor = System.Drawing.Color.Transparent;
             this.is_gyujto_stilus.Text = "Gyűjtő stílusú ügyirat";
             // 
             // lblElintezesIdeje
             // 
-            this.lblElintezesIdeje.Location = new System.Drawing.Point(6, 316);
+            this.lblElintezesIdeje.Location = new System.Drawing.Point(300, 264);
             this.lblElintezesIdeje.Name = "lblElintezesIdeje";
-            this.lblElintezesIdeje.Size = new System.Drawing.Size(496, 20);
+            this.lblElintezesIdeje.Size = new System.Drawing.Size(202, 20);
             this.lblElintezesIdeje.TabIndex = 16;
             this.lblElintezesIdeje.BackColor = System.Drawing.Color.Transparent;
             this.lblElintezesIdeje.Visible = false;

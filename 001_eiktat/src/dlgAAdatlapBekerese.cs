@@ -37,7 +37,7 @@ namespace e_iktat
             mezoBoxok = new TextBox[mezok.Length];
             for (int i = 0; i < mezok.Length; i++)
             {
-                Label l = new Label { Text = (i + 2) + ".", Size = new System.Drawing.Size(30, 20), TextAlign = System.Drawing.ContentAlignment.MiddleRight };
+                Label l = new Label { Text = mezok[i].Substring(1) + ".", Size = new System.Drawing.Size(30, 20), TextAlign = System.Drawing.ContentAlignment.MiddleRight };
                 mezoBoxok[i] = new TextBox { Name = mezok[i], Size = new System.Drawing.Size(60, 20) };
                 panelMezok.Controls.Add(l);
                 panelMezok.Controls.Add(mezoBoxok[i]);
@@ -95,7 +95,7 @@ namespace e_iktat
                 if (!double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d) || (mezok[i] != "a12" && d != Math.Floor(d)))
                 {
                     mezoBoxok[i].Focus();
-                    lblHiba.Text = "A " + (i + 2) + ". mező értéke szám kell legyen!";
+                    lblHiba.Text = "A " + mezok[i].Substring(1) + ". mező értéke szám kell legyen!";
                     return;
                 }
                 ertekek[i] = mezok[i] == "a12" ? (object)d : (object)(int)d;

@@ -18,6 +18,7 @@ namespace e_iktat
             this.ctrlCimzett = new ctrlCimjegyzekSelectorOptData();
             this.btnHozzaad = new System.Windows.Forms.Button();
             this.btnMegse = new System.Windows.Forms.Button();
+            this.tertiveveny = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
             // ctrlCimzett
@@ -26,6 +27,14 @@ namespace e_iktat
             this.ctrlCimzett.Name = "ctrlCimzett";
             this.ctrlCimzett.Size = new System.Drawing.Size(520, 30);
             this.ctrlCimzett.TabIndex = 0;
+            // 
+            // tertiveveny
+            // 
+            this.tertiveveny.Location = new System.Drawing.Point(10, 52);
+            this.tertiveveny.Name = "tertiveveny";
+            this.tertiveveny.Size = new System.Drawing.Size(200, 22);
+            this.tertiveveny.TabIndex = 3;
+            this.tertiveveny.Text = "Tértivevényes";
             // 
             // btnHozzaad
             // 
@@ -53,6 +62,7 @@ namespace e_iktat
             this.Controls.Add(this.ctrlCimzett);
             this.Controls.Add(this.btnHozzaad);
             this.Controls.Add(this.btnMegse);
+            this.Controls.Add(this.tertiveveny);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -66,5 +76,6 @@ namespace e_iktat
         private ctrlCimjegyzekSelectorOptData ctrlCimzett;
         private System.Windows.Forms.Button btnHozzaad;
         private System.Windows.Forms.Button btnMegse;
+        private System.Windows.Forms.CheckBox tertiveveny;
     }
 }

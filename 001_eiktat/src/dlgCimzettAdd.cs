@@ -6,7 +6,8 @@ namespace e_iktat
 {
     /// <summary>
     /// Picks an address-book entry and adds it as a recipient row (of the "cimzettek" table) to
-    /// PROP_VIRT_CIM_TABLE; the caller saves that table with the document.
+    /// PROP_VIRT_CIM_TABLE, marked "tértivevényes" when ticked; the caller saves that table with
+    /// the document.
     /// </summary>
     public partial class dlgCimzettAdd : Form
     {
@@ -42,6 +43,7 @@ namespace e_iktat
             row["iranyitoszam"] = cim["iranyitoszam"];
             row["telepules_id"] = cim["telepules_id"];
             row["utca_hsz"] = cim["utca_hsz"];
+            row["tertiveveny"] = tertiveveny.Checked;
             row["címzettek"] = CEiktat.getUgyfelCimAndAzonosito((Guid)cim["id"], myDB);
             virtCimTable.Rows.Add(row);
             DialogResult = DialogResult.OK;
