@@ -4,6 +4,8 @@ using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using e_iktat;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using IktatMigralo.CSVMigrator.Console;
 using NUnit.Framework;
 
@@ -12,7 +14,8 @@ namespace eiktat.Tests
     /// <summary>
     /// 001's dialogs on the SQL Server stand-in (stubs/db.sh start) and its seed rows: entering a
     /// document's A data sheet after finding the document by book, main and sub-number (as
-    /// RENDSZER/A-adatlapok does), and the migration unlock refusing a wrong key.
+    /// RENDSZER/A-adatlapok does), the migration unlock refusing a wrong key, registering two
+    /// items in a row, and a document search with no hits after one with hits.
     /// </summary>
     [TestFixture]
     public class DialogsTests
@@ -40,14 +43,14 @@ namespace eiktat.Tests
             o.GetType().GetMethod(nev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
-        static void Sql(string sql, params object[] ertekek)
+        static object Sql(string sql, params object[] ertekek)
         {
             using (SqlConnection c = new SqlConnection(ConnStr))
             {
                 c.Open();
                 SqlCommand cmd = new SqlCommand(sql, c);
                 for (int i = 0; i < ertekek.Length; i++) cmd.Parameters.AddWithValue("@p" + i, ertekek[i]);
-                cmd.ExecuteNonQuery();
+                return cmd.ExecuteScalar();
             }
         }
 
@@ -113,6 +116,77 @@ namespace eiktat.Tests
             MigrationConfig utana = MigrationConfigManager.Instance.LoadConfig();
             Assert.AreEqual(elotte == null ? null : elotte.Key, utana == null ? null : utana.Key);
             dlg.Dispose();
+        }
+
+        [Test]
+        public void Erkeztetes_AfterKovetkezoErkeztetese_NemKellIktatniSavesAndMarksTheNextItem()
+        {
+            string jel = "Érkeztetés teszt " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            object ugyfel = Sql("select id from cimjegyzek where nev=N'ÜGYFÉL' and city_id=@p0", Program.g_Settings.actCityID);
+            try
+            {
+                FmErkeztetes fm = new FmErkeztetes();
+                fm.Show();
+                typeof(FmErkeztetes).GetField("erkeztetAzonMsg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fm, false);
+                foreach (string tetel in new[] { " 1", " 2" })
+                {
+                    Mezo<ctrlTorzsadatSelectorAndAdd>(fm, "beerkezes_modja_id").combo.SelectedIndex = 0;
+                    Mezo<ctrlCimjegyzekSelectorOptData>(fm, "ctrlKuldo").combo.Value = ugyfel;
+                    Mezo<UltraTextEditor>(fm, "bontassal_kapcsolatos_megjegyzes").Value = jel + tetel;
+                    Kattint(fm, tetel == " 1" ? "btnKovErkeztetese_Click" : "btnNemKellIktatni_Click");
+                }
+                Assert.AreEqual(DBNull.Value, Sql("select nem_kell_iktatni from iratok where bontassal_kapcsolatos_megjegyzes=@p0", jel + " 1"));
+                Assert.AreEqual(true, Sql("select nem_kell_iktatni from iratok where bontassal_kapcsolatos_megjegyzes=@p0", jel + " 2"));
+            }
+            finally { Sql("delete from iratok where bontassal_kapcsolatos_megjegyzes like @p0", jel + "%"); }
+        }
+
+        [Test]
+        public void Atiktatas_LabelsAnIncomingCaseIncoming()
+        {
+            Guid irat = Guid.NewGuid();
+            int foszam = 900000 + new Random().Next(99999);
+            Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, irat_iranya, storno) values (@p0, @p1, @p2, @p3, 1, @p4, 1, 0)",
+                irat, Program.g_Settings.actCityID, Konyv, foszam, foszam + "-1/teszt");
+            try
+            {
+                DynmyDB db = new DynmyDB(ConnStr, false);
+                db.mySetCreate();
+                db.mySetRefillTable("select * from iratok where id='" + irat + "'", "iratok");
+                dlgAtiktatas dlg = new dlgAtiktatas { MYDB = db, ACT_EREDETI_IRAT = db.mySet.Tables["iratok"].Rows[0] };
+                dlg.Show();
+                Assert.AreEqual("Bejövő Ügyirat", Mezo<UltraTextEditor>(dlg, "txtAltalanosJellemzokEREDETI").Value);
+                dlg.Dispose();
+                db.Dispose();
+            }
+            finally { Sql("delete from iratok where id=@p0", irat); }
+        }
+
+        [Test]
+        public void IratokKeresese_NoHitsAfterASenderSearch_EmptiesTheList()
+        {
+            Guid irat = Guid.NewGuid();
+            string kuldo = "Küldő " + irat.ToString("N").Substring(0, 8);
+            int foszam = 900000 + new Random().Next(99999);
+            Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, ugyirat_targya, irat_iranya, kuldo_adatai_nev, iktatas_idopontja, Ido) values (@p0, @p1, @p2, @p3, 1, @p4, 'Keresés teszt', 1, @p5, @p6, @p6)",
+                irat, Program.g_Settings.actCityID, Konyv, foszam, foszam + "-1/teszt", kuldo, DateTime.Now);
+            try
+            {
+                dlgKeresoMain dlg = new dlgKeresoMain();
+                dlg.Show();
+                ctrlKeresIktatottIratokDLG ker = Mezo<ctrlKeresIktatottIratokDLG>(dlg, "ctrlKeresIktatottIratokDLG1");
+                MethodInfo keres = typeof(ctrlKeresIktatottIratokDLG).GetMethod("doKeres", BindingFlags.NonPublic | BindingFlags.Instance);
+                Mezo<UltraTextEditor>(ker, "kuldo_adatai_nev").Value = kuldo;
+                keres.Invoke(ker, null);
+                Assert.AreEqual(1, Mezo<UltraGrid>(ker, "gridResult").Rows.Count);
+                Mezo<UltraTextEditor>(ker, "kuldo_adatai_nev").Value = null;
+                Mezo<UltraTextEditor>(ker, "ugyirat_targya").Value = "nincs ilyen " + kuldo;
+                keres.Invoke(ker, null);
+                Assert.AreEqual("Találatok száma: 0", Mezo<Infragistics.Win.Misc.UltraLabel>(ker, "lblRowCountInfo").Text);
+                Assert.AreEqual(0, Mezo<UltraGrid>(ker, "gridResult").Rows.Count);
+                dlg.Dispose();
+            }
+            finally { Sql("delete from iratok where id=@p0", irat); }
         }
     }
 }
