@@ -1,16 +1,48 @@
 // Stand-in for a TWAIN scanner (a device, not to be had here). A real data source transfers each
 // scanned page as a global memory handle holding a packed DIB (header, then pixels); this one
-// hands over the page images it is given in that same form.
+// hands over the page images of its feeder folder (the setting "lapok" of Twain.Stand-in.dll.config)
+// in that same form.
 using System;
 using System.Collections;
+using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Runtime.InteropServices;
 
 namespace Twain.StandIn
 {
     public static class ScannerStandIn
     {
+        /// <summary>
+        /// The feeder: the folder named by the setting "lapok", relative to this assembly's folder.
+        /// </summary>
+        public static string PagesFolder
+        {
+            get
+            {
+                string self = typeof(ScannerStandIn).Assembly.Location;
+                return Path.Combine(Path.GetDirectoryName(self), ConfigurationManager.OpenExeConfiguration(self).AppSettings.Settings["lapok"].Value);
+            }
+        }
+
+        /// <summary>
+        /// Scans the page images in the feeder, in the order of their names; none when it is empty or missing.
+        /// </summary>
+        public static ArrayList Acquire()
+        {
+            ArrayList pages = new ArrayList();
+            if (!Directory.Exists(PagesFolder)) return pages;
+            string[] files = Directory.GetFiles(PagesFolder);
+            Array.Sort(files, StringComparer.Ordinal);
+            foreach (string file in files)
+            {
+                if (Array.IndexOf(new[] { ".png", ".jpg", ".jpeg", ".bmp", ".gif", ".tif", ".tiff" }, Path.GetExtension(file).ToLowerInvariant()) < 0) continue;
+                using (Bitmap page = new Bitmap(file)) pages.Add(ToDib(page));
+            }
+            return pages;
+        }
+
         /// <summary>
         /// Scans the pages: one handle per image, each a 24-bit bottom-up DIB. The receiver frees them.
         /// </summary>
