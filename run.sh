@@ -7,6 +7,7 @@ case "$1" in
   e-iktat) exe=out/e-iktat.exe ;;
   EIUpdate) exe=out/EIUpdate/EIUpdate.exe ;;
   export) exe=out/IktatMigralo.CSVMigrator.Console.exe ;;
+  TwainGui) exe=out/TwainGui.exe ;;
   *) echo "usage: $0 e-iktat|EIUpdate|export [arguments]" >&2; exit 2 ;;
 esac
 prog=$1; shift

@@ -114,5 +114,41 @@ namespace eiktat.Tests
             Assert.AreEqual(elotte == null ? null : elotte.Key, utana == null ? null : utana.Key);
             dlg.Dispose();
         }
+
+        [Test]
+        public void Erkeztetes_TheNextItemsAttachmentGoesToThatItem()
+        {
+            string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            System.IO.File.WriteAllText(fajl, "csatolmány");
+            DataBaseEngine.INIT_DataBaseEngine();
+            using (FmErkeztetes f = new FmErkeztetes())
+            {
+                f.Show();
+                // Answers the messages with their default and attaches the file in the attach dialog.
+                Timer timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form d in Application.OpenForms) if (d.Modal)
+                    {
+                        if (d is dlgEdokumentumAdd) { Mezo<TextBox>(d, "txtFile").Text = fajl; Kattint(d, "btnOK_Click"); }
+                        else d.Close();
+                        return;
+                    }
+                };
+                timer.Start();
+                Mezo<ctrlTorzsadatSelectorAndAdd>(f, "beerkezes_modja_id").combo.SelectedIndex = 0;
+                Kattint(f, "btnKovErkeztetese_Click");
+                Mezo<ctrlTorzsadatSelectorAndAdd>(f, "beerkezes_modja_id").combo.SelectedIndex = 0;
+                Kattint(f, "btnSaveAndScan_Click");
+                timer.Stop();
+                using (SqlConnection c = new SqlConnection(ConnStr))
+                {
+                    c.Open();
+                    SqlCommand cmd = new SqlCommand("select irat_id from csatolt_iratok where eredeti_nev=@p0", c);
+                    cmd.Parameters.AddWithValue("@p0", System.IO.Path.GetFileName(fajl));
+                    Assert.AreEqual(Mezo<Guid>(f, "actIrat_id"), cmd.ExecuteScalar());
+                }
+            }
+        }
     }
 }

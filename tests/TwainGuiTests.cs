@@ -18,16 +18,23 @@ namespace eiktat.Tests
         }
 
         [Test]
-        public void CreatePDF_WritesOnePagePerScannedImage()
+        public void Main_WritesTheScannedPagesAsOnePdf()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "twain" + System.Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            string dir = Path.Combine(Path.GetTempPath(), "twain" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            IktatoPdf.WorkDirectory = dir;
-            IktatoPdf pdf = new IktatoPdf(false, dir, "irat");
-            Assert.IsNull(pdf.CreatePDF(ScannerStandIn.Scan(Page(Color.White), Page(Color.Gray))));
-            Assert.IsTrue(pdf.FileSavedOK);
-            Assert.AreEqual(2, new PdfReader(dir + "irat.pdf").NumberOfPages);
-            Assert.IsEmpty(Directory.GetFiles(dir, "LAP_*.png"));
+            Directory.CreateDirectory(ScannerStandIn.PagesFolder);
+            try
+            {
+                Page(Color.White).Save(Path.Combine(ScannerStandIn.PagesFolder, "1.png"));
+                Page(Color.Gray).Save(Path.Combine(ScannerStandIn.PagesFolder, "2.png"));
+                Assert.AreEqual(0, Program.Main(new[] { dir, "irat" }));
+                Assert.AreEqual(2, new PdfReader(Path.Combine(dir, "irat.pdf")).NumberOfPages);
+                Assert.IsEmpty(Directory.GetFiles(dir, "LAP_*.png"));
+            }
+            finally
+            {
+                Directory.Delete(ScannerStandIn.PagesFolder, true);
+            }
         }
 
         [Test]

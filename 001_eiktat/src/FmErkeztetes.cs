@@ -324,6 +324,7 @@ namespace e_iktat
             {
                 dlgEdokumentumAdd dlg = new dlgEdokumentumAdd();
                 dlg.MYDB = this.myDB;
+                dlg.ACT_IRAT_ID = actIrat_id;
                 dlg.ShowDialog();
 
                 btnSaveAndScan.Visible = false;
@@ -344,6 +345,7 @@ namespace e_iktat
             {
                 dlgEdokumentumAdd dlg = new dlgEdokumentumAdd();
                 dlg.MYDB = this.myDB;
+                dlg.ACT_IRAT_ID = actIrat_id;
                 dlg.ShowDialog();
             }
         }

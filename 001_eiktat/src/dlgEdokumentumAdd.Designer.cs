@@ -22,6 +22,7 @@ namespace e_iktat
             this.txtCim = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnMegse = new System.Windows.Forms.Button();
+            this.btnSzkenneles = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lblFile
@@ -79,6 +80,15 @@ namespace e_iktat
             this.btnMegse.TabIndex = 4;
             this.btnMegse.Text = "Mégse";
             // 
+            // btnSzkenneles
+            // 
+            this.btnSzkenneles.Location = new System.Drawing.Point(10, 75);
+            this.btnSzkenneles.Name = "btnSzkenneles";
+            this.btnSzkenneles.Size = new System.Drawing.Size(110, 25);
+            this.btnSzkenneles.TabIndex = 5;
+            this.btnSzkenneles.Text = "Szkennelés";
+            this.btnSzkenneles.Click += new System.EventHandler(this.btnSzkenneles_Click);
+            // 
             // dlgEdokumentumAdd
             // 
             this.AcceptButton = this.btnOK;
@@ -91,6 +101,7 @@ namespace e_iktat
             this.Controls.Add(this.txtCim);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnMegse);
+            this.Controls.Add(this.btnSzkenneles);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -108,5 +119,6 @@ namespace e_iktat
         private System.Windows.Forms.TextBox txtCim;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnMegse;
+        private System.Windows.Forms.Button btnSzkenneles;
     }
 }

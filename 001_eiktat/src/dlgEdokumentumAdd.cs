@@ -1,19 +1,23 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 
 namespace e_iktat
 {
     /// <summary>
-    /// Attaches a file (e-document) to the document in MYDB's "iratok" table: the file is copied
-    /// into the attachment folder (csatoltfile_helye, else edokumentumok beside the program) and a
-    /// "csatolt_iratok" row of MYDB is written for it.
+    /// Attaches a file (e-document) to the document ACT_IRAT_ID: the file is copied into the
+    /// attachment folder (csatoltfile_helye, else edokumentumok beside the program) and a
+    /// "csatolt_iratok" row of MYDB is written for it. Szkennelés attaches the PDF of the scanned
+    /// pages (TwainGui.exe beside the program) the same way.
     /// </summary>
     public partial class dlgEdokumentumAdd : Form
     {
         private DynmyDB myDB;
         public DynmyDB MYDB { get { return myDB; } set { myDB = value; } }
+        private Guid actIrat_id;
+        public Guid ACT_IRAT_ID { get { return actIrat_id; } set { actIrat_id = value; } }
 
         public dlgEdokumentumAdd()
         {
@@ -32,7 +36,6 @@ namespace e_iktat
         {
             if (!C.chkTextsEmpty(new Control[] { txtFile })) return;
             if (!File.Exists(txtFile.Text)) { C.warningMsg("A fájl nem létezik:" + txtFile.Text); return; }
-            DataRow irat = myDB.mySet.Tables["iratok"].Rows[0];
 
             string mappa = !string.IsNullOrEmpty(Program.g_Settings.csatoltfile_helye) ? Program.g_Settings.csatoltfile_helye
                 : Path.Combine(Application.StartupPath, "edokumentumok");
@@ -44,7 +47,7 @@ namespace e_iktat
 
             if (!myDB.mySet.Tables.Contains("csatolt_iratok")) DataBaseEngine.TableLoader(myDB, DataBaseEngine.t.csatolt_iratokFull);
             DataRow row = myDB.mySet.Tables["csatolt_iratok"].NewRow();
-            row["irat_id"] = irat["id"];
+            row["irat_id"] = actIrat_id;
             row["letrehozas_datuma"] = DateTime.Now;
             row["eredeti_nev"] = eredeti;
             row["tarolt_nev"] = tarolt;
@@ -53,6 +56,22 @@ namespace e_iktat
             myDB.mySet.Tables["csatolt_iratok"].Rows.Add(row);
             myDB.mySetAddRow("csatolt_iratok", false, false);
             DialogResult = DialogResult.OK;
+        }
+
+        private void btnSzkenneles_Click(object sender, EventArgs e)
+        {
+            // TwainGui writes the scanned pages as <folder>/<name>.pdf; with no pages it says so and writes nothing.
+            string mappa = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(mappa);
+            string nev = "szkenneles_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
+            Process.Start(Path.Combine(Application.StartupPath, "TwainGui.exe"), "\"" + mappa + "\" " + nev).WaitForExit();
+            if (File.Exists(Path.Combine(mappa, nev + ".pdf")))
+            {
+                txtFile.Text = Path.Combine(mappa, nev + ".pdf");
+                if (txtCim.Text == "") txtCim.Text = nev;
+                btnOK_Click(sender, e);
+            }
+            Directory.Delete(mappa, true);
         }
     }
 }

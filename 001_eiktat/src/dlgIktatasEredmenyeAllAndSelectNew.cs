@@ -452,6 +452,7 @@ namespace e_iktat
             
             dlgEdokumentumAdd frm = new dlgEdokumentumAdd();
             frm.MYDB = this.myDB;
+            frm.ACT_IRAT_ID = this.actIrat_id;
             frm.ShowDialog();
         }
 
