@@ -149,6 +149,7 @@ namespace eiktat.Tests
                     Assert.AreEqual(Mezo<Guid>(f, "actIrat_id"), cmd.ExecuteScalar());
                 }
             }
+            System.IO.File.Delete(fajl);
         }
     }
 }

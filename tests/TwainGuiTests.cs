@@ -34,6 +34,7 @@ namespace eiktat.Tests
             finally
             {
                 Directory.Delete(ScannerStandIn.PagesFolder, true);
+                Directory.Delete(dir, true);
             }
         }
 
