@@ -328,6 +328,7 @@ namespace e_iktat
             {
                 dlgEdokumentumAdd dlg = new dlgEdokumentumAdd();
                 dlg.MYDB = this.myDB;
+                dlg.ACT_IRAT_ID = actIrat_id;
                 dlg.ShowDialog();
 
                 btnSaveAndScan.Visible = false;
@@ -348,6 +349,7 @@ namespace e_iktat
             {
                 dlgEdokumentumAdd dlg = new dlgEdokumentumAdd();
                 dlg.MYDB = this.myDB;
+                dlg.ACT_IRAT_ID = actIrat_id;
                 dlg.ShowDialog();
             }
         }
