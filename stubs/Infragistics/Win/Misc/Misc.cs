@@ -169,8 +169,7 @@ namespace Infragistics.Win.Misc
 
         private void Fold()
         {
-            // the panel fills the box (the designer leaves a folded one at -10000, -10000)
-            foreach (Control c in Controls) { c.Visible = expanded; if (expanded && c is UltraExpandableGroupBoxPanel) c.Dock = DockStyle.Fill; }
+            foreach (Control c in Controls) c.Visible = expanded;
             Height = expanded ? ExpandedSize.Height : HeaderHeight;
         }
 
