@@ -212,15 +212,17 @@ class Translator
         return t.Count - 1;
     }
 
-    static readonly Regex HuDate = new(@"^(\d{4})\s*[.\-/]\s*(\d{1,2})\s*[.\-/]\s*(\d{1,2})\.?(?:\s+(\d{1,2}):(\d{2})(?::(\d{2})(\.\d+)?)?)?$");
+    // year first ("2026. 12. 14.", the hu-HU short date) or, with dots, month first ("12. 14. 2026", the
+    // program's "MM/dd/yyyy" under the hu-HU date separator)
+    static readonly Regex HuDate = new(@"^(?:(?<y>\d{4})\s*[.\-/]\s*(?<m>\d{1,2})\s*[.\-/]\s*(?<d>\d{1,2})|(?<m>\d{1,2})\s*\.\s*(?<d>\d{1,2})\s*\.\s*(?<y>\d{4}))\.?(?:\s+(?<h>\d{1,2}):(?<mi>\d{2})(?::(?<s>\d{2})(?<f>\.\d+)?)?)?$");
 
     public static string Literal(string s)
     {
         var m = HuDate.Match(s.Trim());
         if (m.Success && s.Contains('.'))
         {
-            s = $"{m.Groups[1].Value}-{int.Parse(m.Groups[2].Value):00}-{int.Parse(m.Groups[3].Value):00}";
-            if (m.Groups[4].Success) s += $" {int.Parse(m.Groups[4].Value):00}:{m.Groups[5].Value}:{(m.Groups[6].Success ? m.Groups[6].Value : "00")}{m.Groups[7].Value}";
+            s = $"{m.Groups["y"].Value}-{int.Parse(m.Groups["m"].Value):00}-{int.Parse(m.Groups["d"].Value):00}";
+            if (m.Groups["h"].Success) s += $" {int.Parse(m.Groups["h"].Value):00}:{m.Groups["mi"].Value}:{(m.Groups["s"].Success ? m.Groups["s"].Value : "00")}{m.Groups["f"].Value}";
         }
         return "'" + s.Replace("'", "''") + "'";
     }
