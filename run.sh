@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts a program of e-iktat from out/ (the database stand-in first; under Xvfb when there is no display).
-# Usage: ./run.sh e-iktat | EIUpdate | export [arguments]
+# Usage: ./run.sh e-iktat | EIUpdate | export | TwainGui [arguments]
 set -e
 root=$(cd "$(dirname "$0")" && pwd)
 case "$1" in
@@ -8,7 +8,7 @@ case "$1" in
   EIUpdate) exe=out/EIUpdate/EIUpdate.exe ;;
   export) exe=out/IktatMigralo.CSVMigrator.Console.exe ;;
   TwainGui) exe=out/TwainGui.exe ;;
-  *) echo "usage: $0 e-iktat|EIUpdate|export [arguments]" >&2; exit 2 ;;
+  *) echo "usage: $0 e-iktat|EIUpdate|export|TwainGui [arguments]" >&2; exit 2 ;;
 esac
 prog=$1; shift
 [ -f "$root/$exe" ] || dotnet build "$root/eiktat.sln" -nologo -v q -clp:ErrorsOnly
