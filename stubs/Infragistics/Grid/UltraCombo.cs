@@ -26,6 +26,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraCombo()
         {
+            buttonsRight.Host(this, ArrowWidth + 1, b => EditorButtonClick?.Invoke(this, new EditorButtonEventArgs(b)));
             BackColor = SystemColors.Window;
             SetStyle(ControlStyles.ResizeRedraw, true);
             arrow.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, arrow.ClientRectangle, Enabled ? ButtonState.Normal : ButtonState.Inactive);
@@ -34,12 +35,11 @@ namespace Infragistics.Win.UltraWinGrid
             Size = new Size(120, 21);
             box.TextChanged += (s, e) => OnBoxTextChanged();
             box.KeyDown += (s, e) => { OnBoxKeyDown(e); if (!e.Handled) OnKeyDown(e); };
-            box.KeyUp += (s, e) => OnKeyUp(e);
+            box.KeyUp += (s, e) => { OnKeyUp(e); if (IsDroppedDown) FitDropDown(); };
             box.KeyPress += (s, e) => OnKeyPress(e);
             arrow.Click += (s, e) => { ToggleDropdown(); box.Focus(); };
             list.CellClick += (s, e) => { if (e.RowIndex >= 0) Pick(list.DisplayRow(e.RowIndex)); };
             list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { Pick(list.ActiveRow); e.Handled = true; } else if (e.KeyCode == Keys.Escape) CloseUp(); };
-            buttonsRight.Host(this, ArrowWidth + 1, b => EditorButtonClick?.Invoke(this, new EditorButtonEventArgs(b)));
         }
 
         public event EventHandler ValueChanged;
@@ -202,17 +202,23 @@ namespace Infragistics.Win.UltraWinGrid
         void DropDown()
         {
             if (drop == null) { drop = new DropDownForm(); drop.Controls.Add(list); }
-            int width = list.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) + (list.RowHeadersVisible ? list.RowHeadersWidth : 0) + SystemInformation.VerticalScrollBarWidth + 4;
-            int shown = Math.Max(1, Math.Min(Rows.Count, MaxDropDownItems > 0 ? MaxDropDownItems : 8));
-            int height = list.ColumnHeadersHeight + shown * list.RowTemplate.Height + 4;
-            Point at = PointToScreen(new Point(0, Height));
-            drop.Bounds = new Rectangle(at, new Size(Math.Max(Width, width), height));
+            FitDropDown();
             Form owner = FindForm();
             if (owner != null && drop.Owner != owner) drop.Owner = owner;
             drop.Show();
             list.RefreshDisplay();
             ShowCurrentInList();
             box.Focus();
+        }
+
+        /// <summary>Sizes the list below the box to its columns and rows (at most MaxDropDownItems rows).</summary>
+        void FitDropDown()
+        {
+            int width = list.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) + (list.RowHeadersVisible ? list.RowHeadersWidth : 0) + SystemInformation.VerticalScrollBarWidth + 4;
+            int shown = Math.Max(1, Math.Min(Rows.Count, MaxDropDownItems > 0 ? MaxDropDownItems : 8));
+            int height = list.ColumnHeadersHeight + shown * list.RowTemplate.Height + 4;
+            Point at = PointToScreen(new Point(0, Height));
+            drop.Bounds = new Rectangle(at, new Size(Math.Max(Width, width), height));
         }
 
         void ShowCurrentInList()
@@ -237,7 +243,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnLayout(e);
             arrow.SetBounds(Width - ArrowWidth - 1, 1, ArrowWidth, Math.Max(1, Height - 2));
-            int right = buttonsRight.Any(b => b.Visible) ? Controls.Cast<Control>().Where(b => b != arrow && b != box).Select(b => b.Left).DefaultIfEmpty(arrow.Left).Min() : arrow.Left;
+            int right = buttonsRight.Left;
             box.SetBounds(3, Math.Max(1, (Height - box.Height) / 2), Math.Max(1, right - 4), box.Height);
         }
 

@@ -100,6 +100,18 @@ namespace Infragistics.Win.UltraWinEditors
             Layout();
         }
 
+        /// <summary>The left edge of the leftmost visible button (without one, the owner's width less rightInset).</summary>
+        internal int Left
+        {
+            get
+            {
+                int x = owner.ClientSize.Width - rightInset;
+                foreach (KeyValuePair<EditorButtonBase, ButtonFace> p in shown)
+                    if (p.Key.Visible) x = Math.Min(x, p.Value.Left);
+                return x;
+            }
+        }
+
         private void Layout()
         {
             if (owner == null) return;

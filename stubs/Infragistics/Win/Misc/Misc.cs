@@ -43,8 +43,37 @@ namespace Infragistics.Win.Misc
                 : s == UIElementBorderStyle.Inset || s == UIElementBorderStyle.InsetSoft ? BorderStyle.Fixed3D : BorderStyle.FixedSingle;
         }
 
+        /// <summary>Mono leaves out a text line that is taller than the label; the real label shows it, cut off.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle r = new Rectangle(Padding.Left, Padding.Top, ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical);
+            if (Caption.Lost(e.Graphics, this, r)) Caption.Draw(e.Graphics, this, r, TextAlign);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    /// <summary>The caption of a low label or button, which Mono's own painting leaves out.</summary>
+    internal static class Caption
+    {
+        /// <summary>True when the text has no line that fits the height of r: Mono then draws none.</summary>
+        public static bool Lost(Graphics g, Control c, Rectangle r)
+        {
+            return c.Text.Length > 0 && r.Height < TextRenderer.MeasureText(g, c.Text, c.Font).Height;
+        }
+
+        /// <summary>Draws the text on one line in r, aligned as align says (middle and bottom over the control's whole height).</summary>
+        public static void Draw(Graphics g, Control c, Rectangle r, ContentAlignment align)
+        {
+            int a = (int)align;
+            TextFormatFlags f = TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.NoClipping
+                | ((a & 0x444) != 0 ? TextFormatFlags.Right : (a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left)
+                | ((a & 0x700) != 0 ? TextFormatFlags.Bottom : (a & 0x070) != 0 ? TextFormatFlags.VerticalCenter : TextFormatFlags.Top);
+            if ((a & 0x007) == 0) r = new Rectangle(r.X, 0, r.Width, c.ClientSize.Height);
+            TextRenderer.DrawText(g, c.Text, c.Font, r, c.Enabled ? c.ForeColor : SystemColors.GrayText, f);
+        }
     }
 
     /// <summary>A Button that takes its colours, font and image from its Appearance.</summary>
@@ -75,6 +104,16 @@ namespace Infragistics.Win.Misc
 
         public Size ImageSize { get; set; }
         public bool UseAppStyling { get; set; }
+
+        /// <summary>Mono leaves out a caption line taller than the button less 4 px at each edge; the real button shows it.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle r = Rectangle.Inflate(new Rectangle(base.Padding.Left, base.Padding.Top, ClientSize.Width - base.Padding.Horizontal, ClientSize.Height - base.Padding.Vertical), -4, -4);
+            if (!Caption.Lost(e.Graphics, this, r)) return;
+            if (Image != null && TextImageRelation == TextImageRelation.ImageBeforeText) { r.X += Image.Width + 2; r.Width -= Image.Width + 2; }
+            Caption.Draw(e.Graphics, this, r, TextAlign);
+        }
 
         /// <summary>The space around the content, given as a size (the same left and right, top and bottom).</summary>
         public new Size Padding
