@@ -23,8 +23,8 @@ namespace e_iktat
         private bool changedOsztottIktHelyInUpMode = false;
         bool mustRecalcIktatoszamok = false;
         /// <summary>
-        /// True until Load finishes, so that handlers fired while the window is being set up do
-        /// nothing.
+        /// True until Load selects the first book, so that handlers fired while the window is being
+        /// set up do nothing.
         /// </summary>
         private bool initing = true;
 
@@ -52,6 +52,7 @@ namespace e_iktat
             ctrlModBtnset1.btnUp.Click += new EventHandler(this.btnUp_Click);
             ctrlModBtnset1.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             ctrlModBtnset1.btnAdd.Visible = false;
+            initing = false;
             if (ctrlGyujtoSelector.combo.Rows.Count != 0)
             {
                 ctrlGyujtoSelector.combo.SelectedRow = ctrlGyujtoSelector.combo.Rows[0];
@@ -64,7 +65,6 @@ namespace e_iktat
             this.CtrlIktatasi_hely_id.setCtrl();
             this.CtrlIktatasi_hely_id.combo.ValueChanged += new EventHandler(CtrlIktatasi_helyCombo_ValueChanged);
             myView_CurrentChanged(null, null);
-            initing = false;
         }
 
         private void getDatas()
@@ -241,12 +241,13 @@ namespace e_iktat
                 ctrlIktatokonyvGyujtoExtendedProps1.saveCtrl();
                 Analitka.Megjegyzes = "Gyűjtő módosítva";
                 myDB.mySetUpdateRow("iktatokonyvek", false, true);
-                // The id is read before the reload replaces the table rows. Setting the combo to
-                // it afterwards reselects the same book.
+                // The id is read before the reload replaces the table rows. Moving the binding and
+                // setting the combo to it afterwards reselects the same book.
                 Guid saveid = (Guid)actRowView["id"];
                 ctrlGyujtoSelector.Enabled = true;
                 ctrlAgazatiIrattariSelector.Enabled = ctrlIktatokonyvGyujtoExtendedProps1.Enabled =  false;
                 reloadIktKonyvTable();
+                C.posBindingToID(this.BindingContext[myView], saveid);
                 ctrlGyujtoSelector.combo.Value = saveid;
                 if (mustRecalcIktatoszamok)
                 {
