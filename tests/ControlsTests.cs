@@ -258,6 +258,69 @@ namespace eiktat.Tests
             finally { Sql("update iktatokonyvek set nev=@p0 where id=@p1", regi, Konyv); }
         }
 
+        [Test]
+        public void RegisterBook_ANewBookIsSavedOpen()
+        {
+            string nev = "Új könyv " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            try
+            {
+                using (FmSysIktatokonyv fm = new FmSysIktatokonyv())
+                {
+                    fm.Show();
+                    Application.DoEvents();
+                    Timer ok = new Timer { Interval = 200 };   // closes the message that asks for the rights
+                    ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.Close(); };
+                    ok.Start();
+                    UltraButton uj = F<UltraButton>(F<object>(fm, "ctrlModBtnset1"), "btnAdd");
+                    uj.PerformClick();
+                    foreach (string mezo in new[] { "nev", "egyedi_azon" })
+                    {
+                        UltraTextEditor t = F<UltraTextEditor>(fm, mezo);
+                        t.Text = nev;
+                        t.DataBindings["Value"].WriteValue();
+                    }
+                    uj.PerformClick();
+                    ok.Stop();
+                }
+                Assert.AreEqual(true, Sql("select aktiv from iktatokonyvek where nev=@p0", nev));
+            }
+            finally { Sql("delete from iktatokonyvek where nev=@p0", nev); }
+        }
+
+        [Test]
+        public void CollectiveBook_TheFormShowsAndSavesTheBookItsSelectorShows()
+        {
+            Guid uj = Guid.NewGuid();
+            Sql("insert into iktatokonyvek (id, city_id, ev, sorszam, nev, egyedi_azon, kezdosorszam, aktiv, aktualis_foszam, gyuito, irattari_tetel_id, hatosagi_statba, irat_jellege, is_iktatas_utan_elintezett, is_expido_equal_iktido) " +
+                "values (@p0, @p1, @p2, 0, N'Gyűjtő i21', 'GY', 0, 1, 921, 1, '4CE1383E-CD65-482A-9BB7-004335BB0E4C', 1, 0, 0, 0)", uj, Program.g_Settings.actCityID, Program.g_Settings.actEv);
+            Guid gyujto = Guid.Empty;
+            string regi = null;
+            try
+            {
+                using (FmSysGyujto fm = new FmSysGyujto())
+                {
+                    fm.Show();
+                    Application.DoEvents();
+                    gyujto = (Guid)F<Infragistics.Win.UltraWinGrid.UltraCombo>(F<object>(fm, "ctrlGyujtoSelector"), "combo").Value;
+                    regi = (string)Sql("select nev from iktatokonyvek where id=@p0", gyujto);
+                    UltraTextEditor nev = F<UltraTextEditor>(fm, "nev");
+                    Assert.AreEqual(regi, nev.Text);
+                    UltraButton modosit = F<UltraButton>(F<object>(fm, "ctrlModBtnset1"), "btnUp");
+                    modosit.PerformClick();
+                    nev.Text = regi + " x";
+                    nev.DataBindings["Value"].WriteValue();
+                    modosit.PerformClick();
+                    Assert.AreEqual(regi + " x", Sql("select nev from iktatokonyvek where id=@p0", gyujto));
+                    Assert.AreEqual(regi + " x", nev.Text);
+                }
+            }
+            finally
+            {
+                if (regi != null) Sql("update iktatokonyvek set nev=@p0 where id=@p1", regi, gyujto);
+                Sql("delete from iktatokonyvek where id=@p0", uj);
+            }
+        }
+
         [Test, Timeout(120000)]
         public void Search_FiveSearchesInARowGiveTheSameHits()
         {

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
@@ -13,6 +14,12 @@ namespace Infragistics.Win.UltraWinEditors
     {
         private AppearanceBase appearance;
         private EditCheckStyle style;
+        private readonly List<Binding> bindings = new List<Binding>();
+
+        public UltraCheckEditor()
+        {
+            DataBindings.CollectionChanged += OnDataBindingsChanged;
+        }
 
         public event EventHandler CheckedValueChanged;
 
@@ -50,6 +57,23 @@ namespace Infragistics.Win.UltraWinEditors
         {
             base.OnCheckedChanged(e);
             if (CheckedValueChanged != null) CheckedValueChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>A binding taken out of DataBindings (DataBindings.Clear()) no longer moves values, as
+        /// with the real editor: Mono's Windows Forms leaves it on its CurrencyManager, where it would
+        /// go on setting CheckedValue from the row at each move or change.</summary>
+        private void OnDataBindingsChanged(object sender, CollectionChangeEventArgs e)
+        {
+            foreach (Binding b in bindings)
+            {
+                if (!DataBindings.Cast<Binding>().Contains(b))
+                {
+                    b.ControlUpdateMode = ControlUpdateMode.Never;
+                    b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                }
+            }
+            bindings.Clear();
+            bindings.AddRange(DataBindings.Cast<Binding>());
         }
 
         public void BeginInit() { }
