@@ -324,23 +324,31 @@ namespace eiktat.Tests
         [Test, Timeout(120000)]
         public void Search_FiveSearchesInARowGiveTheSameHits()
         {
-            using (dlgKeresoMain dlg = new dlgKeresoMain())
+            Guid irat = Guid.NewGuid();
+            int foszam = 900000 + new Random().Next(99999);
+            Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, ugyirat_targya, irat_iranya, iktatas_idopontja, Ido) values (@p0, @p1, @p2, @p3, 1, @p4, 'Keresés teszt', 1, @p5, @p5)",
+                irat, Program.g_Settings.actCityID, Konyv, foszam, foszam + "-1/teszt", DateTime.Now);
+            try
             {
-                dlg.Show();
-                Application.DoEvents();
-                object kereso = F<object>(dlg, "ctrlKeresIktatottIratokDLG1");
-                Infragistics.Win.UltraWinGrid.UltraGrid grid = F<Infragistics.Win.UltraWinGrid.UltraGrid>(kereso, "gridResult");
-                MethodInfo keres = kereso.GetType().GetMethod("doKeres", BindingFlags.Instance | BindingFlags.NonPublic);
-                keres.Invoke(kereso, null);
-                int talalat = grid.Rows.Count;
-                Assert.Greater(talalat, 0);
-                for (int i = 0; i < 4; i++)
+                using (dlgKeresoMain dlg = new dlgKeresoMain())
                 {
-                    keres.Invoke(kereso, null);
+                    dlg.Show();
                     Application.DoEvents();
-                    Assert.AreEqual(talalat, grid.Rows.Count);
+                    object kereso = F<object>(dlg, "ctrlKeresIktatottIratokDLG1");
+                    Infragistics.Win.UltraWinGrid.UltraGrid grid = F<Infragistics.Win.UltraWinGrid.UltraGrid>(kereso, "gridResult");
+                    MethodInfo keres = kereso.GetType().GetMethod("doKeres", BindingFlags.Instance | BindingFlags.NonPublic);
+                    keres.Invoke(kereso, null);
+                    int talalat = grid.Rows.Count;
+                    Assert.Greater(talalat, 0);
+                    for (int i = 0; i < 4; i++)
+                    {
+                        keres.Invoke(kereso, null);
+                        Application.DoEvents();
+                        Assert.AreEqual(talalat, grid.Rows.Count);
+                    }
                 }
             }
+            finally { Sql("delete from iratok where id=@p0", irat); }
         }
     }
 }
