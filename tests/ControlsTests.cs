@@ -42,7 +42,8 @@ namespace eiktat.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
         }
 
-        static object Sql(string sql, params object[] values)
+        /// <summary>Runs sql on the stand-in with the values as @p0, @p1, …; the first column of the first row (DialogsTests uses it too).</summary>
+        internal static object Sql(string sql, params object[] values)
         {
             using (SqlConnection c = new SqlConnection(ConnStr))
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using e_iktat;
@@ -8,6 +7,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using IktatMigralo.CSVMigrator.Console;
 using NUnit.Framework;
+using static eiktat.Tests.ControlsTests;
 
 namespace eiktat.Tests
 {
@@ -41,17 +41,6 @@ namespace eiktat.Tests
         static void Kattint(object o, string nev)
         {
             o.GetType().GetMethod(nev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
-        }
-
-        static object Sql(string sql, params object[] ertekek)
-        {
-            using (SqlConnection c = new SqlConnection(ConnStr))
-            {
-                c.Open();
-                SqlCommand cmd = new SqlCommand(sql, c);
-                for (int i = 0; i < ertekek.Length; i++) cmd.Parameters.AddWithValue("@p" + i, ertekek[i]);
-                return cmd.ExecuteScalar();
-            }
         }
 
         [Test]
@@ -241,13 +230,7 @@ namespace eiktat.Tests
                 Mezo<ctrlTorzsadatSelectorAndAdd>(f, "beerkezes_modja_id").combo.SelectedIndex = 0;
                 Kattint(f, "btnSaveAndScan_Click");
                 timer.Stop();
-                using (SqlConnection c = new SqlConnection(ConnStr))
-                {
-                    c.Open();
-                    SqlCommand cmd = new SqlCommand("select irat_id from csatolt_iratok where eredeti_nev=@p0", c);
-                    cmd.Parameters.AddWithValue("@p0", System.IO.Path.GetFileName(fajl));
-                    Assert.AreEqual(Mezo<Guid>(f, "actIrat_id"), cmd.ExecuteScalar());
-                }
+                Assert.AreEqual(Mezo<Guid>(f, "actIrat_id"), Sql("select irat_id from csatolt_iratok where eredeti_nev=@p0", System.IO.Path.GetFileName(fajl)));
             }
             System.IO.File.Delete(fajl);
         }
