@@ -64,10 +64,11 @@ namespace e_iktat
             string mappa = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(mappa);
             string nev = "szkenneles_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
+            string pdf = Path.Combine(mappa, nev + ".pdf");
             Process.Start(Path.Combine(Application.StartupPath, "TwainGui.exe"), "\"" + mappa + "\" " + nev).WaitForExit();
-            if (File.Exists(Path.Combine(mappa, nev + ".pdf")))
+            if (File.Exists(pdf))
             {
-                txtFile.Text = Path.Combine(mappa, nev + ".pdf");
+                txtFile.Text = pdf;
                 if (txtCim.Text == "") txtCim.Text = nev;
                 btnOK_Click(sender, e);
             }

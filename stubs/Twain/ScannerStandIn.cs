@@ -32,8 +32,9 @@ namespace Twain.StandIn
         public static ArrayList Acquire()
         {
             ArrayList pages = new ArrayList();
-            if (!Directory.Exists(PagesFolder)) return pages;
-            string[] files = Directory.GetFiles(PagesFolder);
+            string folder = PagesFolder;
+            if (!Directory.Exists(folder)) return pages;
+            string[] files = Directory.GetFiles(folder);
             Array.Sort(files, StringComparer.Ordinal);
             foreach (string file in files)
             {
