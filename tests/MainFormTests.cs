@@ -1,15 +1,18 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using e_iktat;
+using Infragistics.Win.UltraWinGrid;
 using NUnit.Framework;
 
 namespace eiktat.Tests
 {
     /// <summary>
-    /// The start of e-iktat as Program joins it (login, settings, main window) and the year closing
-    /// that the main window runs; the seed rows through the SQL Server stand-in (stubs/db.sh start).
+    /// The start of e-iktat as Program joins it (login, settings, main window), the year closing
+    /// that the main window runs and the review it opens (Irattár > Felülvizsgálat); the seed rows
+    /// through the SQL Server stand-in (stubs/db.sh start).
     /// </summary>
     [TestFixture]
     public class MainFormTests
@@ -44,6 +47,48 @@ namespace eiktat.Tests
                 Assert.IsInstanceOf<FmErkeztetes>(f.ActiveMdiChild);
                 Assert.AreEqual("Érkeztetés", f.ActiveMdiChild.Text);
                 f.Close();
+            }
+        }
+
+        [Test]
+        public void Felulvizsgalat_FromTheMenu_SavesThePostponementAndCommentEnteredInTheGrid()
+        {
+            Guid konyv = Guid.NewGuid(), tetel = Guid.NewGuid(), irat = Guid.NewGuid(), city = Program.g_Settings.actCityID;
+            ControlsTests.Sql("insert into iktatokonyvek (id, city_id, ev, nev) values (@p0, @p1, @p2, 'Felülvizsgálat teszt')", konyv, city, Program.g_Settings.actEv - 5);
+            ControlsTests.Sql("insert into irattari_tetelek (id, city_id, agazati_jel_id, sorszam, evszam, irattari_jel, selejtezhetosegi_kod, halasztas, torolve) values (@p0, @p1, @p2, 9, 2000, 'F-9', '10', 0, 0)",
+                tetel, city, new Guid("A2224082-1E11-4782-8DCD-93C7DB634ED6"));
+            ControlsTests.Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, irattari_tetel_id, win_irat_helye_id, storno) values (@p0, @p1, @p2, 1, 1, @p3, 4, 0)", irat, city, konyv, tetel);
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    Program.MainForm = f;
+                    f.Show();
+                    f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                        .First(m => m.Name == "mnuFelulvizsgalat").PerformClick();
+                    Application.DoEvents();
+                    FmFelulvizsgalat fm = (FmFelulvizsgalat)f.ActiveMdiChild;
+                    Func<string, object> mezo = nev => typeof(FmFelulvizsgalat).GetField(nev, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
+                    UltraGrid grid = (UltraGrid)mezo("gridMain");
+                    int sor = grid.Rows.First(r => (Guid)r.Cells["id"].Value == tetel).Index;
+                    foreach (string[] cella in new[] { new[] { "halasztas", "3" }, new[] { "felulvizsgalati_megjegyzes", "Megőrzendő" } })
+                    {
+                        grid.CurrentCell = grid[cella[0], sor];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = cella[1];
+                        grid.EndEdit();
+                    }
+                    ((Infragistics.Win.Misc.UltraButton)mezo("ultraButton1")).PerformClick();   // Mentés
+                    f.Close();
+                }
+                Assert.AreEqual(3, ControlsTests.Sql("select halasztas from irattari_tetelek where id=@p0", tetel));
+                Assert.AreEqual("Megőrzendő", ControlsTests.Sql("select felulvizsgalati_megjegyzes from irattari_tetelek where id=@p0", tetel));
+            }
+            finally
+            {
+                ControlsTests.Sql("delete from iratok where id=@p0", irat);
+                ControlsTests.Sql("delete from irattari_tetelek where id=@p0", tetel);
+                ControlsTests.Sql("delete from iktatokonyvek where id=@p0", konyv);
             }
         }
 

@@ -54,14 +54,15 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The column's value; none for a row that a refill has taken out of its table (it may be painted before the grid catches up).</summary>
         internal object GetValue(UltraGridColumn c) => ListObject is DataRowView d && d.Row.RowState == DataRowState.Detached ? null : c.Descriptor?.GetValue(ListObject);
 
-        /// <summary>Writes a value into the list object: at once for a DataRowView that is not being edited.</summary>
+        /// <summary>Writes a value into the list object: for a DataRowView into its DataRow, ending the edit that its CurrencyManager began (as the real grid when the cell's edit ends).</summary>
         internal void SetValue(UltraGridColumn c, object value)
         {
             if (value == null) value = DBNull.Value;
-            if (ListObject is DataRowView drv && !drv.IsNew && !drv.IsEdit && drv.Row.Table.Columns.Contains(c.Key))
+            if (ListObject is DataRowView drv && !drv.IsNew && drv.Row.Table.Columns.Contains(c.Key))
             {
                 object v = value is string s && s.Length == 0 && drv.Row.Table.Columns[c.Key].DataType != typeof(string) ? DBNull.Value : value;
                 drv.Row[c.Key] = v;
+                if (drv.IsEdit) drv.EndEdit();
             }
             else c.Descriptor?.SetValue(ListObject, value);
         }

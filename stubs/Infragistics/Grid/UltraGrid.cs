@@ -296,6 +296,9 @@ namespace Infragistics.Win.UltraWinGrid
                 if (base.Rows.Count > 0) ClearSelection();
                 // Mono leaves the current cell of the removed columns with rows already gone: give it up first.
                 if (CurrentCell != null) CurrentCell = null;
+                // Mono keeps its first shown column (hidden columns move it on) when the columns go, and painting fewer
+                // columns or none (DataSource null) then reads a removed one: scroll back to the first column first.
+                if (HorizontalScrollingOffset != 0) { HorizontalScrollBar.Value = 0; OnResize(EventArgs.Empty); }
                 base.Columns.Clear();
                 var byKey = new Dictionary<string, DataGridViewColumn>(StringComparer.OrdinalIgnoreCase);
                 foreach (UltraGridBand band in DisplayLayout.Bands)
@@ -483,6 +486,14 @@ namespace Infragistics.Win.UltraWinGrid
             var cm = (dataSource is DataSet ? BindingContext[dataSource, DisplayLayout.Bands[0].Key] : BindingContext[dataSource]) as CurrencyManager;
             int i = cm == null ? -1 : cm.List.IndexOf(row.ListObject);
             if (i >= 0 && cm.Position != i) cm.Position = i;
+        }
+
+        /// <summary>Mono binds its own (unused) data source again on a new BindingContext (the form makes one when the active row first asks for it) and puts the current cell on the first cell: it stays where it was.</summary>
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            Point cell = CurrentCellAddress;
+            base.OnBindingContextChanged(e);
+            if (cell.X >= 0 && cell != CurrentCellAddress && cell.X < base.Columns.Count && cell.Y < base.Rows.Count) CurrentCell = base[cell.X, cell.Y];
         }
 
         protected override void OnLeave(EventArgs e)
