@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Linq;
 
 namespace EIUpdate
 {
@@ -15,7 +16,7 @@ namespace EIUpdate
             // The running application is closed before any file is replaced, because a running
             // executable cannot be deleted. The .vshost name covers the process started under the
             // Visual Studio debugger.
-            Process[] processes = System.Diagnostics.Process.GetProcesses();
+            Process[] processes = Process.GetProcessesByName("e-iktat").Concat(Process.GetProcessesByName("e-iktat.vshost")).ToArray();
 
             foreach (Process iRunningProcesses in processes)
             {
