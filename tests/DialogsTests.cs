@@ -14,8 +14,9 @@ namespace eiktat.Tests
     /// <summary>
     /// 001's dialogs on the SQL Server stand-in (stubs/db.sh start) and its seed rows: entering a
     /// document's A data sheet after finding the document by book, main and sub-number (as
-    /// RENDSZER/A-adatlapok does), the migration unlock refusing a wrong key, registering two
-    /// items in a row, and a document search with no hits after one with hits.
+    /// RENDSZER/A-adatlapok does), the sender's address on the cover sheet, the migration unlock
+    /// refusing a wrong key, registering two items in a row, and a document search with no hits
+    /// after one with hits.
     /// </summary>
     [TestFixture]
     public class DialogsTests
@@ -89,6 +90,32 @@ namespace eiktat.Tests
             {
                 Sql("delete from a_adatlapok_win where irat_id=@p0", irat);
                 Sql("delete from iratok where id=@p0", irat);
+            }
+        }
+
+        [Test]
+        public void EloadoiIv_TheSendersAddressNamesItsTown()
+        {
+            // The cover sheet's fields as its print buttons fill them, here into the text form of its placeholder.
+            Guid varos = Guid.NewGuid(), kuldo = Guid.NewGuid(), irat = Guid.NewGuid();
+            Sql("insert into torzsadatok (id, tipus_id, nev, city_id, aktiv) values (@p0, '050894D0-80F4-460F-A645-B25408DFB21B', N'Pécs', @p1, 1)", varos, Program.g_Settings.actCityID);
+            Sql("insert into cimjegyzek (id, nev, telepules_id, iranyitoszam, utca_hsz, city_id, enabled) values (@p0, N'Kovács Péter', @p1, 7621, N'Fő utca 12', @p2, 1)", kuldo, varos, Program.g_Settings.actCityID);
+            Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, irat_targya, kuldo_adatai_cimjegyzek_id) values (@p0, @p1, @p2, @p3, 1, N'Előadói ív teszt', @p4)",
+                irat, Program.g_Settings.actCityID, Konyv, 900000 + new Random().Next(99999), kuldo);
+            try
+            {
+                RtfMakerELoadoiIvA4 iv = (RtfMakerELoadoiIvA4)RtfMaker.MakeRtf(RtfMaker.RtfDoc.EloadoiIvA4, "eloadoi_iv_A4.rtf");
+                iv.m_guidIratID = irat;
+                FieldInfo szoveg = typeof(RtfMaker).GetField("m_strRtfTxt", BindingFlags.NonPublic | BindingFlags.Instance);
+                szoveg.SetValue(iv, "<<kuldo_adatai_cim>>");
+                typeof(RtfMakerELoadoiIvA4).GetMethod("ReplaceData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(iv, null);
+                Assert.AreEqual("7621 Pécs Fő utca 12", szoveg.GetValue(iv));
+            }
+            finally
+            {
+                Sql("delete from iratok where id=@p0", irat);
+                Sql("delete from cimjegyzek where id=@p0", kuldo);
+                Sql("delete from torzsadatok where id=@p0", varos);
             }
         }
 
