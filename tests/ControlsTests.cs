@@ -322,6 +322,51 @@ namespace eiktat.Tests
             }
         }
 
+        [Test]
+        public void OutgoingDetails_ARecipientAddedAndRemovedInOneSessionGoes_ASavedOneLeavesTheDatabase()
+        {
+            Guid irat = Guid.NewGuid();
+            object ugyfel = Sql("select id from cimjegyzek where nev=N'ÜGYFÉL' and city_id=@p0", Program.g_Settings.actCityID);
+            Sql("insert into iratok (id, city_id, iktatokonyv_id, irat_iranya) values (@p0, @p1, @p2, 2)", irat, Program.g_Settings.actCityID, Konyv);
+            Sql("insert into cimzettek (id, irat_id, nev) values (newid(), @p0, N'Mentett címzett')", irat);
+            try
+            {
+                DynmyDB db = new DynmyDB(ConnStr, false);
+                db.mySetCreate();
+                db.mySetRefillTable("select * from iratok where id='" + irat + "'", "iratok");
+                DataBaseEngine.TableLoader(db, DataBaseEngine.t.torzsadatok_full);   // as the case window loads them
+                DataBaseEngine.TableLoader(db, DataBaseEngine.t.users_AllRow_But_id_teljes_nevAktivOnly);
+                using (FmDetailsKimenoIrat fm = new FmDetailsKimenoIrat())
+                {
+                    ctrlDetailsKimenoIrat ctrl = fm.ctrlDetailsKimenoIrat1;
+                    ctrl.MYDB = db;
+                    ctrl.ACT_IRAT = db.mySet.Tables["iratok"].Rows[0];
+                    ctrl.setCtrl();
+                    fm.Show();
+                    Action<object, string> kattint = (o, n) => o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
+                    Timer valaszt = new Timer { Interval = 200 };   // picks ÜGYFÉL in the recipient dialog
+                    valaszt.Tick += (s, e) => { foreach (dlgCimzettAdd d in Application.OpenForms.OfType<dlgCimzettAdd>().ToArray()) { F<ctrlCimjegyzekSelectorOptData>(d, "ctrlCimzett").combo.Value = ugyfel; kattint(d, "btnHozzaad_Click"); } };
+                    valaszt.Start();
+                    kattint(ctrl, "btnCimAdd_Click");
+                    valaszt.Stop();
+                    ListBox lista = F<ListBox>(ctrl, "listBoxCimzettek");
+                    foreach (string nev in new[] { "ÜGYFÉL", "Mentett címzett" })
+                    {
+                        lista.SelectedItem = lista.Items.Cast<DataRowView>().First(r => (string)r["nev"] == nev);
+                        kattint(ctrl, "btnCimzettDel_Click");
+                    }
+                    Assert.AreEqual(0, lista.Items.Count);
+                }
+                Assert.AreEqual(0, Convert.ToInt32(Sql("select count(*) from cimzettek where irat_id=@p0", irat)));
+                db.Dispose();
+            }
+            finally
+            {
+                Sql("delete from cimzettek where irat_id=@p0", irat);
+                Sql("delete from iratok where id=@p0", irat);
+            }
+        }
+
         [Test, Timeout(120000)]
         public void Search_FiveSearchesInARowGiveTheSameHits()
         {

@@ -205,6 +205,35 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void IrattariTetel_AnArchiveTransferSettingIsSaved_ARetentionCodeClearsIt()
+        {
+            string nev = "Levéltár teszt " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Guid agazat = new Guid("A2224082-1E11-4782-8DCD-93C7DB634ED6");
+            try
+            {
+                FmSysIrattariTetelek fm = new FmSysIrattariTetelek();
+                fm.Show();
+                DynmyDB db = Mezo<DynmyDB>(fm, "myDB");
+                dlgSysIrattariTetelekAddUp dlg = new dlgSysIrattariTetelekAddUp { MYDB = db, ACT_AGAZATI_BESOROLAS_ID = agazat };
+                dlg.Show();
+                Mezo<UltraTextEditor>(dlg, "nev").Value = nev;
+                Mezo<UltraComboEditor>(dlg, "leveltarba_adhatasi_beallitas").Value = 2;
+                Kattint(dlg, "btnOK_Click");
+                Assert.AreEqual(2, Sql("select leveltarba_adhatasi_beallitas from irattari_tetelek where nev=@p0", nev));
+                dlg.Dispose();
+                dlg = new dlgSysIrattariTetelekAddUp { MYDB = db, ACT_AGAZATI_BESOROLAS_ID = agazat, ACT_IRATTARI_TETEL_ID = (Guid)Sql("select id from irattari_tetelek where nev=@p0", nev) };
+                dlg.Show();
+                UltraComboEditor leveltar = Mezo<UltraComboEditor>(dlg, "leveltarba_adhatasi_beallitas");
+                Assert.AreEqual(2, leveltar.Value);
+                Mezo<UltraComboEditor>(dlg, "selejtezhetosegi_kod").Value = 3;
+                Assert.IsNull(leveltar.Value);
+                dlg.Dispose();
+                fm.Dispose();
+            }
+            finally { Sql("delete from irattari_tetelek where nev=@p0", nev); }
+        }
+
+        [Test]
         public void Erkeztetes_TheNextItemsAttachmentGoesToThatItem()
         {
             string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");

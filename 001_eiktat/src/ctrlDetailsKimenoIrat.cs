@@ -840,10 +840,11 @@ namespace e_iktat
             // With no recipient selected, the click does nothing.
             if (listBoxCimzettek.SelectedItem == null) { return; }
             DataRowView rowView = (DataRowView)listBoxCimzettek.SelectedItem;
+            Guid cimzettId = (Guid)rowView["id"];
             rowView.Delete();
             // The delete reaches the database at once, apart from UPDATECtrl. A removed recipient
             // is gone even if the record is never saved.
-            myDB.doSQL("Delete cimzettek where id='" + (Guid)rowView["id"] + "'", 1);
+            myDB.doSQL("Delete cimzettek where id='" + cimzettId + "'", 1);
         }
 
         private Infragistics.Win.Misc.UltraGroupBox gbKimenoAdatok1;

@@ -37,6 +37,7 @@ namespace e_iktat
             if ((Guid)cim["id"] == Guid.Empty) return;
             if (virtCimTable.Select("cimjegyzek_id='" + cim["id"] + "'").Length != 0) { C.warningMsg("Ez a címzett már szerepel!"); return; }
             DataRow row = virtCimTable.NewRow();
+            row["id"] = Guid.NewGuid();
             row["irat_id"] = actIrat_id;
             row["cimjegyzek_id"] = cim["id"];
             row["nev"] = cim["nev"];

@@ -323,8 +323,8 @@ namespace e_iktat
         {
             if (initing) return;
 
-            // Picking a retention code clears the archive-transfer choice.
-            if (selejtezhetosegi_kod.Value != null)
+            // Picking a retention code other than 0 ("SOHA") clears the archive-transfer choice.
+            if (selejtezhetosegi_kod.Value != null && !selejtezhetosegi_kod.Value.Equals(0))
             {
                 leveltarba_adhatasi_beallitas.SelectedItem = null;
             }
