@@ -93,6 +93,11 @@ namespace eiktat.Tests
                 ctrlKontroller1Migrator m = new ctrlKontroller1Migrator();
                 ((Control)m.txtBackupFile).Text = MariaDb + ";Database=netteam_teszt";
                 m.baseBtnStart_Click(m, EventArgs.Empty);
+                // the import has ended and the UI thread is idle again: the wait window closes on its timer's next tick
+                Application.RaiseIdle(EventArgs.Empty);
+                System.Threading.Thread.Sleep(300);
+                Application.DoEvents();
+                Assert.IsNull(Application.OpenForms["dlgVarjon"], "a wait window is left open");
 
                 DataTable t = Select("select i.foszam, i.alszam, i.irat_iranya, i.storno, i.iktatas_idopontja, i.kuldo_adatai_nev, a.a3 " +
                     "from iratok i left join a_adatlapok_win a on a.irat_id = i.id " +

@@ -194,7 +194,8 @@ namespace e_iktat
         /// <summary>
         /// Between MSG_Start and MSG_Stop each ActThreadMessage is shown in the wait dialog, which
         /// paints at once even while the work keeps the UI thread busy. A start without a message
-        /// shows nothing; a start without a stop is harmless.
+        /// shows nothing; a start without a stop is harmless: the dialog that a message opened is
+        /// stopped once the UI thread is idle again, when the work that set the message has ended.
         /// </summary>
         public static string ActThreadMessage
         {
@@ -202,8 +203,19 @@ namespace e_iktat
             set
             {
                 actThreadMessage = value;
-                if (msgFut) DlgVarjonStart(value);
+                if (msgFut)
+                {
+                    DlgVarjonStart(value);
+                    Application.Idle -= ActThreadMessageVege;
+                    Application.Idle += ActThreadMessageVege;
+                }
             }
+        }
+
+        private static void ActThreadMessageVege(object sender, EventArgs e)
+        {
+            Application.Idle -= ActThreadMessageVege;
+            DlgVarjonStop();
         }
 
         public static void MSG_Start()
@@ -215,6 +227,7 @@ namespace e_iktat
         {
             if (msgFut) DlgVarjonStop();
             msgFut = false;
+            Application.Idle -= ActThreadMessageVege;
         }
     }
 }
