@@ -37,9 +37,15 @@ namespace eiktat.Tests
             Analitka.initAnalitika();   // as the main window does: saves with analytics need its tables
         }
 
-        static T F<T>(object o, string name)
+        internal static T F<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>Clicks a button by running its handler (DialogsTests uses it too).</summary>
+        internal static void Kattint(object o, string nev)
+        {
+            o.GetType().GetMethod(nev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
         /// <summary>Runs sql on the stand-in with the values as @p0, @p1, …; the first column of the first row (DialogsTests uses it too).</summary>
@@ -343,17 +349,16 @@ namespace eiktat.Tests
                     ctrl.ACT_IRAT = db.mySet.Tables["iratok"].Rows[0];
                     ctrl.setCtrl();
                     fm.Show();
-                    Action<object, string> kattint = (o, n) => o.GetType().GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
                     Timer valaszt = new Timer { Interval = 200 };   // picks ÜGYFÉL in the recipient dialog
-                    valaszt.Tick += (s, e) => { foreach (dlgCimzettAdd d in Application.OpenForms.OfType<dlgCimzettAdd>().ToArray()) { F<ctrlCimjegyzekSelectorOptData>(d, "ctrlCimzett").combo.Value = ugyfel; kattint(d, "btnHozzaad_Click"); } };
+                    valaszt.Tick += (s, e) => { foreach (dlgCimzettAdd d in Application.OpenForms.OfType<dlgCimzettAdd>().ToArray()) { F<ctrlCimjegyzekSelectorOptData>(d, "ctrlCimzett").combo.Value = ugyfel; Kattint(d, "btnHozzaad_Click"); } };
                     valaszt.Start();
-                    kattint(ctrl, "btnCimAdd_Click");
+                    Kattint(ctrl, "btnCimAdd_Click");
                     valaszt.Stop();
                     ListBox lista = F<ListBox>(ctrl, "listBoxCimzettek");
                     foreach (string nev in new[] { "ÜGYFÉL", "Mentett címzett" })
                     {
                         lista.SelectedItem = lista.Items.Cast<DataRowView>().First(r => (string)r["nev"] == nev);
-                        kattint(ctrl, "btnCimzettDel_Click");
+                        Kattint(ctrl, "btnCimzettDel_Click");
                     }
                     Assert.AreEqual(0, lista.Items.Count);
                 }

@@ -34,16 +34,6 @@ namespace eiktat.Tests
             Analitka.initAnalitika();    // the change log the saves write to
         }
 
-        static T Mezo<T>(object o, string nev)
-        {
-            return (T)o.GetType().GetField(nev, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Kattint(object o, string nev)
-        {
-            o.GetType().GetMethod(nev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
-        }
-
         [Test]
         public void AAdatlap_DocumentFoundByBookAndNumbers_GetsItsSheet()
         {
@@ -55,11 +45,11 @@ namespace eiktat.Tests
             {
                 dlgIratSelectorFromiktFoszamAlszam sel = new dlgIratSelectorFromiktFoszamAlszam { ACT_iktatokonyv_id = Konyv };
                 sel.Show();
-                Mezo<TextBox>(sel, "txtFoszam").Text = foszam.ToString();
-                Mezo<TextBox>(sel, "txtAlszam").Text = "3";
+                F<TextBox>(sel, "txtFoszam").Text = foszam.ToString();
+                F<TextBox>(sel, "txtAlszam").Text = "3";
                 Kattint(sel, "btnOK_Click");
                 Assert.AreNotEqual(DialogResult.OK, sel.DialogResult, "no sub-number 3");
-                Mezo<TextBox>(sel, "txtAlszam").Text = "2";
+                F<TextBox>(sel, "txtAlszam").Text = "2";
                 Kattint(sel, "btnOK_Click");
                 Assert.AreEqual(DialogResult.OK, sel.DialogResult);
                 Assert.AreEqual(irat, sel.SELECTED_IRAT_ID);
@@ -70,7 +60,7 @@ namespace eiktat.Tests
                 db.mySetRefillTable("select * from iratok where id='" + sel.SELECTED_IRAT_ID + "'", "iratok");
                 dlgAAdatlapBekerese dlg = new dlgAAdatlapBekerese { MODE = dlgAAdatlapBekerese.modes.add_HaveAlszam, MYDB = db };
                 dlg.Show();
-                TextBox[] mezok = Mezo<TextBox[]>(dlg, "mezoBoxok");
+                TextBox[] mezok = F<TextBox[]>(dlg, "mezoBoxok");
                 mezok[0].Text = "3";
                 mezok[1].Text = "x";
                 Kattint(dlg, "btnOK_Click");
@@ -131,8 +121,8 @@ namespace eiktat.Tests
             {
                 FmHataridobeHelyezett fm = new FmHataridobeHelyezett();
                 fm.Show();
-                var hatarido = Mezo<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(fm, "hatarido");
-                DataTable lista = ((DataView)Mezo<Infragistics.Win.UltraWinGrid.UltraGrid>(fm, "gridMain").DataSource).Table;
+                var hatarido = F<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(fm, "hatarido");
+                DataTable lista = ((DataView)F<Infragistics.Win.UltraWinGrid.UltraGrid>(fm, "gridMain").DataSource).Table;
                 hatarido.Value = nap;
                 Assert.AreEqual(1, lista.Select("id='" + irat + "'").Length, "due on the chosen day");
                 hatarido.Value = nap.AddDays(-1);
@@ -151,10 +141,10 @@ namespace eiktat.Tests
             MigrationConfig elotte = MigrationConfigManager.Instance.LoadConfig();
             dlgMigracioFeloldas dlg = new dlgMigracioFeloldas();
             dlg.Show();
-            Mezo<TextBox>(dlg, "txtKulcs").Text = "nem-ez-a-kulcs";
+            F<TextBox>(dlg, "txtKulcs").Text = "nem-ez-a-kulcs";
             Kattint(dlg, "btnOK_Click");
             Assert.AreNotEqual(DialogResult.OK, dlg.DialogResult);
-            Assert.AreEqual("Nem megfelelő kulcs!", Mezo<Label>(dlg, "lblHiba").Text);
+            Assert.AreEqual("Nem megfelelő kulcs!", F<Label>(dlg, "lblHiba").Text);
             MigrationConfig utana = MigrationConfigManager.Instance.LoadConfig();
             Assert.AreEqual(elotte == null ? null : elotte.Key, utana == null ? null : utana.Key);
             dlg.Dispose();
@@ -172,9 +162,9 @@ namespace eiktat.Tests
                 typeof(FmErkeztetes).GetField("erkeztetAzonMsg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fm, false);
                 foreach (string tetel in new[] { " 1", " 2" })
                 {
-                    Mezo<ctrlTorzsadatSelectorAndAdd>(fm, "beerkezes_modja_id").combo.SelectedIndex = 0;
-                    Mezo<ctrlCimjegyzekSelectorOptData>(fm, "ctrlKuldo").combo.Value = ugyfel;
-                    Mezo<UltraTextEditor>(fm, "bontassal_kapcsolatos_megjegyzes").Value = jel + tetel;
+                    F<ctrlTorzsadatSelectorAndAdd>(fm, "beerkezes_modja_id").combo.SelectedIndex = 0;
+                    F<ctrlCimjegyzekSelectorOptData>(fm, "ctrlKuldo").combo.Value = ugyfel;
+                    F<UltraTextEditor>(fm, "bontassal_kapcsolatos_megjegyzes").Value = jel + tetel;
                     Kattint(fm, tetel == " 1" ? "btnKovErkeztetese_Click" : "btnNemKellIktatni_Click");
                 }
                 Assert.AreEqual(DBNull.Value, Sql("select nem_kell_iktatni from iratok where bontassal_kapcsolatos_megjegyzes=@p0", jel + " 1"));
@@ -197,7 +187,7 @@ namespace eiktat.Tests
                 db.mySetRefillTable("select * from iratok where id='" + irat + "'", "iratok");
                 dlgAtiktatas dlg = new dlgAtiktatas { MYDB = db, ACT_EREDETI_IRAT = db.mySet.Tables["iratok"].Rows[0] };
                 dlg.Show();
-                Assert.AreEqual("Bejövő Ügyirat", Mezo<UltraTextEditor>(dlg, "txtAltalanosJellemzokEREDETI").Value);
+                Assert.AreEqual("Bejövő Ügyirat", F<UltraTextEditor>(dlg, "txtAltalanosJellemzokEREDETI").Value);
                 dlg.Dispose();
                 db.Dispose();
             }
@@ -216,16 +206,16 @@ namespace eiktat.Tests
             {
                 dlgKeresoMain dlg = new dlgKeresoMain();
                 dlg.Show();
-                ctrlKeresIktatottIratokDLG ker = Mezo<ctrlKeresIktatottIratokDLG>(dlg, "ctrlKeresIktatottIratokDLG1");
+                ctrlKeresIktatottIratokDLG ker = F<ctrlKeresIktatottIratokDLG>(dlg, "ctrlKeresIktatottIratokDLG1");
                 MethodInfo keres = typeof(ctrlKeresIktatottIratokDLG).GetMethod("doKeres", BindingFlags.NonPublic | BindingFlags.Instance);
-                Mezo<UltraTextEditor>(ker, "kuldo_adatai_nev").Value = kuldo;
+                F<UltraTextEditor>(ker, "kuldo_adatai_nev").Value = kuldo;
                 keres.Invoke(ker, null);
-                Assert.AreEqual(1, Mezo<UltraGrid>(ker, "gridResult").Rows.Count);
-                Mezo<UltraTextEditor>(ker, "kuldo_adatai_nev").Value = null;
-                Mezo<UltraTextEditor>(ker, "ugyirat_targya").Value = "nincs ilyen " + kuldo;
+                Assert.AreEqual(1, F<UltraGrid>(ker, "gridResult").Rows.Count);
+                F<UltraTextEditor>(ker, "kuldo_adatai_nev").Value = null;
+                F<UltraTextEditor>(ker, "ugyirat_targya").Value = "nincs ilyen " + kuldo;
                 keres.Invoke(ker, null);
-                Assert.AreEqual("Találatok száma: 0", Mezo<Infragistics.Win.Misc.UltraLabel>(ker, "lblRowCountInfo").Text);
-                Assert.AreEqual(0, Mezo<UltraGrid>(ker, "gridResult").Rows.Count);
+                Assert.AreEqual("Találatok száma: 0", F<Infragistics.Win.Misc.UltraLabel>(ker, "lblRowCountInfo").Text);
+                Assert.AreEqual(0, F<UltraGrid>(ker, "gridResult").Rows.Count);
                 dlg.Dispose();
             }
             finally { Sql("delete from iratok where id=@p0", irat); }
@@ -240,19 +230,19 @@ namespace eiktat.Tests
             {
                 FmSysIrattariTetelek fm = new FmSysIrattariTetelek();
                 fm.Show();
-                DynmyDB db = Mezo<DynmyDB>(fm, "myDB");
+                DynmyDB db = F<DynmyDB>(fm, "myDB");
                 dlgSysIrattariTetelekAddUp dlg = new dlgSysIrattariTetelekAddUp { MYDB = db, ACT_AGAZATI_BESOROLAS_ID = agazat };
                 dlg.Show();
-                Mezo<UltraTextEditor>(dlg, "nev").Value = nev;
-                Mezo<UltraComboEditor>(dlg, "leveltarba_adhatasi_beallitas").Value = 2;
+                F<UltraTextEditor>(dlg, "nev").Value = nev;
+                F<UltraComboEditor>(dlg, "leveltarba_adhatasi_beallitas").Value = 2;
                 Kattint(dlg, "btnOK_Click");
                 Assert.AreEqual(2, Sql("select leveltarba_adhatasi_beallitas from irattari_tetelek where nev=@p0", nev));
                 dlg.Dispose();
                 dlg = new dlgSysIrattariTetelekAddUp { MYDB = db, ACT_AGAZATI_BESOROLAS_ID = agazat, ACT_IRATTARI_TETEL_ID = (Guid)Sql("select id from irattari_tetelek where nev=@p0", nev) };
                 dlg.Show();
-                UltraComboEditor leveltar = Mezo<UltraComboEditor>(dlg, "leveltarba_adhatasi_beallitas");
+                UltraComboEditor leveltar = F<UltraComboEditor>(dlg, "leveltarba_adhatasi_beallitas");
                 Assert.AreEqual(2, leveltar.Value);
-                Mezo<UltraComboEditor>(dlg, "selejtezhetosegi_kod").Value = 3;
+                F<UltraComboEditor>(dlg, "selejtezhetosegi_kod").Value = 3;
                 Assert.IsNull(leveltar.Value);
                 dlg.Dispose();
                 fm.Dispose();
@@ -275,18 +265,18 @@ namespace eiktat.Tests
                 {
                     foreach (Form d in Application.OpenForms) if (d.Modal)
                     {
-                        if (d is dlgEdokumentumAdd) { Mezo<TextBox>(d, "txtFile").Text = fajl; Kattint(d, "btnOK_Click"); }
+                        if (d is dlgEdokumentumAdd) { F<TextBox>(d, "txtFile").Text = fajl; Kattint(d, "btnOK_Click"); }
                         else d.Close();
                         return;
                     }
                 };
                 timer.Start();
-                Mezo<ctrlTorzsadatSelectorAndAdd>(f, "beerkezes_modja_id").combo.SelectedIndex = 0;
+                F<ctrlTorzsadatSelectorAndAdd>(f, "beerkezes_modja_id").combo.SelectedIndex = 0;
                 Kattint(f, "btnKovErkeztetese_Click");
-                Mezo<ctrlTorzsadatSelectorAndAdd>(f, "beerkezes_modja_id").combo.SelectedIndex = 0;
+                F<ctrlTorzsadatSelectorAndAdd>(f, "beerkezes_modja_id").combo.SelectedIndex = 0;
                 Kattint(f, "btnSaveAndScan_Click");
                 timer.Stop();
-                Assert.AreEqual(Mezo<Guid>(f, "actIrat_id"), Sql("select irat_id from csatolt_iratok where eredeti_nev=@p0", System.IO.Path.GetFileName(fajl)));
+                Assert.AreEqual(F<Guid>(f, "actIrat_id"), Sql("select irat_id from csatolt_iratok where eredeti_nev=@p0", System.IO.Path.GetFileName(fajl)));
             }
             System.IO.File.Delete(fajl);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using e_iktat;
 using Infragistics.Win.UltraWinGrid;
@@ -68,8 +67,7 @@ namespace eiktat.Tests
                         .First(m => m.Name == "mnuFelulvizsgalat").PerformClick();
                     Application.DoEvents();
                     FmFelulvizsgalat fm = (FmFelulvizsgalat)f.ActiveMdiChild;
-                    Func<string, object> mezo = nev => typeof(FmFelulvizsgalat).GetField(nev, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
-                    UltraGrid grid = (UltraGrid)mezo("gridMain");
+                    UltraGrid grid = ControlsTests.F<UltraGrid>(fm, "gridMain");
                     int sor = grid.Rows.First(r => (Guid)r.Cells["id"].Value == tetel).Index;
                     foreach (string[] cella in new[] { new[] { "halasztas", "3" }, new[] { "felulvizsgalati_megjegyzes", "Megőrzendő" } })
                     {
@@ -78,7 +76,7 @@ namespace eiktat.Tests
                         grid.EditingControl.Text = cella[1];
                         grid.EndEdit();
                     }
-                    ((Infragistics.Win.Misc.UltraButton)mezo("ultraButton1")).PerformClick();   // Mentés
+                    ControlsTests.F<Infragistics.Win.Misc.UltraButton>(fm, "ultraButton1").PerformClick();   // Mentés
                     f.Close();
                 }
                 Assert.AreEqual(3, ControlsTests.Sql("select halasztas from irattari_tetelek where id=@p0", tetel));
