@@ -9,8 +9,9 @@ using NUnit.Framework;
 namespace eiktat.Tests
 {
     /// <summary>
-    /// The start of e-iktat as Program joins it (login, settings, main window), the year closing
-    /// that the main window runs and the review it opens (Irattár > Felülvizsgálat); the seed rows
+    /// The start of e-iktat as Program joins it (login, settings, main window, the update package it
+    /// puts on the server), the year closing that the main window runs and the forms it opens
+    /// (Irattár > Felülvizsgálat, Rendszer > Törzsadatok); the seed rows
     /// through the SQL Server stand-in (stubs/db.sh start).
     /// </summary>
     [TestFixture]
@@ -26,6 +27,7 @@ namespace eiktat.Tests
             Assert.IsTrue(Program.Bejelentkezes("admin", "admin"));
             Program.BeallitasokBetoltese();
             DataBaseEngine.INIT_DataBaseEngine();
+            Analitka.initAnalitika();   // as Program does: the saves write the change log
             Program.debugForm = new Fmdebug();
         }
 
@@ -46,6 +48,30 @@ namespace eiktat.Tests
                 Assert.IsInstanceOf<FmErkeztetes>(f.ActiveMdiChild);
                 Assert.AreEqual("Érkeztetés", f.ActiveMdiChild.Text);
                 f.Close();
+            }
+        }
+
+        [Test]
+        public void MainWindow_StartedWithAnUpdatePackageInItsFolder_PutsItOnTheServerAtTheRunningVersion()
+        {
+            string zip = System.IO.Path.Combine(Application.StartupPath, "EIUpdate.zip");
+            System.IO.File.WriteAllBytes(zip, new byte[] { 80, 75, 5, 6 });
+            ControlsTests.Sql("insert into eiupdate (ver, eiupdate, datum) values ('0.0.0.1', @p0, GetDate())", new byte[] { 0 });
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    Program.MainForm = f;
+                    f.Show();
+                    Application.DoEvents();
+                    f.Close();
+                }
+                Assert.AreEqual(Program.CurrentVersion.ToString(), ControlsTests.Sql("select ver from eiupdate"));
+            }
+            finally
+            {
+                System.IO.File.Delete(zip);
+                ControlsTests.Sql("delete from eiupdate");
             }
         }
 
@@ -87,6 +113,44 @@ namespace eiktat.Tests
                 ControlsTests.Sql("delete from iratok where id=@p0", irat);
                 ControlsTests.Sql("delete from irattari_tetelek where id=@p0", tetel);
                 ControlsTests.Sql("delete from iktatokonyvek where id=@p0", konyv);
+            }
+        }
+
+        [Test]
+        public void Torzsadatok_ANameAndACodeTypedInTheNewRow_AreSavedOnIt_AndNoOtherRowChanges()
+        {
+            object tipus = ControlsTests.Sql("select id from torzsadat_tipusok where nev='Irat típusa'");
+            string tobbi = "select count(*) from torzsadatok where tipus_id=@p0 and kod is null and nev in ('Határozat', 'Kérelem', 'Levél')";
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    Program.MainForm = f;
+                    f.Show();
+                    f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                        .First(m => m.Name == "mnuTorzsadatok").PerformClick();
+                    Application.DoEvents();
+                    FmSysTorzsadatok fm = (FmSysTorzsadatok)f.ActiveMdiChild;
+                    ControlsTests.F<Infragistics.Win.UltraWinEditors.UltraComboEditor>(fm, "comboTipusSelect").Value = tipus;
+                    Application.DoEvents();
+                    UltraGrid grid = ControlsTests.F<UltraGrid>(fm, "gridTorzsadatok");
+                    grid.CurrentCell = grid["nev", grid.Rows.Count];   // the new row
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "Feljegyzés";
+                    grid.CurrentCell = grid["kod", grid.CurrentCellAddress.Y];   // Tab: the edit ends, the row's next cell
+                    Application.DoEvents();
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "FJ";
+                    grid.EndEdit();
+                    ControlsTests.F<Infragistics.Win.Misc.UltraButton>(fm, "btnAddorUpDataBase").PerformClick();
+                    f.Close();
+                }
+                Assert.AreEqual("FJ", ControlsTests.Sql("select kod from torzsadatok where tipus_id=@p0 and nev='Feljegyzés'", tipus));
+                Assert.AreEqual(3, ControlsTests.Sql(tobbi, tipus));
+            }
+            finally
+            {
+                ControlsTests.Sql("delete from torzsadatok where tipus_id=@p0 and nev='Feljegyzés'", tipus);
             }
         }
 

@@ -32,6 +32,9 @@ namespace e_iktat
             mnuEmailErkeztetes.Enabled = Program.g_Settings.e_mail_olvaso_bekapcsolva;
             mnuOCR.Enabled = Program.g_Settings.ocr_cel_mappa_helye != "";
             mnuDebug.Visible = mnuFejlesztoiMunkak.Visible = toolStripSeparator4.Visible = Program.debugMode;
+            // An update left its EIUpdate.zip here: the server gets it if its version there is older.
+            string eiupdateZip = Application.StartupPath + "\\EIUpdate.zip";
+            if (File.Exists(eiupdateZip)) CEiktat.SERVUPDATE_UploadEiupdateToDBIfVerNagyobb(eiupdateZip, Program.CurrentVersion);
             timerIdozitett.Start();
             // The scheduled upload to ASP runs if it is switched on (Alapadatok, Migráció tab).
             if (MigrationService.Instance.Config.IsStarting) MigrationService.Instance.StartService();

@@ -28,7 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal readonly List<UltraGridRow> DisplayRows = new List<UltraGridRow>();
         UltraGridColumn sortColumn;
         bool sortDescending;
-        UltraGridRow newRow;
+        UltraGridRow newRow, committedRow;
         internal bool DropDownMode;   // the list of an UltraCombo: read-only, no new rows
 
         public UltraGrid()
@@ -183,7 +183,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridRow RowFor(UltraGridBand band, object listObject, UltraGridRow parent)
         {
-            object key = listObject is DataRowView d ? d.Row : listObject;
+            object key = KeyOf(listObject);
             var map = parent == null ? rootMap : childMap;
             if (map.TryGetValue(key, out UltraGridRow row) && row.Band == band) { row.ListObject = listObject; return row; }
             row = new UltraGridRow(this, band, listObject, parent);
@@ -202,7 +202,7 @@ namespace Infragistics.Win.UltraWinGrid
                 foreach (object o in rootList)
                 {
                     if (o is DataRowView d && (d.IsNew || d.Row.RowState == DataRowState.Deleted || d.Row.RowState == DataRowState.Detached)) continue;
-                    object key = o is DataRowView dv ? dv.Row : o;
+                    object key = KeyOf(o);
                     if (oldMap.TryGetValue(key, out UltraGridRow r)) rootMap[key] = r;
                     made.Add(RowFor(DisplayLayout.Bands[0], o, null));
                 }
@@ -230,6 +230,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             refreshPosted = false;
             if (IsDisposed || newRow != null) return;
+            // As the real grid, the current cell stays on its row's list object when the list moves it (a sorted view, a new row the list took).
+            UltraGridRow active = CurrentCellAddress.Y == DisplayRows.Count ? committedRow : ActiveRow;
+            committedRow = null;
             EnsureRows();
             DisplayRows.Clear();
             foreach (UltraGridRow r in rows) AddDisplay(r);
@@ -248,8 +251,12 @@ namespace Infragistics.Win.UltraWinGrid
                 ApplySelectionToView();
             }
             finally { syncing = false; }
+            int at = active == null ? -1 : DisplayRows.FindIndex(r => KeyOf(r.ListObject) == KeyOf(active.ListObject));
+            if (at >= 0 && at != CurrentCellAddress.Y && CurrentCellAddress.X >= 0) CurrentCell = base[CurrentCellAddress.X, at];
             Invalidate();
         }
+
+        static object KeyOf(object listObject) => listObject is DataRowView d ? d.Row : listObject;
 
         void AddDisplay(UltraGridRow r)
         {
@@ -465,6 +472,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (newRow == null) return;
             (newRow.ListObject as IEditableObject)?.EndEdit();
+            committedRow = newRow;
             newRow = null;
             rowsDirty = true;
             if (IsHandleCreated && !refreshPosted) { refreshPosted = true; BeginInvoke((MethodInvoker)RefreshDisplay); }
