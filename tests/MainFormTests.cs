@@ -31,6 +31,16 @@ namespace eiktat.Tests
             Program.debugForm = new Fmdebug();
         }
 
+        /// <summary>Shows the main window as the program's, clicks an entry of its menus and gives back the form it opened.</summary>
+        static Form Megnyit(FmmainForm f, string menu)
+        {
+            Program.MainForm = f;
+            f.Show();
+            f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(m => m.Name == menu).PerformClick();
+            Application.DoEvents();
+            return f.ActiveMdiChild;
+        }
+
         [Test]
         public void MainWindow_OpensWithItsMenu_AndAnEntryOpensItsFormAsMdiChild()
         {
@@ -87,12 +97,7 @@ namespace eiktat.Tests
             {
                 using (FmmainForm f = new FmmainForm())
                 {
-                    Program.MainForm = f;
-                    f.Show();
-                    f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                        .First(m => m.Name == "mnuFelulvizsgalat").PerformClick();
-                    Application.DoEvents();
-                    FmFelulvizsgalat fm = (FmFelulvizsgalat)f.ActiveMdiChild;
+                    FmFelulvizsgalat fm = (FmFelulvizsgalat)Megnyit(f, "mnuFelulvizsgalat");
                     UltraGrid grid = ControlsTests.F<UltraGrid>(fm, "gridMain");
                     int sor = grid.Rows.First(r => (Guid)r.Cells["id"].Value == tetel).Index;
                     foreach (string[] cella in new[] { new[] { "halasztas", "3" }, new[] { "felulvizsgalati_megjegyzes", "Megőrzendő" } })
@@ -125,12 +130,7 @@ namespace eiktat.Tests
             {
                 using (FmmainForm f = new FmmainForm())
                 {
-                    Program.MainForm = f;
-                    f.Show();
-                    f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                        .First(m => m.Name == "mnuTorzsadatok").PerformClick();
-                    Application.DoEvents();
-                    FmSysTorzsadatok fm = (FmSysTorzsadatok)f.ActiveMdiChild;
+                    FmSysTorzsadatok fm = (FmSysTorzsadatok)Megnyit(f, "mnuTorzsadatok");
                     ControlsTests.F<Infragistics.Win.UltraWinEditors.UltraComboEditor>(fm, "comboTipusSelect").Value = tipus;
                     Application.DoEvents();
                     UltraGrid grid = ControlsTests.F<UltraGrid>(fm, "gridTorzsadatok");
@@ -167,13 +167,10 @@ namespace eiktat.Tests
             {
                 using (FmmainForm f = new FmmainForm())
                 {
-                    Program.MainForm = f;
-                    f.Show();
                     Timer igen = new Timer { Interval = 200 };
                     igen.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Text == "KÉRDÉS").ToArray()) m.DialogResult = DialogResult.Yes; };
                     igen.Start();
-                    f.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                        .First(m => m.Name == "mnuEvzaras").PerformClick();
+                    Megnyit(f, "mnuEvzaras");
                     igen.Stop();
                     f.Close();
                 }
