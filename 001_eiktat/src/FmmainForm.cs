@@ -16,6 +16,8 @@ namespace e_iktat
     public partial class FmmainForm : Form
     {
         private static readonly ILog logger = LogManager.GetLogger(typeof(FmmainForm));
+        /// <summary>Where both update paths leave the update package.</summary>
+        private static string EiupdateZip => Application.StartupPath + "\\EIUpdate.zip";
 
         public FmmainForm()
         {
@@ -33,8 +35,7 @@ namespace e_iktat
             mnuOCR.Enabled = Program.g_Settings.ocr_cel_mappa_helye != "";
             mnuDebug.Visible = mnuFejlesztoiMunkak.Visible = toolStripSeparator4.Visible = Program.debugMode;
             // An update left its EIUpdate.zip here: the server gets it if its version there is older.
-            string eiupdateZip = Application.StartupPath + "\\EIUpdate.zip";
-            if (File.Exists(eiupdateZip)) CEiktat.SERVUPDATE_UploadEiupdateToDBIfVerNagyobb(eiupdateZip, Program.CurrentVersion);
+            if (File.Exists(EiupdateZip)) CEiktat.SERVUPDATE_UploadEiupdateToDBIfVerNagyobb(EiupdateZip, Program.CurrentVersion);
             timerIdozitett.Start();
             // The scheduled upload to ASP runs if it is switched on (Alapadatok, Migráció tab).
             if (MigrationService.Instance.Config.IsStarting) MigrationService.Instance.StartService();
@@ -98,11 +99,10 @@ namespace e_iktat
             if (!CEiktat.SERVUPDATE_isHaveUjjabbEiUpdateAServren(Program.CurrentVersion)) return;
             if (!C.yesnoMsgDefYes("A szerveren újabb programverzió található. Frissíthetem most a programot?")) return;
 
-            string zip = Application.StartupPath + "\\EIUpdate.zip";
             string strPath = Application.StartupPath + "\\EIUpdate";
-            if (!CEiktat.SERVUPDATE_DownloadEiktatFileFromDB(zip, Program.CurrentVersion)) return;
+            if (!CEiktat.SERVUPDATE_DownloadEiktatFileFromDB(EiupdateZip, Program.CurrentVersion)) return;
             if (Directory.Exists(strPath)) Directory.Delete(strPath, true);
-            using (Ionic.Utils.Zip.ZipFile z = Ionic.Utils.Zip.ZipFile.Read(zip, Console.Out))
+            using (Ionic.Utils.Zip.ZipFile z = Ionic.Utils.Zip.ZipFile.Read(EiupdateZip, Console.Out))
             {
                 z.ExtractAll(strPath);
             }

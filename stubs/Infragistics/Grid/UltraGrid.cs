@@ -251,7 +251,8 @@ namespace Infragistics.Win.UltraWinGrid
                 ApplySelectionToView();
             }
             finally { syncing = false; }
-            int at = active == null ? -1 : DisplayRows.FindIndex(r => KeyOf(r.ListObject) == KeyOf(active.ListObject));
+            object activeKey = active == null ? null : KeyOf(active.ListObject);
+            int at = activeKey == null ? -1 : DisplayRows.FindIndex(r => KeyOf(r.ListObject) == activeKey);
             if (at >= 0 && at != CurrentCellAddress.Y && CurrentCellAddress.X >= 0) CurrentCell = base[CurrentCellAddress.X, at];
             Invalidate();
         }
