@@ -23,8 +23,8 @@ namespace e_iktat
         private bool changedOsztottIktHelyInUpMode = false;
         bool mustRecalcIktatoszamok = false;
         /// <summary>
-        /// True until Load selects the first book, so that handlers fired while the window is being
-        /// set up do nothing.
+        /// True until Load selects the first book and while the books are reloaded, so that handlers
+        /// fired while the window is being set up or the table refilled do nothing.
         /// </summary>
         private bool initing = true;
 
@@ -438,7 +438,12 @@ namespace e_iktat
             // Kept hidden here as on load, so new books are only added through the button set's
             // own flow.
             ctrlModBtnset1.btnAdd.Visible = false;
+            // The reload moves the binding while it still reads from myDB's connection, where the
+            // handler's own query would fail: the handler runs once the reload has ended.
+            initing = true;
             DataBaseEngine.TableLoader(myDB, DataBaseEngine.t.iktatokonyv_full_And_Gynezet_Inezet_Osztott_Mezo, new Guid[0]);
+            initing = false;
+            myView_CurrentChanged(null, null);
         }
 
         /// <summary>
