@@ -122,10 +122,10 @@ namespace eiktat.Tests
         }
 
         [Test]
-        public void Torzsadatok_ANameAndACodeTypedInTheNewRow_AreSavedOnIt_AndNoOtherRowChanges()
+        public void Torzsadatok_ANewRowAndACodeTypedOnAnExistingRow_AreSavedInOneClick_AndNoOtherRowChanges()
         {
             object tipus = ControlsTests.Sql("select id from torzsadat_tipusok where nev='Irat típusa'");
-            string tobbi = "select count(*) from torzsadatok where tipus_id=@p0 and kod is null and nev in ('Határozat', 'Kérelem', 'Levél')";
+            string tobbi = "select count(*) from torzsadatok where tipus_id=@p0 and kod is null and nev in ('Határozat', 'Kérelem')";
             try
             {
                 using (FmmainForm f = new FmmainForm())
@@ -134,6 +134,9 @@ namespace eiktat.Tests
                     ControlsTests.F<Infragistics.Win.UltraWinEditors.UltraComboEditor>(fm, "comboTipusSelect").Value = tipus;
                     Application.DoEvents();
                     UltraGrid grid = ControlsTests.F<UltraGrid>(fm, "gridTorzsadatok");
+                    grid.CurrentCell = grid["kod", grid.Rows.Count - 1];   // Levél, the last by name
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "LV";
                     grid.CurrentCell = grid["nev", grid.Rows.Count];   // the new row
                     grid.BeginEdit(true);
                     grid.EditingControl.Text = "Feljegyzés";
@@ -146,11 +149,13 @@ namespace eiktat.Tests
                     f.Close();
                 }
                 Assert.AreEqual("FJ", ControlsTests.Sql("select kod from torzsadatok where tipus_id=@p0 and nev='Feljegyzés'", tipus));
-                Assert.AreEqual(3, ControlsTests.Sql(tobbi, tipus));
+                Assert.AreEqual("LV", ControlsTests.Sql("select kod from torzsadatok where tipus_id=@p0 and nev='Levél'", tipus));
+                Assert.AreEqual(2, ControlsTests.Sql(tobbi, tipus));
             }
             finally
             {
                 ControlsTests.Sql("delete from torzsadatok where tipus_id=@p0 and nev='Feljegyzés'", tipus);
+                ControlsTests.Sql("update torzsadatok set kod=null where tipus_id=@p0 and nev='Levél'", tipus);
             }
         }
 

@@ -119,11 +119,10 @@ namespace e_iktat
         private void btnAddorUpDataBase_Click(object sender, EventArgs e)
         {
             // Both change sets are taken before either save runs, so saving the added rows cannot
-            // hide the modified ones.
-            DataTable ins = myDB.mySet.Tables["torzsadatok"].GetChanges(System.Data.DataRowState.Added);
-            DataTable mod = myDB.mySet.Tables["torzsadatok"].GetChanges(System.Data.DataRowState.Modified);
-            if (ins != null) { Analitka.Megjegyzes = "Törzsadat hozzáadva"; myDB.mySetAddRow("torzsadatok", false, true); }
-            if (mod != null) { Analitka.Megjegyzes = "Törzsadat módosítva"; myDB.mySetUpdateRow("torzsadatok", false, true); }
+            // hide the modified ones. New rows get their id here, as mySetAddRow would give it.
+            foreach (DataRow dr in myDB.mySet.Tables["torzsadatok"].Select("id is null"))
+                dr["id"] = System.Guid.NewGuid();
+            myDB.mySetAddAndUpdateRowEgyszerre("torzsadatok", true, "Törzsadat hozzáadva", true, "Törzsadat módosítva");
         }
 
         /// <summary>
