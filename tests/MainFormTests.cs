@@ -86,6 +86,15 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void UpdateDownload_FromAnAddressWhereNothingListens_ThrowsAndLeavesNoFile()
+        {
+            string zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".zip");
+            e_iktat.Properties.Settings.Default["FrissitesLetoltesCime"] = "http://127.0.0.1:1/";   // nothing listens there
+            Assert.Throws<System.Net.WebException>(() => FmDownLoader.Start("http://www.updates.example/e-iktat/eiupdate.zip", zip));
+            Assert.IsFalse(System.IO.File.Exists(zip));
+        }
+
+        [Test]
         public void Felulvizsgalat_FromTheMenu_SavesThePostponementAndCommentEnteredInTheGrid()
         {
             Guid konyv = Guid.NewGuid(), tetel = Guid.NewGuid(), irat = Guid.NewGuid(), city = Program.g_Settings.actCityID;

@@ -9,7 +9,7 @@ namespace e_iktat
     /// Downloads an update package with a progress bar and hands it to
     /// FmSysMentesBetoltesFrissites.DoUpdate. The host of the address the program names is
     /// replaced by the FrissitesLetoltesCime setting (a server on this machine); its path stays.
-    /// A failed download is thrown to the caller after the window closes.
+    /// A failed download is thrown to the caller after the window closes; a failed or cancelled one leaves no file.
     /// </summary>
     public partial class FmDownLoader : Form
     {
@@ -53,6 +53,7 @@ namespace e_iktat
             if (e.Cancelled) DialogResult = DialogResult.Cancel;
             else if (e.Error != null) { hiba = e.Error; DialogResult = DialogResult.Abort; }
             else DialogResult = DialogResult.OK;
+            if (e.Cancelled || e.Error != null) System.IO.File.Delete(celFajl);   // as a download that never started
             client.Dispose();
         }
 
