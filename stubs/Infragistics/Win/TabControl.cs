@@ -182,7 +182,8 @@ namespace Infragistics.Win.UltraWinTabControl
             finally { syncing = false; }
         }
 
-        /// <summary>Shows the selected tab's page, hides the others and puts the shared controls on it.</summary>
+        /// <summary>Shows the selected tab's page, hides the others and puts the shared controls on it, after the
+        /// page's own controls and in the designer's order, so they are docked first (as placed at design time).</summary>
         private void ShowPage()
         {
             foreach (UltraTab t in tabs)
@@ -194,10 +195,7 @@ namespace Infragistics.Win.UltraWinTabControl
             page.Visible = true;
             if (!initialising)
                 foreach (Control c in sharedControls)
-                {
                     if (c.Parent != page) page.Controls.Add(c);
-                    c.BringToFront();
-                }
             PerformLayout();
         }
 
