@@ -190,5 +190,78 @@ namespace eiktat.Tests
             Program.BeallitasokBetoltese();
             Assert.AreEqual(ev, Program.g_Settings.actEv);
         }
+
+        [Test]
+        public void AnalitikaKezelese_ArchivingAYear_WritesTheEntriesOfThatYearsDocuments()
+        {
+            Guid irat = Guid.NewGuid(), masik = Guid.NewGuid(), city = Program.g_Settings.actCityID;
+            int ev = 1987;   // a year no other document is in
+            foreach (object[] r in new[] { new object[] { irat, ev }, new object[] { masik, ev + 1 } })
+            {
+                ControlsTests.Sql("insert into iratok (id, city_id, foszam, alszam, ido, storno) values (@p0, @p1, 1, 1, @p2, 0)", r[0], city, new DateTime((int)r[1], 5, 6));
+                ControlsTests.Sql("insert into analitika2 (irat_id, adatok) values (@p0, @p1)", r[0], "Iktatás\t" + r[1]);
+            }
+            string fajl = System.IO.Path.Combine(Application.StartupPath, "Backup", "eiktat_analitika_" + ev + ".xml");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fajl));   // as the program's backups make it
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    Program.g_Settings.analitika_migracio_allapota = 3;   // the migration is done: the archive tab is open
+                    FmSysAnalitikaKezelese fm = (FmSysAnalitikaKezelese)Megnyit(f, "mnuAnalitika");
+                    Infragistics.Win.UltraWinTabControl.UltraTabControl tabok = ControlsTests.F<Infragistics.Win.UltraWinTabControl.UltraTabControl>(fm, "TabControlMain");
+                    tabok.SelectedTab = tabok.Tabs[1];
+                    ControlsTests.F<Infragistics.Win.UltraWinEditors.UltraComboEditor>(fm, "comboArhivalandoEv").Value = ev;
+                    Timer ment = new Timer { Interval = 300 };   // Mentés in the file dialog, at the name it offers
+                    ment.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.AcceptButton != null).ToArray()) m.AcceptButton.PerformClick(); };
+                    ment.Start();
+                    ControlsTests.Kattint(fm, "btnArhivalas_Click");
+                    ment.Stop();
+                    f.Close();
+                }
+                string xml = System.IO.File.ReadAllText(fajl);
+                StringAssert.Contains(irat.ToString(), xml);
+                StringAssert.DoesNotContain(masik.ToString(), xml);
+            }
+            finally
+            {
+                System.IO.File.Delete(fajl);
+                ControlsTests.Sql("delete from analitika2 where irat_id in (@p0, @p1)", irat, masik);
+                ControlsTests.Sql("delete from iratok where id in (@p0, @p1)", irat, masik);
+            }
+        }
+
+        [Test]
+        public void Ocr_APdfNamedForADocumentInTheOcrFolder_StoresItsTextOnThatDocument()
+        {
+            Guid irat = Guid.NewGuid();
+            string mappa = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ocr" + irat.ToString("N"));
+            System.IO.Directory.CreateDirectory(mappa);
+            using (System.IO.FileStream fs = System.IO.File.Create(System.IO.Path.Combine(mappa, "ID_" + irat + "_1.pdf")))
+            {
+                iTextSharp.text.Document doc = new iTextSharp.text.Document();
+                iTextSharp.text.pdf.PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                doc.Add(new iTextSharp.text.Paragraph("Felismert szoveg"));
+                doc.Close();
+            }
+            ControlsTests.Sql("insert into iratok (id, city_id, foszam, alszam, storno) values (@p0, @p1, 1, 1, 0)", irat, Program.g_Settings.actCityID);
+            try
+            {
+                Program.g_Settings.ocr_cel_mappa_helye = mappa;   // Alapadatok: the OCR target folder
+                using (FmmainForm f = new FmmainForm())
+                {
+                    Megnyit(f, "mnuOCR");
+                    f.Close();
+                }
+                StringAssert.StartsWith("Felismert szoveg", (string)ControlsTests.Sql("select ocr_text from irat_ocr_text where irat_id=@p0", irat));
+            }
+            finally
+            {
+                ControlsTests.Sql("delete from irat_ocr_text where irat_id=@p0", irat);
+                ControlsTests.Sql("delete from iratok where id=@p0", irat);
+                System.IO.Directory.Delete(mappa, true);
+            }
+        }
     }
 }
