@@ -190,5 +190,56 @@ namespace eiktat.Tests
             Program.BeallitasokBetoltese();
             Assert.AreEqual(ev, Program.g_Settings.actEv);
         }
+
+        [Test]
+        public void Iratjegyzek_FromTheMenu_ListsTheCasesDocuments_AndNoOtherCases()
+        {
+            Guid konyv = new Guid("D24A1E90-8969-4D9B-9185-B8D6167938F3");
+            int foszam = 90000 + new Random().Next(9999);
+            string jel = "/i30j" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            foreach (object[] r in new[] { new object[] { konyv, foszam, 1 }, new object[] { konyv, foszam, 2 }, new object[] { konyv, foszam + 1, 1 }, new object[] { Guid.NewGuid(), foszam, 3 } })
+                ControlsTests.Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, irat_iranya, storno) values (newid(), @p0, @p1, @p2, @p3, @p4, 1, 0)",
+                    Program.g_Settings.actCityID, r[0], r[1], r[2], r[1] + "-" + r[2] + jel);
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    FmIratJegyzek fm = (FmIratJegyzek)Megnyit(f, "mnuIratjegyzek");
+                    ControlsTests.F<UltraCombo>(ControlsTests.F<object>(fm, "selectIktatokonyv"), "combo").Value = konyv;
+                    ControlsTests.F<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(fm, "txtKezdoFoszam").Value = foszam;
+                    ControlsTests.F<Infragistics.Win.Misc.UltraButton>(fm, "btnLista").PerformClick();
+                    DataView lista = (DataView)ControlsTests.F<UltraGrid>(fm, "gridResult").DataSource;
+                    CollectionAssert.AreEqual(new[] { foszam + "-1" + jel, foszam + "-2" + jel }, lista.Cast<DataRowView>().Select(r => r["Iktatószám"]).ToArray());
+                    f.Close();
+                }
+            }
+            finally { ControlsTests.Sql("delete from iratok where iktatoszam like @p0", "%" + jel); }
+        }
+
+        [Test]
+        public void Iktatokonyv_FromTheMenu_ListsTheDocumentsFiledInTheBook()
+        {
+            Guid konyv = new Guid("D24A1E90-8969-4D9B-9185-B8D6167938F3");
+            int foszam = 90000 + new Random().Next(9999);
+            string jel = "/i30k" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            foreach (object[] r in new[] { new object[] { konyv, 1 }, new object[] { konyv, 2 }, new object[] { Guid.NewGuid(), 3 } })
+                ControlsTests.Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, irat_iranya, storno) values (newid(), @p0, @p1, @p2, @p3, @p4, 1, 0)",
+                    Program.g_Settings.actCityID, r[0], foszam, r[1], foszam + "-" + r[1] + jel);
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    FmNyIktatokonyv fm = (FmNyIktatokonyv)Megnyit(f, "mnuIktatokonyv");
+                    ControlsTests.F<UltraCombo>(ControlsTests.F<object>(fm, "selectIktatokonyv"), "combo").Value = konyv;
+                    foreach (string mezo in new[] { "txtKezdoFoszam", "txtZaroFoszam" })
+                        ControlsTests.F<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(fm, mezo).Value = foszam;
+                    ControlsTests.F<Infragistics.Win.Misc.UltraButton>(fm, "btnNezet").PerformClick();
+                    DataView lista = (DataView)ControlsTests.F<UltraGrid>(fm, "gridResult").DataSource;
+                    CollectionAssert.AreEqual(new[] { foszam + "-1" + jel, foszam + "-2" + jel }, lista.Cast<DataRowView>().Select(r => r["Iktatószám"]).ToArray());
+                    f.Close();
+                }
+            }
+            finally { ControlsTests.Sql("delete from iratok where iktatoszam like @p0", "%" + jel); }
+        }
     }
 }
