@@ -190,5 +190,128 @@ namespace eiktat.Tests
             Program.BeallitasokBetoltese();
             Assert.AreEqual(ev, Program.g_Settings.actEv);
         }
+
+        /// <summary>A book of this year for the filing tests below, admin's to file in, with a case 41 at its officer (win_irat_helye_id 1).</summary>
+        static Guid IktatasTesztKonyv()
+        {
+            Guid konyv = Guid.NewGuid(), city = Program.g_Settings.actCityID;
+            ControlsTests.Sql("insert into iktatokonyvek (id, city_id, ev, sorszam, nev, kezdosorszam, aktiv, gyuito, hatosagi_statba, is_iktatas_utan_elintezett, is_expido_equal_iktido, agazati_besorolas_id, irattari_tetel_id) " +
+                "values (@p0, @p1, @p2, 0, @p3, 1, 1, 0, 0, 0, 0, 'A2224082-1E11-4782-8DCD-93C7DB634ED6', '4CE1383E-CD65-482A-9BB7-004335BB0E4C')",
+                konyv, city, Program.g_Settings.actEv, "Iktatás i30 " + konyv.ToString("N").Substring(0, 8));
+            ControlsTests.Sql("insert into users_to_iktatokonyvek (user_id, iktatokonyv_id, iktato_jog, alszam_iktato_jog) values (@p0, @p1, 1, 1)", Program.g_Settings.actUser_id, konyv);
+            ControlsTests.Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, ugyirat_targya, irat_iranya, iktatas_idopontja, agazati_besorolas_id, irattari_tetel_id, win_irat_helye_id, storno) " +
+                "values (newid(), @p0, @p1, 41, 1, '41-1/i30', 'Minta', 2, @p2, 'A2224082-1E11-4782-8DCD-93C7DB634ED6', '4CE1383E-CD65-482A-9BB7-004335BB0E4C', 1, 0)", city, konyv, DateTime.Now);
+            Analitka.initAnalitika();   // the change log names the books it loaded, as at the program's start
+            return konyv;
+        }
+
+        static void IktatasTesztKonyvTorlese(Guid konyv)
+        {
+            ControlsTests.Sql("delete from iratok where iktatokonyv_id=@p0", konyv);
+            ControlsTests.Sql("delete from users_to_iktatokonyvek where iktatokonyv_id=@p0", konyv);
+            ControlsTests.Sql("delete from iktatokonyvek where id=@p0", konyv);
+        }
+
+        [Test]
+        public void Gyorsiktatas_AnItemFiledOnANewMainNumber_GetsTheBooksNextNumberAndItsSubject()
+        {
+            Guid konyv = IktatasTesztKonyv();
+            string targy = "Gyorsiktatás " + konyv.ToString("N").Substring(0, 8);
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    Form fm = Megnyit(f, "mnuGyorsiktatas");
+                    ControlsTests.F<UltraCombo>(ControlsTests.F<object>(fm, "ctrlIktGyujtoSelector"), "combo").Value = konyv;
+                    ControlsTests.Kattint(fm, "btnTOVABB_Click");
+                    FmIktatasUjFoszamra uj = (FmIktatasUjFoszamra)f.ActiveMdiChild;
+                    ControlsTests.F<ctrlUgyiratJellemzok1>(uj, "ctrlUgyiratJellemzok11").ugyirat_targya.Text = targy;
+                    ControlsTests.F<Infragistics.Win.UltraWinEditors.UltraTextEditor>(uj, "irat_targya").Text = targy;
+                    Timer ok = new Timer { Interval = 300 };   // closes the filing's result
+                    ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.Close(); };
+                    ok.Start();
+                    ControlsTests.Kattint(uj, "ultraButtonMentes_Click");
+                    ok.Stop();
+                    f.Close();
+                }
+                Assert.AreEqual(targy, ControlsTests.Sql("select irat_targya from iratok where iktatokonyv_id=@p0 and foszam=42 and alszam=1", konyv));
+            }
+            finally { IktatasTesztKonyvTorlese(konyv); }
+        }
+
+        [Test]
+        public void TomegesIktatas_ATwoLineTable_GivesTwoDocumentsOnTheNextMainNumbersWithTheirSubjects()
+        {
+            Guid konyv = IktatasTesztKonyv(), tomeges = Guid.NewGuid();
+            ControlsTests.Sql("insert into tomeges_iktatas (id, city_id, nev, is_generalva, minta_irat_id) select @p0, city_id, @p1, 0, id from iratok where iktatokonyv_id=@p2", tomeges, "Tömeges i30 " + tomeges.ToString("N").Substring(0, 8), konyv);
+            DataTable tabla = new DataTable("rendezett");   // as dlgExcelImport reads the sheet
+            foreach (string o in new[] { "tárgy", "titulus", "név", "irányítószám", "település", "utca hsz" }) tabla.Columns.Add(o);
+            tabla.Rows.Add("Első tárgy");
+            tabla.Rows.Add("Második tárgy");
+            try
+            {
+                CEiktat.doTomegesIktatasImportFromExcelOrONKADORendezettTabla(tabla, tomeges);
+                using (FmmainForm f = new FmmainForm())
+                {
+                    Form fm = Megnyit(f, "mnuTomegesIktatas");
+                    ControlsTests.F<Infragistics.Win.UltraWinEditors.UltraComboEditor>(fm, "comboMode2").Value = tomeges;
+                    ControlsTests.Kattint(fm, "btnMode2_Click");
+                    Timer igen = new Timer { Interval = 200 }, futtat = new Timer { Interval = 300 };   // answer the messages yes; run the filing, then close its dialog
+                    igen.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && !(m is dlgDOTomegesIktatas)).ToArray()) m.DialogResult = DialogResult.Yes; };
+                    futtat.Tick += (s, e) => { foreach (dlgDOTomegesIktatas d in Application.OpenForms.OfType<dlgDOTomegesIktatas>().ToArray()) { futtat.Stop(); ControlsTests.Kattint(d, "btnDoTomegesIktatas_Click"); d.Close(); } };
+                    igen.Start();
+                    futtat.Start();
+                    ControlsTests.Kattint(f.ActiveMdiChild, "btnDOiktatas_Click");
+                    igen.Stop();
+                    futtat.Stop();
+                    f.Close();
+                }
+                Assert.AreEqual("Első tárgy", ControlsTests.Sql("select ugyirat_targya from iratok where iktatokonyv_id=@p0 and foszam=42 and alszam=1", konyv));
+                Assert.AreEqual("Második tárgy", ControlsTests.Sql("select ugyirat_targya from iratok where iktatokonyv_id=@p0 and foszam=43 and alszam=1", konyv));
+            }
+            finally
+            {
+                ControlsTests.Sql("delete from tomeges_iktatas_adatok where tomeges_iktatas_id=@p0", tomeges);
+                ControlsTests.Sql("delete from tomeges_iktatas where id=@p0", tomeges);
+                IktatasTesztKonyvTorlese(konyv);
+            }
+        }
+
+        [Test]
+        public void TomegesIrattarazas_TheListedCasesOfABook_AreArchivedWithThePlaceAndSettlementDateOfTheDialog()
+        {
+            Guid konyv = IktatasTesztKonyv();
+            DateTime nap = DateTime.Today.AddDays(-3);
+            foreach (int[] szam in new[] { new[] { 41, 2 }, new[] { 42, 1 } })   // a second document of case 41, and case 42
+                ControlsTests.Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, irat_iranya, irattari_tetel_id, win_irat_helye_id, storno) values (newid(), @p0, @p1, @p2, @p3, @p4, 1, '4CE1383E-CD65-482A-9BB7-004335BB0E4C', 1, 0)",
+                    Program.g_Settings.actCityID, konyv, szam[0], szam[1], szam[0] + "-" + szam[1] + "/i30");
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    Form fm = Megnyit(f, "mnuTomegesIrattarazas");
+                    ControlsTests.Kattint(fm, "btnDOIT_Click");
+                    ControlsTests.F<UltraCombo>(ControlsTests.F<object>(fm, "selectIktatokonyv"), "combo").Value = konyv;
+                    ControlsTests.Kattint(fm, "btnListaCsoportosKijeloles_Click");
+                    Timer igen = new Timer { Interval = 200 };   // yes to the messages; the dialog: into the archive (4), settled on the day
+                    igen.Tick += (s, e) =>
+                    {
+                        foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && !(m is dlgElintezesAdatok)).ToArray()) m.DialogResult = DialogResult.Yes;
+                        foreach (dlgElintezesAdatok d in Application.OpenForms.OfType<dlgElintezesAdatok>().ToArray())
+                        {
+                            ControlsTests.F<Infragistics.Win.UltraWinEditors.UltraComboEditor>(ControlsTests.F<object>(d, "win_irat_helye_id"), "win_irat_helye_id").Value = 4;
+                            d.elintezes_idopontja.Value = nap;
+                            ControlsTests.Kattint(d, "btnOK_Click");
+                        }
+                    };
+                    igen.Start();
+                    ControlsTests.Kattint(fm, "btnKijloltekIrattarba_Click");
+                    igen.Stop();
+                    f.Close();
+                }
+                Assert.AreEqual(3, Convert.ToInt32(ControlsTests.Sql("select count(*) from iratok where iktatokonyv_id=@p0 and win_irat_helye_id=4 and lezarva=1 and elintezes_idopontja=@p1 and irattarba_vetel_idopontja is not null", konyv, nap)));
+            }
+            finally { IktatasTesztKonyvTorlese(konyv); }
+        }
     }
 }
