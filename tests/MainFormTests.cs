@@ -11,7 +11,7 @@ namespace eiktat.Tests
     /// <summary>
     /// The start of e-iktat as Program joins it (login, settings, main window, the update package it
     /// puts on the server), the year closing that the main window runs and the forms it opens
-    /// (Irattár > Felülvizsgálat, Rendszer > Törzsadatok); the seed rows
+    /// (Irattár > Felülvizsgálat, Rendszer > Törzsadatok, Iktatás > Tértivevények); the seed rows
     /// through the SQL Server stand-in (stubs/db.sh start).
     /// </summary>
     [TestFixture]
@@ -151,6 +151,48 @@ namespace eiktat.Tests
             finally
             {
                 ControlsTests.Sql("delete from torzsadatok where tipus_id=@p0 and nev='Feljegyzés'", tipus);
+            }
+        }
+
+        [Test]
+        public void Tertivevenyek_AReturnDateSavedThenClearedAndSaved_IsNull_AndTheLetterIsListedAgainAsNotReturned()
+        {
+            Guid varos = Guid.NewGuid(), cim = Guid.NewGuid(), irat = Guid.NewGuid(), cimzett = Guid.NewGuid(), city = Program.g_Settings.actCityID;
+            ControlsTests.Sql("insert into torzsadatok (id, tipus_id, nev, city_id, aktiv) values (@p0, '050894D0-80F4-460F-A645-B25408DFB21B', N'Tértiváros', @p1, 1)", varos, city);
+            ControlsTests.Sql("insert into cimjegyzek (id, nev, telepules_id, city_id, enabled) values (@p0, N'Térti teszt', @p1, @p2, 1)", cim, varos, city);
+            ControlsTests.Sql("insert into iratok (id, city_id, irat_iranya, iktatas_idopontja) values (@p0, @p1, 2, @p2)", irat, city, DateTime.Now);
+            ControlsTests.Sql("insert into cimzettek (id, irat_id, cimjegyzek_id, tertiveveny) values (@p0, @p1, @p2, 1)", cimzett, irat, cim);
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    FmTertiveveny fm = (FmTertiveveny)Megnyit(f, "mnuTertiveveny");
+                    UltraGrid grid = ControlsTests.F<UltraGrid>(fm, "gridMain");
+                    var nemvissza = ControlsTests.F<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(fm, "nemvissza");
+                    nemvissza.Checked = false;   // the saved date keeps the letter listed
+                    foreach (string datum in new[] { "2031-03-14", "" })   // set and saved, then cleared and saved
+                    {
+                        grid.CurrentCell = grid["terti_vissza_datuma", grid.Rows.First(r => (Guid)r.Cells["id"].Value == cimzett).Index];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = datum;
+                        grid.EndEdit();
+                        ControlsTests.F<Infragistics.Win.Misc.UltraButton>(fm, "ultraButton1").PerformClick();   // Mentés
+                        Application.DoEvents();   // the grid shows the reloaded list
+                        if (datum != "") Assert.AreEqual(new DateTime(2031, 3, 14), ControlsTests.Sql("select terti_vissza_datuma from cimzettek where id=@p0", cimzett));
+                    }
+                    nemvissza.Checked = true;
+                    ControlsTests.F<Infragistics.Win.Misc.UltraButton>(fm, "btnFrissit").PerformClick();
+                    Assert.IsTrue(grid.Rows.Any(r => (Guid)r.Cells["id"].Value == cimzett));
+                    f.Close();
+                }
+                Assert.AreEqual(DBNull.Value, ControlsTests.Sql("select terti_vissza_datuma from cimzettek where id=@p0", cimzett));
+            }
+            finally
+            {
+                ControlsTests.Sql("delete from cimzettek where id=@p0", cimzett);
+                ControlsTests.Sql("delete from iratok where id=@p0", irat);
+                ControlsTests.Sql("delete from cimjegyzek where id=@p0", cim);
+                ControlsTests.Sql("delete from torzsadatok where id=@p0", varos);
             }
         }
 
