@@ -10,9 +10,10 @@ namespace eiktat.Tests
 {
     /// <summary>
     /// The start of e-iktat as Program joins it (login, settings, main window, the update package it
-    /// puts on the server), the year closing that the main window runs and the forms it opens
-    /// (Irattár > Felülvizsgálat, Rendszer > Törzsadatok, Iktatás > Tértivevények); the seed rows
-    /// through the SQL Server stand-in (stubs/db.sh start).
+    /// puts on the server and its download), the year closing that the main window runs and the forms it
+    /// opens (Irattár > Felülvizsgálat; Rendszer > Törzsadatok, Analitika kezelése; Iktatás > Tértivevények,
+    /// Gyorsiktatás, OCR; Tömeges iktatás and irattározás; Iratjegyzék; Nyilvántartások > Iktatókönyv); the
+    /// seed rows through the SQL Server stand-in (stubs/db.sh start).
     /// </summary>
     [TestFixture]
     public class MainFormTests
