@@ -28,7 +28,7 @@ namespace e_iktat
             DataRowView adat = sor == null ? null : sor.ListObject as DataRowView;
             if (adat == null) { grid.Rows.Add("", "Nincs kiválasztott irat!"); return; }
             List<UltraGridColumn> oszlopok = new List<UltraGridColumn>();
-            foreach (UltraGridColumn c in gridSource.DisplayLayout.Bands[0].Columns)
+            foreach (UltraGridColumn c in sor.Band.Columns)
                 if (!c.Hidden && adat.Row.Table.Columns.Contains(c.Key) && !(adat[c.Key] is Image)) oszlopok.Add(c);
             oszlopok.Sort((a, b) => a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition));
             foreach (UltraGridColumn c in oszlopok) grid.Rows.Add(c.Header.Caption, Convert.ToString(adat[c.Key]));

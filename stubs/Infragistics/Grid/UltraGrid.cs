@@ -440,8 +440,8 @@ namespace Infragistics.Win.UltraWinGrid
             if (row == null && e.RowIndex == DisplayRows.Count && AllowUserToAddRows) { StartNewRow(); row = newRow; }
             UltraGridColumn c = ColumnAt(row, e.ColumnIndex);
             if (c == null || c.ReadOnly) return;
-            // Mono parses a cleared cell of a non-string column to its type's default (DateTime.MinValue): as the real grid, it gives DBNull.
-            object value = IsCurrentCellInEditMode && EditingControl?.Text.Length == 0 && c.DataType != typeof(string) ? DBNull.Value : e.Value;
+            // Mono parses a blank (empty or white-space) cell of a non-string column to its type's default (DateTime.MinValue): as the real grid, it gives DBNull.
+            object value = IsCurrentCellInEditMode && EditingControl != null && string.IsNullOrWhiteSpace(EditingControl.Text) && c.DataType != typeof(string) ? DBNull.Value : e.Value;
             // Mono pushes unchanged cells too: only a change counts.
             Func<object, object> norm = v => v == null || v is DBNull || (v is string s && s.Length == 0) ? null : v;
             if (Equals(norm(row.GetValue(c)), norm(value))) return;
