@@ -466,15 +466,16 @@ namespace e_iktat
         static void setAtadasAdatokStruct(comeFrom mode, DataRow curAddRow)
         {
             _AtadasAdatok.resetAll();
-            if (curAddRow["foszam"] == DBNull.Value)
+            DataRowVersion ver = mode == comeFrom.del ? DataRowVersion.Original : DataRowVersion.Default;
+            if (curAddRow["foszam", ver] == DBNull.Value)
             {
                 _AtadasAdatok.Erkeztetett_Foszam_Alszam = 0;
             }
             else
             {
-                if (curAddRow["alszam"] != DBNull.Value)
+                if (curAddRow["alszam", ver] != DBNull.Value)
                 {
-                    if ((int)curAddRow["alszam"] == 1)
+                    if ((int)curAddRow["alszam", ver] == 1)
                     {
                         _AtadasAdatok.Erkeztetett_Foszam_Alszam = 1;
                     }
@@ -548,13 +549,13 @@ namespace e_iktat
         }
         /// <summary>
         /// Decides whether a change of holder counts as a handover and with which change type. The
-        /// type defaults to 3, and nothing is written when foszam is null.
+        /// type defaults to 3, and nothing is written when foszam is null or the row is deleted.
         /// </summary>
         static void ProcedureAtadasiAdatok(comeFrom mode, DataRow curAddRow, System.Guid analitikaID, DataRow[] mezonevRow)
         {
             value_old = value_new = "";
             _AtadasAdatok.value_valtozastipus = 3;
-            if (curAddRow["foszam"] != DBNull.Value)
+            if (mode != comeFrom.del && curAddRow["foszam"] != DBNull.Value)
             {
 
                 // On an added row, the short-circuit avoids reading an Original version that does
@@ -579,9 +580,9 @@ namespace e_iktat
                 {
                     value_old = _AtadasAdatok.helye_ugyintezo_old;
                     value_new = _AtadasAdatok.helye_ugyintezo_new;
-                    // The cast requires alszam to be non-null here. Only alszam 1 is considered
+                    // A null alszam is skipped. Only alszam 1 is considered
                     // for a later handover.
-                    if ((int)curAddRow["alszam"] == 1)
+                    if (curAddRow["alszam"] != DBNull.Value && (int)curAddRow["alszam"] == 1)
                     {
                         int UgyintezoNoy = 1;
                         // The handover is written when the holder changed, or when the location
