@@ -138,7 +138,7 @@ namespace e_iktat
                     myDB.mySetAddRow("analitika", false, false);
 
                     Guid tmp_id = (Guid)myAnalitika_row["id"];
-                    return;
+                    continue;
                 }
 
                 //nem tortént semmi
@@ -371,7 +371,7 @@ namespace e_iktat
                 
             }
             // The "delete" markers set in the loop above are acted on here.
-            for (int i = 0; i < TabAnalitika_adatok.Rows.Count; i++)
+            for (int i = TabAnalitika_adatok.Rows.Count - 1; i >= 0; i--)
             {
                 if (TabAnalitika_adatok.Rows[i]["regi_ertek"].ToString() == "delete")
                 {
