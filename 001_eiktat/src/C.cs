@@ -79,16 +79,15 @@ namespace e_iktat
         }
         public static string ObjectToSQLstring(object dt)
         {
-            return Convert.ToDateTime(dt).ToString("yyyy/MM/dd");
+            return Convert.ToDateTime(dt).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
-        /// Month-first with 24-hour time, e.g. 2014-03-05 14:07:09 becomes "03/05/2014 14:07:09".
-        /// "/" and ":" are culture separators in .NET format strings, so the output uses the
-        /// current culture's date separator.
+        /// Month-first with 24-hour time, e.g. 2014-03-05 14:07:09 becomes "03/05/2014 14:07:09",
+        /// whatever the current culture's separators are.
         /// </summary>
         public static string ObjectToSQLstring2(object dt)
         {
-            return Convert.ToDateTime(dt).ToString("MM/dd/yyyy HH:mm:ss");
+            return Convert.ToDateTime(dt).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static bool warningMsg(string msg)
@@ -593,7 +592,7 @@ namespace e_iktat
             DateTime dt = Convert.ToDateTime(Odatum);
             if (dt.Year > 2030)
                 return DBNull.Value.ToString();
-            return dt.ToString("yyyy/MM/dd");
+            return dt.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static object convertDateTimeForSqlRetObject(object Odatum)
@@ -1442,9 +1441,9 @@ namespace e_iktat
                 C.warningMsg("Nincs adat!");
                 return;
             }
-            // Opens in append mode, so exporting to an existing file adds a new header and rows at
-            // the end. Tab-separated in Windows-1250, with a trailing tab on every line.
-            StreamWriter sw = new StreamWriter(csvFilePath, true, cp1250);
+            // An existing file is overwritten. Tab-separated in Windows-1250, with a trailing tab
+            // on every line.
+            StreamWriter sw = new StreamWriter(csvFilePath, false, cp1250);
             string tmp = "";
             foreach (DataColumn c in tabla.Columns)
             {
@@ -1499,8 +1498,9 @@ namespace e_iktat
                     // Tries backup-set positions from 20 down to 1 and keeps the first RESTORE
                     // that succeeds, so a backup file holding several sets restores the
                     // highest-numbered set present. Each failed position is swallowed; if every
-                    // position fails, the loop ends silently and the user steps below run against
-                    // master.
+                    // position fails, the last error is rethrown and the user steps below are
+                    // skipped.
+                    Exception restoreError = null;
                     for (int i = 20; i > 0; i--)
                     {
                         try
@@ -1513,12 +1513,16 @@ namespace e_iktat
                             // is what makes the following CREATE USER and role grant land in it
                             // rather than in master.
                             conn.ChangeDatabase(dbName);
+                            restoreError = null;
                             break;
                         }
-                        catch (Exception)
+                        catch (Exception restoreEx)
                         {
+                            restoreError = restoreEx;
                         }
                     }
+                    if (restoreError != null)
+                        throw restoreError;
                     // Any existing eiktat user carried in by the restored backup is dropped before
                     // it is recreated, so CREATE USER does not fail on a duplicate and the user is
                     // re-mapped to this server's Eiktat login.
