@@ -614,12 +614,15 @@ namespace e_iktat
             DynmyDB myDB = new DynmyDB(Program.g_ConnectionString,false);
             myDB.eredmeny = null;
             myDB.doSQL("Select iktatokonyv_id from iratok where id='" + irat_id + "'", DB.RETURN_TYPE.VALUE);
+            if (myDB.eredmeny != null && myDB.eredmeny != System.DBNull.Value)
+            {
             myDB.doSQL("Select gyuito from iktatokonyvek where id='" + myDB.eredmeny.ToString()+ "'", DB.RETURN_TYPE.VALUE);
             //ha gyűjtő, akkor azonnal visszatérünk
-            if(myDB.eredmeny != null)
+            if(myDB.eredmeny != null && myDB.eredmeny != System.DBNull.Value)
                 if ((bool)myDB.eredmeny == true){
                         myDB.Dispose();
                         return false;}
+            }
 
             myDB.doSQL("Select is_gyujto_stilus from iratok where id='" + irat_id + "'", DB.RETURN_TYPE.VALUE);
 
@@ -1746,7 +1749,7 @@ namespace e_iktat
 
        public static void gotoIRAT_MODOSITO_FORM_From_SelectedIratOnGrid(UltraGrid grid)
         {
-            if (grid.Selected.Rows == null) return;
+            if (grid.Selected.Rows.Count == 0) return;
             Guid ugyirat_id = getIratUgyirataID((Guid)((DataRowView)grid.Selected.Rows[0].ListObject)["id"]);
             if (ugyirat_id == Guid.Empty) return;
 
@@ -2116,6 +2119,7 @@ namespace e_iktat
            {
                irattari_tetelek.Select("id='" + curRow["id"] + "'")[0].Delete();
            }
+           myDB.mySetDeleteRow("irattari_tetelek");
            
            myDB.mySetDelTable("irattari_tetelek");
            myDB.Dispose();
@@ -2934,6 +2938,7 @@ namespace e_iktat
                 kerestMegMarMar = false;
                 break;
             }
+            utolsoKeresettEmail = msg.MessageID;
 /////////////////////  init irat /////////////////
          DataRow curRow = myDB.mySet.Tables["iratok"].NewRow();
          string azonosito = CEiktat.getNewErkeztetesiAzonosito(myDB);
