@@ -198,7 +198,7 @@ namespace e_iktat
 			}
 			// Prefix match on DBName. Single quotes are doubled for the filter literal, e.g. O'B
 			// gives DBName LIKE 'O''B%'.
-			myView.RowFilter="DBName LIKE '"+txtSzur.TEXT.Replace("'","''")+"%'";		
+			myView.RowFilter="DBName LIKE '"+System.Text.RegularExpressions.Regex.Replace(txtSzur.TEXT.Replace("'","''"),@"[\[\]*%]","[$0]")+"%'";		
 		}
 
 		private void btnUp_Click(object sender, System.EventArgs e)
@@ -213,13 +213,13 @@ namespace e_iktat
 			if(prows.Length == 0) return;
 			string dbname=prows[0]["DBName"].ToString();
 			DataRow[] rows=mySet.Tables["captions"].Select("DBName='"+dbname.Replace("'","''")+"'");
-			// On a duplicate DBName, the grid is filtered to that name, the other matching row is
+			// On a duplicate DBName, the grid is filtered to that name, the newly added row is
 			// deleted, and nothing is written.
 			if(rows.Length != 0 && (prows[0] != rows[0])) 
 			{
 				C.msg("már van ilyen!");
 				txtSzur.TEXT=dbname;
-				rows[0].Delete();
+				prows[0].Delete();
 				return;
 			}
 			saveEtc();
