@@ -38,6 +38,7 @@ namespace e_iktat
         string myHostConStr;
         DataSet myHostDadaSet;
         DynmyDB myHostDB;
+        readonly object myLock = new object();
         public ChkUpOtherUpdates(DynmyDB DB, string HostConnectionString)
             {
             message = "idle time pooling";
@@ -98,6 +99,8 @@ namespace e_iktat
             }
         public void WriUpdateTableChanges(string Modifiedtable, int targetID, string tipus)
             {
+            lock (myLock)
+                {
             // The timer is paused so a refresh pass does not run while the log table is being
             // edited.
             myTimer.Stop();
@@ -116,9 +119,9 @@ namespace e_iktat
             mydr["tipusa"] = tipus;
             myTable.Rows.Add(mydr);
             myAdapter.Update(myTable);
-            // The adapter does not bring back the server-assigned ID. The highest ID in the table
-            // is taken as the ID of the row just inserted.
-            tmp = (int)this.doSQLAgregal("Select MAX(ID) From last_modified");
+            // The adapter does not bring back the server-assigned ID. The last identity created on
+            // this connection is taken as the ID of the row just inserted.
+            tmp = (int)this.doSQLAgregal("Select CAST(@@IDENTITY AS int)");
             // the record which has no ID is the last new record
             DataRow[] locarr = myTable.Select("ID is null"); 
             // Only the row just added has a null ID, because all other rows were accepted with
@@ -134,6 +137,7 @@ namespace e_iktat
             myAlreadyUpdatedList.Add(tmp);
             message = "send refresh sign other clients for " + Modifiedtable;
             myTimer.Start();
+                }
             }
         public void REFRESH_MY_DS_FROM_OTHER_KLIENS( )
             {
@@ -142,7 +146,17 @@ namespace e_iktat
             // The whole log is reloaded on each pass, because other clients may have cleared and
             // refilled it.
             myTable.Rows.Clear();
-            myAdapter.Fill(myTable);
+            try
+                {
+                myAdapter.Fill(myTable);
+                }
+            catch (Exception x)
+                {
+                C.writeHibanaplo(x);
+                message = "last_modified refresh FAILED!";
+                myTimer.Start();
+                return;
+                }
             foreach (DataRow dr in myTable.Rows)
                 {
                 int ID = (int)dr["ID"];
@@ -167,8 +181,8 @@ namespace e_iktat
 
                     System.Data.DataTable DT = null;
                     DT = myHostDB.mySet.Tables[MODTABLE];
-                    // ID 0 means the whole table is reloaded instead of a single row.
-                    if (ID == 0)
+                    // Target ID 0 means the whole table is reloaded instead of a single row.
+                    if (TARGET == 0)
                         {
                         try
                             {
@@ -185,7 +199,7 @@ namespace e_iktat
                             }
                         message = MODTABLE + " reloaded bacause modified by oth. client";                                                
                         }
-                    if (ID > 0)
+                    if (TARGET > 0)
                         {
                         if (TIPUSA == "del")
                             {
@@ -297,7 +311,10 @@ namespace e_iktat
             // changing data while the user is working.
             if (C.GetIdleTime() > 3)
                 {
-                REFRESH_MY_DS_FROM_OTHER_KLIENS();
+                lock (myLock)
+                    {
+                    REFRESH_MY_DS_FROM_OTHER_KLIENS();
+                    }
                 }
             }
         }
