@@ -151,9 +151,10 @@ namespace e_iktat
 
 
                     // Only 1, 2 and 3 are mapped; any other value leaves win_irat_helye_id unset.
-                    // Convert.ToInt32 is outside the try block, so a non-numeric value throws out
-                    // of the whole import.
-                    switch (Convert.ToInt32(regiFoszam_DR["f_UGYHEL"]))
+                    // An empty or non-numeric value is treated as unmapped.
+                    int ugyhel;
+                    int.TryParse(regiFoszam_DR["f_UGYHEL"].ToString(), out ugyhel);
+                    switch (ugyhel)
                     {
                         case 1: newIratokRow["win_irat_helye_id"] = 5; break;
                         case 2: newIratokRow["win_irat_helye_id"] = 4; break;
@@ -165,7 +166,8 @@ namespace e_iktat
 
                     // Spaces are removed before the length check, so "12 34" counts as four
                     // characters.
-                    if ((b_tmpStr2 = regiFoszam_DR["f_IRAJEL"].ToString().Trim().Replace(" ", "")) !="" && b_tmpStr2.Length >=4)
+                    if ((b_tmpStr2 = regiFoszam_DR["f_IRAJEL"].ToString().Trim().Replace(" ", "")) !="" &&
+                        (b_tmpStr2.Length >=4 || (b_tmpStr2.Length == 3 && b_actEv <= 2009)))
                     {
                         // From 2010 on the first four characters and the year select the filing
                         // code; earlier years use only the first three.
@@ -409,8 +411,9 @@ namespace e_iktat
 
 
 
-            // Every listed year is processed here; the isKonvertalando flag from the grid is not
-            // consulted.
+            // Every listed year is visited here; only years whose isKonvertalando flag is not
+            // unticked in the grid are read.
+            dictTabsFoszamosak.Clear();
             foreach (DataRow drev in TabConfig.Rows)
             {
                 string cEvdir = drev["dirEv"].ToString();
@@ -441,7 +444,7 @@ namespace e_iktat
 
                 //UGYFEL a belső ügyfél név átfordítása
                 string UGYFEL = cEvdir + @"\UGYFEL.DBF";
-                if (File.Exists(UGYFEL))
+                if (File.Exists(UGYFEL) && !false.Equals(drev["isKonvertalando"]))
                 {
                     // A per-year UGYFEL.DBF is required for that year's IRATOK/ALSZAM to be read
                     // at all; a year folder without it yields no rows.
