@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace e_iktat
@@ -189,8 +190,8 @@ namespace e_iktat
                             insert += !SelejtezesIdopontja.HasValue ? "" : ", selejtezes_idopontja";
                             insert += !IrattarbaVevoUserID.HasValue ? "" : ", irattarba_atvevo_user_id";
                             insert = insert + ") values ('" + newID.ToString() + "','" + agazatiJelID + "',1,@evszam";
-                            insert += !SelejtezhetosegIdopontja.HasValue ? "" : string.Concat(", '", SelejtezhetosegIdopontja, "'");
-                            insert += !SelejtezesIdopontja.HasValue ? "" : string.Concat(", '", SelejtezesIdopontja, "'");
+                            insert += !SelejtezhetosegIdopontja.HasValue ? "" : string.Concat(", '", SelejtezhetosegIdopontja.Value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture), "'");
+                            insert += !SelejtezesIdopontja.HasValue ? "" : string.Concat(", '", SelejtezesIdopontja.Value.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture), "'");
                             insert += !IrattarbaVevoUserID.HasValue ? "" : string.Concat(", '", IrattarbaVevoUserID, "'");
                             insert += ")";
                             SQLInsertByText(insert, TextParameter("@evszam", evszam));
@@ -229,7 +230,7 @@ namespace e_iktat
                 iranyitoszam = szam.ToString();
             }
             Guid tipusID = new Guid("050894D0-80F4-460F-A645-B25408DFB21B");
-            DataTable table = DataTableBySelectCommand("select id from torzsadatok where city_id='" + cityID.ToString() + "' and tipus_id='" + tipusID.ToString() + "' and nev like @nev and kod ='" + iranyitoszam + "'", out errorMsg, TextParameter("@nev", telepulesNev));
+            DataTable table = DataTableBySelectCommand("select id from torzsadatok where city_id='" + cityID.ToString() + "' and tipus_id='" + tipusID.ToString() + "' and nev like @nev and " + (szam == 0 ? "kod is null" : "kod ='" + iranyitoszam + "'"), out errorMsg, TextParameter("@nev", telepulesNev));
             if (table.Rows.Count == 0)
             {
                 Guid newID = Guid.NewGuid();
