@@ -162,13 +162,14 @@ namespace e_iktat
 		} //mode2
 
 		private void mode3() {
+			myRead = null;
 			try {
-				myRead = sqlComm.ExecuteReader();
+				myRead = sqlComm.ExecuteReader(CommandBehavior.CloseConnection);
 			}
 			catch (Exception ee) {
 				MessageBox.Show(ee.Message);
 			}
-			myConn.Close();
+			if (myRead == null) myConn.Close();
 		} //mode3
 
 		private void mode4() {
@@ -365,9 +366,9 @@ namespace e_iktat
 			}
 			
 			// GetChanges returns null when no row is in the Added state, so nothing is written and
-			// the expression columns removed above are not added back.
+			// the expression columns removed above are added back before returning.
 			tmpTab = mySet.Tables[tabla].GetChanges(DataRowState.Added);
-			if (tmpTab == null) return;
+			if (tmpTab == null) { restoreTmpCols(mySet.Tables[tabla]); return; }
 
 			//3/ Update & Select $eiktat_kiegészitő-s rendszer
 
@@ -388,7 +389,7 @@ namespace e_iktat
 
 			//4/ SYS mezők beállítása
 
-			if (setSys)	setSysFields(mySet.Tables[tabla]);
+			if (setSys)	{ setSysFields(mySet.Tables[tabla]); tmpTab = mySet.Tables[tabla].GetChanges(DataRowState.Added); }
 
 
 			//5/ Adatbázis update
@@ -403,8 +404,8 @@ namespace e_iktat
 			//illeszkedés kiegészítő
 			if ( (tmpTab.Rows.Count == 1) && (ChkUpOtherUpdatesEnabled ) ) {					//egyesével insertálhatjuk csak
 				// A single insert is announced with the int left in eredmeny by the last scalar
-				// query run through doSQL.
-				ChkUp.WriUpdateTableChanges(tabla, (int)eredmeny, "add");				
+				// query run through doSQL, or with 0 when that is not an int.
+				ChkUp.WriUpdateTableChanges(tabla, (eredmeny is int) ? (int)eredmeny : 0, "add");				
 			}
 			// When several rows were inserted, the local table is emptied and refilled from the
 			// current SelectCommand. Other workstations are then told with id 0, meaning the whole
@@ -534,9 +535,9 @@ namespace e_iktat
 			//2/ DB UPDATE
 
 			tmpTab = mySet.Tables[tabla].GetChanges(DataRowState.Modified);
-			// Only rows in the Modified state are sent. With none, the method returns before the
-			// expression columns are restored.
-			if (tmpTab == null) return;	
+			// Only rows in the Modified state are sent. With none, the expression columns are
+			// restored and the method returns.
+			if (tmpTab == null) { restoreTmpCols(mySet.Tables[tabla]); return; }	
 			
 			// The adapter leaves the connection in the state it found it in, so an open connection
 			// stays open after Update.
@@ -558,18 +559,18 @@ namespace e_iktat
 
 			//4/ SYS mezők beállítása
 
-			if ( setSys ) setSysFields(mySet.Tables[tabla]);
+			if ( setSys ) { setSysFields(mySet.Tables[tabla]); tmpTab = mySet.Tables[tabla].GetChanges(DataRowState.Modified); }
 			
 
 				try {
 					myAdapter.Update(tmpTab);
 					// Notification runs only after a successful Update. One changed row is sent
-					// with its own ID cast to int; more than one is sent as 0, meaning the whole
-					// table.
+					// with its own ID when that is an int, else 0; more than one is sent as 0,
+					// meaning the whole table.
 					if ((ChkUpOtherUpdatesEnabled) & (tmpTab.Rows.Count!=0)) {
 						if (tmpTab.Rows.Count==1)
 						{
-                            ChkUp.WriUpdateTableChanges(tabla, (int)tmpTab.Rows[0]["ID"], "up");
+                            ChkUp.WriUpdateTableChanges(tabla, chkUpId(tmpTab.Rows[0]), "up");
                         }
 						if (tmpTab.Rows.Count>1) {
 							ChkUp.WriUpdateTableChanges(tabla, 0, "up");
@@ -637,7 +638,7 @@ namespace e_iktat
 				myAdapter.Update(tmpTab);
 				if ((ChkUpOtherUpdatesEnabled) & (tmpTab.Rows.Count!=0)) {
 					if (tmpTab.Rows.Count==1) {
-                        ChkUp.WriUpdateTableChanges(tabla, (int)tmpTab.Rows[0]["ID"], "up");
+                        ChkUp.WriUpdateTableChanges(tabla, chkUpId(tmpTab.Rows[0]), "up");
                     }
 					if (tmpTab.Rows.Count>1) {
 						ChkUp.WriUpdateTableChanges(tabla, 0, "up");
@@ -672,7 +673,7 @@ namespace e_iktat
 		
 			//2/ DB UPDATE
 			tmpTab = mySet.Tables[tabla].GetChanges(DataRowState.Deleted);
-			if (tmpTab == null)  return;
+			if (tmpTab == null)  { restoreTmpCols(mySet.Tables[tabla]); return; }
 
 			//3/ UPDATe & SELECT után LETÖLTÉS
 			myAdapter.SelectCommand.CommandText = "Select * From " + tabla;
@@ -977,6 +978,17 @@ namespace e_iktat
 				}
 			}
 		} //setsyfields
+
+		private void restoreTmpCols(DataTable curTable) {
+			foreach (DataColumn dc in tmpCols)
+				curTable.Columns.Add(dc);
+			tmpCols.Clear();
+		}
+
+		private int chkUpId(DataRow dr) {
+			object id = dr["ID"];
+			return (id is int) ? (int)id : 0;
+		}
 
 
 		//kapcsoló
