@@ -120,7 +120,7 @@ namespace e_iktat
 
         private void btnSzamol2_Click(object sender, EventArgs e)
         {
-            if (txtIktDatAlso2.Value == DBNull.Value || txtIktDatFelso2.Value == DBNull.Value)
+            if (txtIktDatAlso2.Value == null || txtIktDatAlso2.Value == DBNull.Value || txtIktDatFelso2.Value == null || txtIktDatFelso2.Value == DBNull.Value)
             {
                 C.msg("Hiányzó adatok!");
                 return;
@@ -137,7 +137,7 @@ namespace e_iktat
 
         private void btnTOROL2_Click(object sender, EventArgs e)
         {
-            if (txtIktDatAlso2.Value == DBNull.Value || txtIktDatFelso2.Value == DBNull.Value)
+            if (txtIktDatAlso2.Value == null || txtIktDatAlso2.Value == DBNull.Value || txtIktDatFelso2.Value == null || txtIktDatFelso2.Value == DBNull.Value)
             {
                 C.msg("Hiányzó adatok!");
                 return;
@@ -245,8 +245,9 @@ namespace e_iktat
         {
             // kiv_ertek and def_ertek are set to the same year, and the in-memory setting is
             // updated to match.
+            int ujEv = Int32.Parse(txtAktEv.Text);
             C.msg(myDB.doSQLBackErr("update dbo.beallitasok set kiv_ertek='" + sqlStr(txtAktEv.Text) + "',def_ertek='" + sqlStr(txtAktEv.Text) + "' where nev='Aktuális év'"));
-            Program.g_Settings.actEv = Int32.Parse(txtAktEv.Text);
+            Program.g_Settings.actEv = ujEv;
         }
 
         private void btnAlszamFeltoltes_Click(object sender, EventArgs e)
@@ -369,6 +370,8 @@ namespace e_iktat
             }
             txtCimjegyzekTobbnevuekTakaritasa.Text = db.ToString();
             myDB.Dispose();
+            myDB = new DynmyDB(Program.g_ConnectionString, false);
+            myDB.mySetCreate();
         }
 
         private void btnWoekModeChange_Click(object sender, EventArgs e)
@@ -646,7 +649,7 @@ namespace e_iktat
                     utca = sep[1];
                     utca = utca.Trim();
 
-                    string sss = sep[0] + " " + typeID.ToString();
+                    string sss = sep[0] + typeID.ToString();
                     if (dic.TryGetValue(sss, out GUI))
                     {
                         Telepules_ID = GUI;
