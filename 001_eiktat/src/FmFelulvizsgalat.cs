@@ -108,7 +108,7 @@ namespace e_iktat
                     sql = String.Format("update irattari_tetelek set "
                                 +" halasztas={0}"
                                 +",felulvizsgalati_megjegyzes='{1}'"
-                                +" where id='{2}'", row["halasztas"], Convert.ToString(row["felulvizsgalati_megjegyzes"]).Replace("'", "''"), id);
+                                +" where id='{2}'", (row["halasztas"] == DBNull.Value ? "NULL" : row["halasztas"]), Convert.ToString(row["felulvizsgalati_megjegyzes"]).Replace("'", "''"), id);
                     myDB.doSQL(sql, 1);
                 }
 
