@@ -313,9 +313,9 @@ namespace e_iktat
         {
             //----------------------------------------------------------------
             bool bejovoNemKimenes = false;
-            // Only kimeno makes this true; bejovo and belso both take the incoming-form branch
-            // below.
-            if ((string)optionIrany.Value == "kimeno")
+            // kimeno and belso make this true and take the outgoing-form branch below; bejovo
+            // takes the incoming-form branch.
+            if ((string)optionIrany.Value == "kimeno" || (string)optionIrany.Value == "belso")
             {
                 bejovoNemKimenes = true;
             }
@@ -343,9 +343,14 @@ namespace e_iktat
             dlg1.CIM = cimStr;
 
             dlg1.ShowDialog();
-            // Cancelling opens nothing and leaves this form open with the earlier document still
+            // Cancelling opens nothing and leaves this form open with no earlier document
             // selected.
-            if (dlg1.DialogResult != DialogResult.OK) return;
+            if (dlg1.DialogResult != DialogResult.OK)
+            {
+                actSelectedElozmenyesIrat = null;
+                txtElozmenyHidden.Value = null;
+                return;
+            }
 
             if (bejovoNemKimenes == false)
             {
@@ -387,6 +392,7 @@ namespace e_iktat
                 //kimenőként (mindegy hogy ügyfele volt e az utolsónak v. sem.
                 FmKimenoIktatasUjFoszamraAndAlszamra dfd = new FmKimenoIktatasUjFoszamraAndAlszamra();
                 dfd.MODE = FmKimenoIktatasUjFoszamraAndAlszamra.modes.ujfoszam; ;
+                dfd.ACT_ModeIrany = (string)optionIrany.Value == "belso" ? FmKimenoIktatasUjFoszamraAndAlszamra.modeI.belso : FmKimenoIktatasUjFoszamraAndAlszamra.modeI.kimeno;
                 dfd.MdiParent = this.ParentForm;
                 dfd.ACT_IKTATOKONYV_ID = (Guid)dlg1.SEL_ID;
 
