@@ -228,6 +228,8 @@ namespace e_iktat
 
             }
 
+            this.SetIktatokonyvIktatoMezokToForm();
+
             //Ha vannak default erteku mezok amit most lehet rogzteni mielott ujrairodna az adatbazis
             this.setDefaultFieldsIfAbsoulteEmpty();
 
@@ -466,10 +468,10 @@ namespace e_iktat
 
             }
 
-            if (this.is_gyujto_stilus)
+            if (this.is_gyujto_stilus && this.actUgyirat != null)
             {
-                // Relies on actUgyirat loaded by setFormWhenIsGyujtoStilusuFoszam. That happens
-                // only when the main number has an entry with sub-number 1.
+                // Uses actUgyirat loaded by setFormWhenIsGyujtoStilusuFoszam. That happens
+                // only when the main number has an entry with sub-number 1; otherwise both stay unset.
                 this.actIrat["irattari_tetel_id"] = this.actUgyirat["irattari_tetel_id"];
                 this.actIrat["agazati_besorolas_id"] = this.actUgyirat["agazati_besorolas_id"];
             }

@@ -215,7 +215,8 @@ namespace Infragistics.Win.UltraWinEditors
             syncing = true;
             try
             {
-                object keep = SelectedItem != null ? SelectedItem.DataValue : null;
+                // With no item selected, the text may be a value given before the items were made.
+                object keep = SelectedItem != null ? SelectedItem.DataValue : Text.Length > 0 ? Text : null;
                 string text = Text;
                 items.Sort(sortStyle);
                 BeginUpdate();
