@@ -10,11 +10,14 @@ namespace e_iktat
             get 
             {
                 // No value gives 0 days; picking "2 hónap" returns 60.
+                int napok;
                 return comboHataridoNapok.Value == null
                     ?
                     0
                     :
-                    (int)comboHataridoNapok.Value;
+                    comboHataridoNapok.Value is int
+                    ? (int)comboHataridoNapok.Value
+                    : (int.TryParse(comboHataridoNapok.Value.ToString(), out napok) ? napok : 0);
             }
         }
 
