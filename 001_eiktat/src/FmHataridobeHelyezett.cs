@@ -62,8 +62,9 @@ namespace e_iktat {
             // The extra column, view and grid layout are set up only on the first load; later
             // reloads reuse them.
             if (!created) {                
-                table.Columns.Add("kiadas", System.Type.GetType("System.Boolean"));
-                table.Columns["kiadas"].DefaultValue = false;
+                DataColumn kiadasCol = new DataColumn("kiadas", System.Type.GetType("System.Boolean"));
+                kiadasCol.DefaultValue = false;
+                table.Columns.Add(kiadasCol);
                 // Rows are marked unchanged, so only ticks and edits made afterwards show as
                 // modifications.
                 table.AcceptChanges();
