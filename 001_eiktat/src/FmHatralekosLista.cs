@@ -147,13 +147,17 @@ namespace e_iktat
 
         private void gridIrattariTetelek_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
         {
-            // initing is set but never cleared here, so only the first double click or selection
-            // opens the document form.
+            // initing is set while the document form is being opened, so a selection raised
+            // meanwhile does not open it a second time.
             if (initing) { return; }
 
             initing = true;
-            this.gridMain.Selected.Rows.Add(e.Row);
-            CEiktat.gotoIRAT_MODOSITO_FORM_From_SelectedIratOnGrid(this.gridMain);
+            try
+            {
+                this.gridMain.Selected.Rows.Add(e.Row);
+                CEiktat.gotoIRAT_MODOSITO_FORM_From_SelectedIratOnGrid(this.gridMain);
+            }
+            finally { initing = false; }
         }
 
         private void gridIrattariTetelek_AfterSelectChange(object sender, AfterSelectChangeEventArgs e)
@@ -164,7 +168,11 @@ namespace e_iktat
             if (initing) { return; }
             initing = true;
 
-            CEiktat.gotoIRAT_MODOSITO_FORM_From_SelectedIratOnGrid(this.gridMain);
+            try
+            {
+                CEiktat.gotoIRAT_MODOSITO_FORM_From_SelectedIratOnGrid(this.gridMain);
+            }
+            finally { initing = false; }
         }
 
         private void btnPrintGrid_Click(object sender, EventArgs e)
