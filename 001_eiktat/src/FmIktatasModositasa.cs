@@ -75,7 +75,7 @@ namespace e_iktat
             // filters on those two values.
             myDB.mySetRefillTable("Select * from iratok where id='" + ugyirat_id + "'", "hostIrat");
             // A case without a main number cannot be opened here.
-            if (myDB.mySet.Tables["hostIrat"].Rows[0]["foszam"] == DBNull.Value) { C.warningMsg("nincs az ügyiratnak főszáma!"); Close(); }
+            if (myDB.mySet.Tables["hostIrat"].Rows[0]["foszam"] == DBNull.Value) { C.warningMsg("nincs az ügyiratnak főszáma!"); Close(); return; }
             ugyirat_Foszam = (int)myDB.mySet.Tables["hostIrat"].Rows[0]["foszam"];
             ugyirat_Iktatokonyv_id = (Guid)myDB.mySet.Tables["hostIrat"].Rows[0]["iktatokonyv_id"];
             DataRow actIktatokonyvRow = myDB.mySet.Tables["iktatokonyvek"].Select("id='" + ugyirat_Iktatokonyv_id + "'")[0];
@@ -432,6 +432,7 @@ namespace e_iktat
             // Order matters: SET_FORM loads the rows, setIratGrid binds the grid and assigns
             // iratokGrid, and setBinds needs UgyIrat.
             SET_FORM();
+            if (UgyIrat == null) return;
             setIratGrid();
 
             setBinds();
