@@ -228,7 +228,8 @@ namespace e_iktat
             if (keltMin.Value != null)
                 JoinSelectStr += " AND analitika.ido>'" + C.ObjectToSQLstring2(keltMin.Value) + "'";
             if (keltMax.Value != null)
-                JoinSelectStr += " AND analitika.ido<'" + C.ObjectToSQLstring2(keltMax.Value) + "') ";
+                JoinSelectStr += " AND analitika.ido<'" + C.ObjectToSQLstring2(keltMax.Value) + "'";
+            JoinSelectStr += ") ";
         }
 
         void doSqlNEW() 
@@ -351,6 +352,9 @@ namespace e_iktat
                     doSql();
                 if (Program.g_Settings.analitika_migracio_allapota == 3)
                     doSqlNEW();
+
+                if (ViewResult == null)
+                    return;
 
                 // ToTable copies the rows, so removing id here leaves the grid's table intact.
                 System.Data.DataTable table = ViewResult.ToTable();
