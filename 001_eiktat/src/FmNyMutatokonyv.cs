@@ -251,7 +251,8 @@ namespace e_iktat
 
             sqlize1 = "Select iratok.id,  torzsadatok.nev as [targyszo],  iratok.iktatoszam, iratok.irattari_tetel_id "
  + "From iratok   left outer join torzsadatok on iratok.targyszavak_id= torzsadatok.id "
- + "WHERE isnull(iratok.storno,'0')<>'1' AND iratok.targyszavak_id is not null ";
+ + "WHERE isnull(iratok.storno,'0')<>'1' AND iratok.targyszavak_id is not null "
+ + "AND (iratok.city_id='" + Program.g_Settings.actCityID.ToString() + "' OR iratok.city_id is NULL) ";
 
 
             if (OptionSetIktOrGyujtoOrAll.CheckedIndex == 0) sqlize1 += "AND iratok.alszam=1 ";
@@ -342,7 +343,8 @@ namespace e_iktat
 
             //A nem stornozott irat lista, ügyfél szerinti listÃ¡ja
             sqlize1 = "Select iratok.id, ugyfel_cimjegyzek_id, iratok.iktatoszam ,iratok.irattari_tetel_id "
-				+ "From iratok  where iratok.ugyfel_cimjegyzek_id is not null ";
+				+ "From iratok  where iratok.ugyfel_cimjegyzek_id is not null AND isnull(iratok.storno,'0')<>'1' "
+				+ "AND (iratok.city_id='" + Program.g_Settings.actCityID.ToString() + "' OR iratok.city_id is NULL) ";
 
 
             if (OptionSetIktOrGyujtoOrAll.CheckedIndex == 0)   sqlize1 +="AND iratok.alszam=1 ";
