@@ -1445,6 +1445,15 @@ namespace e_iktat
 
     private void btnSave_Click(object sender, System.EventArgs e)
     {
+      // If this check fails, the method returns before any setting, row or torzsadatok change.
+      if (C.chkTextsEmpty(new System.Windows.Forms.Control[] { this.szervezet_neve})) 
+      {
+      }
+      else
+      {
+        return;
+      }
+
       // An empty masked edit reports DBNull. The column then gets DBNull and the setting gets ""
       // rather than the "-" placeholder.
       if (txtAct_RegSzam.Value != System.DBNull.Value)
@@ -1527,17 +1536,13 @@ namespace e_iktat
       }
 
 
-      // If this check fails, the method returns without EndEdit. The settings changed above and
-      // any torzsadatok insert are already done at that point.
-      if (C.chkTextsEmpty(new System.Windows.Forms.Control[] { this.szervezet_neve})) 
-      {
-      }
-      else
-      {
-        return;
-      }
-
       //*******************************
+      // A false result unchecks the box. That fires CheckedChanged while initing is false, which
+      // runs the switch-off call.
+      if (e_mail_olvaso_bekapcsolva.Checked == true)
+      {
+        this.e_mail_olvaso_bekapcsolva.Checked = isEmailOlvasoBekapcsolhatoCallRegistration();
+      }
       //Email
       if (e_mail_olvaso_bekapcsolva.Checked == true)      
       {
@@ -1595,14 +1600,6 @@ namespace e_iktat
       myRowView.EndEdit();
       Analitka.Megjegyzes = "Alapadatok módosítva";
       myDB.mySetUpdateRow("cities",false, true);
-
-      //***************************
-      if (Program.g_Settings.e_mail_olvaso_bekapcsolva == true) 
-      {
-        // A false result unchecks the box. That fires CheckedChanged while initing is false, which
-        // runs the switch-off call.
-        this.e_mail_olvaso_bekapcsolva.Checked = isEmailOlvasoBekapcsolhatoCallRegistration();
-      }
 
       // Migration settings are saved only with a valid key. Otherwise the rest of the save still
       // completes and the form closes.
