@@ -193,11 +193,11 @@ namespace e_iktat
              
             string sql;
 
-            sql = "delete from analitika where CONVERT(nvarchar,megjegyzes)='Ügyirat módosítás - elintézve' and CONVERT(nvarchar,changed_values) not like '%140%' ";
+            sql = "delete from analitika where CONVERT(nvarchar,megjegyzes)='Ügyirat módosítás - elintézve' and CONVERT(nvarchar(max),changed_values) not like '%140%' ";
             myDB.doSQL(sql, 1);
 
             // Only changes with a non-empty old value are copied; each copy gets a fresh id.
-            sql = "insert into analitika_atadokonyv SELECT newid() AS id, analitika.adat_id AS irat_id, CONVERT(nvarchar,analitika_adatok.regi_ertek) AS user_old, CONVERT(nvarchar,analitika_adatok.uj_ertek) AS user_new, analitika_adatok.valtozas_tipus, analitika.ido AS datum from analitika_adatok left outer join analitika on analitika.id=analitika_adatok.analitika_id where analitika_adatok.regi_ertek is not null AND CONVERT(nvarchar,analitika_adatok.regi_ertek)<>\'\'";
+            sql = "insert into analitika_atadokonyv SELECT newid() AS id, analitika.adat_id AS irat_id, CONVERT(nvarchar(100),analitika_adatok.regi_ertek) AS user_old, CONVERT(nvarchar(100),analitika_adatok.uj_ertek) AS user_new, analitika_adatok.valtozas_tipus, analitika.ido AS datum from analitika_adatok left outer join analitika on analitika.id=analitika_adatok.analitika_id where analitika_adatok.regi_ertek is not null AND CONVERT(nvarchar,analitika_adatok.regi_ertek)<>\'\'";
             myDB.doSQL(sql,1);
             
             // State 2 is written only after the insert, so a rerun from state 1 repeats the
@@ -498,9 +498,9 @@ namespace e_iktat
             this.timerMain.Stop();
             this.timer2.Stop();
 
-            // A stopped or closed run skips dropping the tables; state 2 stays, so the next start
-            // resumes.
-            if (!isCanceledMigracio)
+            // A stopped, closed or failed run skips dropping the tables; state 2 stays, so the next
+            // start resumes.
+            if (!isCanceledMigracio && e.Error == null)
             {
                 this.doMigracioMainThreadAfter3();
             }
