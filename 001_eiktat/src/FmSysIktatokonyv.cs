@@ -267,7 +267,7 @@ namespace e_iktat
 
 
                 //checkolás 3
-                if (chkKriteriumok_Osztott_Jele_Ev() > 1)
+                if (chkKriteriumok_Osztott_Jele_Ev() > (changedOsztottIktHelyInUpMode ? 0 : 1))
                 {
                     C.warningMsg("Már van ilyen osztott+jele+év kombináció!");
                     ctrlModBtnset1.STARTMODE = CtrlModBtnset.startmodes.up;
@@ -410,9 +410,9 @@ namespace e_iktat
                 //Iktatókönyv.Sorszám feltöltése 6
                 myDB.eredmeny = null;
                 // The next sorszam is one above the highest among this city's and shared books of
-                // the current calendar year, e.g. 7 gives 8. With no such book MAX returns NULL,
+                // the working year, e.g. 7 gives 8. With no such book MAX returns NULL,
                 // the cast throws and numbering starts at 1.
-                myDB.doSQL("Select MAX(sorszam) From iktatokonyvek where (city_id='" + Program.g_Settings.actCityID + "' OR city_id is null) AND ev=" + System.DateTime.Now.Year, 2);
+                myDB.doSQL("Select MAX(sorszam) From iktatokonyvek where (city_id='" + Program.g_Settings.actCityID + "' OR city_id is null) AND ev=" + Program.g_Settings.actEv, 2);
                 try
                 {
                     int sorsz=(int)myDB.eredmeny;
