@@ -132,7 +132,8 @@ namespace e_iktat
                         return;
                     }
 
-                    System.IO.File.Copy(ofd.FileName, Application.StartupPath + "\\EIUpdate.zip", true);
+                    if (!String.Equals(Path.GetFullPath(ofd.FileName), Path.GetFullPath(Application.StartupPath + "\\EIUpdate.zip"), StringComparison.OrdinalIgnoreCase))
+                        System.IO.File.Copy(ofd.FileName, Application.StartupPath + "\\EIUpdate.zip", true);
 
                     DoUpdate(Application.StartupPath + "\\EIUpdate.zip");
                 }
