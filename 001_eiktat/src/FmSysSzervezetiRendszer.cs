@@ -116,6 +116,7 @@ namespace e_iktat
                 if (actRowView.IsEdit)
                 {
                     actRowView.CancelEdit();
+                    _osztalyvezeto_user_id.Value = actRowView["osztalyvezeto_user_id"];
                 }
             comboNev.Enabled = true;
         }
