@@ -156,6 +156,9 @@ namespace e_iktat {
                 teljes_nev.Focus();
                 actRowView.BeginEdit();
                 comboNev.Enabled = false;
+                // The "adminuser" login can never have its admin or active flags changed here.
+                if (actRowView["login_nev"] != System.DBNull.Value && actRowView["login_nev"].ToString() == "adminuser")
+                    is_admin.Enabled = aktiv.Enabled = false;
                 return;
             }
             if (ctrlModBtnset1.STARTMODE == CtrlModBtnset.startmodes.normal)
