@@ -147,7 +147,7 @@ namespace e_iktat
     {
       gridMain.Selected.Rows.Add(e.Row);
 
-      System.Data.DataRowView row = (System.Data.DataRowView)(gridMain.Selected.Rows[0].ListObject);
+      System.Data.DataRowView row = (System.Data.DataRowView)(e.Row.ListObject);
       row["terti_vissza_datuma"] = System.DateTime.Now;
       row["valtozott"] = 1;
       string SQL;
