@@ -17,6 +17,7 @@ namespace e_iktat
     {
         DynmyDB myDB;
         DataView myView;
+        bool listaOk;
 
         private System.ComponentModel.IContainer components = null;
         private Infragistics.Win.Misc.UltraGroupBox ultraGroupBox1;
@@ -58,6 +59,7 @@ namespace e_iktat
 
         private void doLista()
         {
+            listaOk = false;
             if (selectIktatokonyv.combo.Value == null)
             {
                 C.warningMsg("Az iktatókönyv megadása kötelező!");
@@ -129,6 +131,7 @@ namespace e_iktat
           
                         
 
+            listaOk = true;
             Program.DlgVarjonStop();
         }
 
@@ -146,6 +149,10 @@ namespace e_iktat
             // Re-runs the query so the printed set follows the current filter fields, not the last
             // list shown.
             doLista();
+            if (!listaOk)
+            {
+                return;
+            }
 
             RtfMakerTornetia r = new e_iktat.RtfMakerTornetia();
 
