@@ -183,9 +183,9 @@ namespace e_iktat
             dlg.ShowDialog();
             if (dlg.DialogResult != DialogResult.OK)
                 return;
-            // Only more than one match is rejected, because one matching row may be the row being
-            // edited. The table still holds its old values at this point.
-            if (TabTomIktAdatok.Select("ugyfel_id='" + dlg.ctrlUgyfelek.combo.Value + "' AND targy='" + dlg.txtTomIktAdatTargy.Text.Replace("'", "''") + "'").Length > 1)
+            // The row being edited is left out of the search, so any match is another row. The
+            // table still holds its old values at this point.
+            if (TabTomIktAdatok.Select("ugyfel_id='" + dlg.ctrlUgyfelek.combo.Value + "' AND targy='" + dlg.txtTomIktAdatTargy.Text.Replace("'", "''") + "' AND id<>'" + actTomegesIktatasAdat.Row["id"] + "'").Length != 0)
             {
                 C.warningMsg("Van már ilyen ügyfél + tárgy kombináció!");
                 return;
