@@ -80,6 +80,7 @@ namespace e_iktat
             }
 
             actTomegesIktatas = (DataRowView)comboSelectBeallitas.SelectedItem.ListObject;
+            actMintaIrat_id = (Guid)actTomegesIktatas[CT.Cs.tomeges_iktatas.minta_irat_id];
             nev.Value = actTomegesIktatas[CT.Cs.tomeges_iktatas.nev];
             minta_irat_iktatoszam.Value = CEiktat.getIktatoszamFromAnyIratHaNincsDSben((Guid)actTomegesIktatas[CT.Cs.tomeges_iktatas.minta_irat_id], myDB);
             // A setup that has already been run shows its last run time and user, and its detail
@@ -113,9 +114,9 @@ namespace e_iktat
             TabTomegesIktat = myDB.mySet.Tables[CT.Tn.tomeges_iktatas];
             ViewTomegesIktat = new DataView(TabTomegesIktat);
             ViewTomegesIktat.Sort = CT.Cs.tomeges_iktatas.nev;
-            // The combo lists only setups whose is_generalva is not 'True'. New rows store it as
-            // the text "False" so they pass this filter.
-            ViewTomegesIktat.RowFilter = CT.Cs.tomeges_iktatas.is_generalva + "<>'True'";
+            // The combo lists every setup, including ones already run. New rows store is_generalva
+            // as the text "False".
+            ViewTomegesIktat.RowFilter = "";
             comboSelectBeallitas.DataSource = ViewTomegesIktat;
             comboSelectBeallitas.DisplayMember = "nev";
             comboSelectBeallitas.ValueMember = CT.Cs.tomeges_iktatas.id;
@@ -246,7 +247,7 @@ namespace e_iktat
         {
             actTomegesIktatas.BeginEdit();
             actTomegesIktatas[CT.Cs.tomeges_iktatas.nev] = nev.Value;
-            // actMintaIrat_id is set only in btnSetMintaIrat_Click.
+            // actMintaIrat_id comes from the selected setup and is changed in btnSetMintaIrat_Click.
             actTomegesIktatas[CT.Cs.tomeges_iktatas.minta_irat_id] = actMintaIrat_id;
             actTomegesIktatas.EndEdit();
             myDB.mySetUpdateRow(CT.Tn.tomeges_iktatas);
@@ -366,9 +367,8 @@ namespace e_iktat
             f.ShowDialog();
             if (f.DialogResult != DialogResult.OK) return;
 
-            // Uses more than one rather than more than zero, so the edited row still matching its
-            // own values does not count as a duplicate.
-            if (TabTomIktAdatok.Select(CT.Cs.tomeges_iktatas_adatok.ugyfel_id + "='" + f.ctrlUgyfelek.combo.Value + "' AND " + CT.Cs.tomeges_iktatas_adatok.targy + "='" + f.txtTomIktAdatTargy.Text.Replace("'", "''") + "'").Length > 1)
+            // The edited row itself is excluded, so it does not count as a duplicate of itself.
+            if (TabTomIktAdatok.Select(CT.Cs.tomeges_iktatas_adatok.ugyfel_id + "='" + f.ctrlUgyfelek.combo.Value + "' AND " + CT.Cs.tomeges_iktatas_adatok.targy + "='" + f.txtTomIktAdatTargy.Text.Replace("'", "''") + "' AND " + CT.Cs.tomeges_iktatas_adatok.id + "<>'" + actTomegesIktatasAdat.Row[CT.Cs.tomeges_iktatas_adatok.id] + "'").Length > 0)
             {
                 C.warningMsg("Van már ilyen ügyfél + tárgy kombináció!");
                 return;
