@@ -206,6 +206,12 @@ namespace e_iktat
         {
             List<Guid> Listvissza=new List<Guid>();
 
+            if (TabUgyiratok == null)
+            {
+                C.warningMsg("nincs lista!");
+                return;
+            }
+
             DataRow[] dr;
             dr = TabUgyiratok.Select("sel=1");
             if (dr.Length == 0)
@@ -251,6 +257,12 @@ namespace e_iktat
                 else idlist += "'" + id + "'";
             }
 
+            if (idlist == "")
+            {
+                C.warningMsg("A kijelölt ügyiratokhoz nincs irat a listában");
+                return;
+            }
+
 
 
             myDB.mySetRefillTable("select * from iratok WHERE id in(" + idlist + ") order by iktatoszam", "iratok");
@@ -278,6 +290,7 @@ namespace e_iktat
                 d["hatarido"] = myRow["hatarido"];
                 d["lezarva"] = myRow["lezarva"];
                 d["ugyirat_atadva_datum"] = myRow["ugyirat_atadva_datum"];
+                d["win_irat_helye_id"] = myRow["win_irat_helye_id"];
                 // An earlier archive intake time is never overwritten.
                 if (d.IsNull("irattarba_vetel_idopontja"))
                     d["irattarba_vetel_idopontja"] = DateTime.Now;
