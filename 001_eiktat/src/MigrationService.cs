@@ -287,10 +287,11 @@ namespace e_iktat
                     WriteToLog("A migráció közben hiba történt.");
                 }
                 OnMigrationCompleted(new MessageEventArgs(""));
-                // An exception thrown inside DoWork skips this line, leaving _isRunning true,
-                // which blocks all later scheduled runs.
+                // An exception thrown inside DoWork skips this line; RunWorkerCompleted then
+                // clears _isRunning.
                 _isRunning = false;
             };
+            worker.RunWorkerCompleted += (s, d) => { _isRunning = false; };
             worker.RunWorkerAsync();
 
             #endregion
@@ -417,8 +418,7 @@ namespace e_iktat
         {
             try
             {
-                // Sets the flag but never resets it, so after one call SendLogFile skips every
-                // later send.
+                // Holds off SendLogFile while this message is being sent.
                 _isSendingLog = true;
 
                 MailAddress sender = new MailAddress("migration.log@mail.example", "Migration log info");
@@ -444,6 +444,7 @@ namespace e_iktat
                 WriteToLog("E-mail küldés sikertelen:" + ex.Message );
 
             }
+            _isSendingLog = false;
         }
     }
 }
