@@ -31,9 +31,16 @@ namespace e_iktat.PdfParser
 
             string result = string.Empty;
 
-            for (int page = 1; page <= pdfReader.NumberOfPages; page++)
+            try
             {
-                result += PdfTextExtractor.GetTextFromPage(pdfReader, page);
+                for (int page = 1; page <= pdfReader.NumberOfPages; page++)
+                {
+                    result += PdfTextExtractor.GetTextFromPage(pdfReader, page);
+                }
+            }
+            finally
+            {
+                pdfReader.Close();
             }
 
             return result;
@@ -124,7 +131,16 @@ namespace e_iktat.PdfParser
                 {
                     isIrat_id_prefix = false;
                     full_filePath = inDir + "\\" + fileName;
-                    string text = PdfToText(full_filePath);
+                    string text;
+                    try
+                    {
+                        text = PdfToText(full_filePath);
+                    }
+                    catch (Exception ex)
+                    {
+                        logger.Error("PDF read error:" + ex.Message + " fileName:" + fileName);
+                        continue;
+                    }
                     if (text.StartsWith(IKTATOSZAM_PREFIX)  )
                     {
                         // Skips the 10-character prefix and removes every space, so a recognised
@@ -136,11 +152,12 @@ namespace e_iktat.PdfParser
                     {
                         try {
                             // The name holds IRATID_PREFIX followed by a 36-character Guid, for
-                            // example ID_ plus a hyphenated Guid. If parsing fails, irat_id keeps
-                            // the value from an earlier file.
+                            // example ID_ plus a hyphenated Guid. If parsing fails, irat_id is
+                            // cleared.
                             irat_id = new Guid(fileName.Substring(3, 36));
                             fileModifiedDate = file.CreationTime;
                         } catch (Exception ex ) {
+                            irat_id = Guid.Empty;
                             logger.Error("irat_id parse error:" + ex.Message + " fileName:" + fileName); 
                         }
                         isFileIktatoszam = false;
