@@ -136,7 +136,7 @@ namespace e_iktat
                              "  ta2.nev AS targyszo,  " +
 
                              "  isnull(convert(varchar(5),cimj_kuldo.iranyitoszam) + ' ','') + " +
-                             "  isnull(convert(varchar(40),cimj_kuldo.nev) + ' ','') + " +
+                             "  isnull(convert(varchar(40),ta_kuldo_varos.nev) + ' ','') + " +
                              "  isnull(cimj_kuldo.utca_hsz,'') as kuldo_adatai_cim,  " +
                              "  ta.nev AS agazati_nev,  "+
                              "  it.nev AS irattari_nev,  " +
