@@ -84,10 +84,9 @@ namespace e_iktat
                             sfd.FileName = m_strExcelName + ".xls";
                             if (sfd.ShowDialog() == DialogResult.OK)
                             {
-                                // File.Copy without overwrite throws if the target exists; that
-                                // exception ends up in m_strErrorMessage even after the dialog
-                                // asked about overwriting.
-                                File.Copy(m_strExcelPath, sfd.FileName);
+                                // The dialog has already asked about overwriting, so an existing
+                                // target file is replaced.
+                                File.Copy(m_strExcelPath, sfd.FileName, true);
                             }
                         }
                     }
