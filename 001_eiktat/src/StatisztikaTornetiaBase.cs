@@ -144,6 +144,8 @@ namespace e_iktat
                 // ha sikerült létrehozni a temp táblát hibamentesen
                 if (setAllamigazgatasiTemp() == 1)
                 {
+                    // A2 and A3 share one sheet row, so they are summed under one code
+                    myDB.doSQLNoErr("UPDATE statTemp SET kod='A2' WHERE UPPER(kod)='A3'");
                     // a temp tábla adatait kódonként csoportosító lekérdezés
                     this.myDB.mySetAddTable(getAllamigazgatasiSql(), "result");
                 }
@@ -177,6 +179,8 @@ namespace e_iktat
                 // ha sikerült létrehozni a temp táblát hibamentesen
                 if (setOnkormanyzataiTemp() == 1)
                 {
+                    // A2 and A3 share one sheet row, so they are summed under one code
+                    myDB.doSQLNoErr("UPDATE statTemp SET kod='A2' WHERE UPPER(kod)='A3'");
                     // a temp tábla adatait kódonként csoportosító lekérdezés
                     this.myDB.mySetAddTable(getOnkormanyzataiSql(), "result");
                 }
@@ -267,7 +271,10 @@ namespace e_iktat
                 //le kell állítani a várakozó ablakot
                 Program.DlgVarjonStop();
                 C.warningMsg("Nincs meg a " + this.xmlSemafilePath + " vagy zárja be az előzőleg megnyitott statisztika excel állományt!");
-                System.Diagnostics.Process.Start(this.xmlOutFilePath);
+                if (System.IO.File.Exists(this.xmlOutFilePath))
+                {
+                    System.Diagnostics.Process.Start(this.xmlOutFilePath);
+                }
                 return;
             }
 
