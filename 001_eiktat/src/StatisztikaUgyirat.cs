@@ -91,6 +91,7 @@ namespace e_iktat
                     int rendorszam = 0;
                     int rendor2020 = 0;
                     int nRow = 0;
+                    HashSet<int> irtSorok = new HashSet<int>();
                     while (dr.Read())
                     {
                         string szam = dr[0].ToString();
@@ -117,6 +118,11 @@ namespace e_iktat
                             nRow = FindRow(szam, statEv);
                             if (nRow > 0)
                             {
+                                if (!irtSorok.Add(nRow))
+                                {
+                                    Doszlop += (int)wsheet.Range["D" + nRow.ToString()].NumberValue;
+                                    Foszlop += (int)wsheet.Range["F" + nRow.ToString()].NumberValue;
+                                }
                                 wsheet.Range["D" + nRow.ToString()].NumberValue = Doszlop;
                                 wsheet.Range["F" + nRow.ToString()].NumberValue = Foszlop;
                             }
@@ -146,8 +152,8 @@ namespace e_iktat
         }
 
         /// <summary>
-        /// Maps a sector code to its template row. A1 and A2 share row 15 with A3, so a later code
-        /// overwrites the earlier one rather than adding to it. -1 means sum into the collective
+        /// Maps a sector code to its template row. A2 shares row 15 with A3, and the caller adds
+        /// their counts together. -1 means sum into the collective
         /// row and 0 means not shown. statEv is not used.
         /// </summary>
         public static int FindRow(string strKod, int statEv)
