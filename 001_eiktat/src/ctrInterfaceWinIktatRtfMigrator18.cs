@@ -343,6 +343,8 @@ namespace e_iktat
 
                 }
 
+                WinIktatStream.Close();
+
                 // Saves the remainder under 1000 rows left after the last batch of the book.
                 this.baseWriteStatusz("Importálva:" + this.b_sz + " nem át vett" + this.ERRRowsNum);
                 this.baseSaveOrUpdateEiktatTable("iratok");
