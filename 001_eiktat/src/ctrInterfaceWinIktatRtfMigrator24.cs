@@ -178,8 +178,8 @@ namespace e_iktat
                 b_otezresSzorzo = 1;
                 baseWriteStatusz(b_rowNum.ToString() + " db. irat importálása...");
                 foreach (DataRow R in TabImpIratok.Rows) {
-                    b_actFoszam = Convert.ToInt32(R["2"]);
-                    b_actAlszam = Convert.ToInt32(R["3"]);
+                    b_actFoszam = Convert.ToInt32(R["3"]);
+                    b_actAlszam = Convert.ToInt32(R["4"]);
                     // Records with main number or sub-number 0 are counted as erroneous and not
                     // imported. Only the remaining records advance the batch counter b_sz.
                     if (b_actFoszam == 0 || b_actAlszam == 0) {
