@@ -212,7 +212,6 @@ namespace e_iktat
             uj_row["egyeb_azonosito"] = egyeb_azonosito.Value;
             uj_row["is_ceg"] = is_ceg.Value;
             uj_row["city_id"] = Program.g_Settings.actCityID;
-            uj_row["kategoria"] = DBNull.Value;
             uj_row["enabled"] = true;
             uj_row.EndEdit();
 
@@ -308,8 +307,6 @@ namespace e_iktat
                 ADDcimjegyzek();
             if (mode == m.up)
                 UPPcimjegyzek();
-
-            popup_container.Close();
         }
 
         private void btnMegse_Click(object sender, System.EventArgs e)
