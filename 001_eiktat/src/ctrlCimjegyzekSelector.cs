@@ -155,7 +155,7 @@ namespace e_iktat
                     // Widens the filter with OR so the row with this id shows even if the current
                     // filter hides it; otherwise the value could not be selected. If any step
                     // throws, the rest is skipped silently.
-                    myView.RowFilter = myView.RowFilter + " OR id='" + guid + "'";
+                    if (!string.IsNullOrEmpty(myView.RowFilter)) myView.RowFilter = myView.RowFilter + " OR id='" + guid + "'";
                     initing = true;
                     combo.Value = guid;
                     initing = false;
