@@ -119,8 +119,9 @@ namespace e_iktat
         private int nemsokCimjegyzekTable(int topNum, string likeStr)
         {
             string strSQL = "";
-            strSQL = "Select count(1) From cimjegyzek ";
-            if (likeStr != "") strSQL += "where cimjegyzek.nev like '"+sqlEscape(likeStr)+"%' ";
+            strSQL = "Select count(1) From cimjegyzek where (cimjegyzek.city_id='" + Program.g_Settings.actCityID + "' OR cimjegyzek.city_id is null) ";
+            if (likeStr != "") strSQL += "AND cimjegyzek.nev like '"+sqlEscape(likeStr)+"%' ";
+            if (enableAktiv == false) { strSQL += " AND cimjegyzek.enabled=1 "; }
 
             myDBinternal.doSQL(strSQL, 2);
             if (myDBinternal.eredmenyInt > topNum)
