@@ -81,10 +81,19 @@ namespace e_iktat
             b_otezresSzorzo = 0;
             this.b_sz = 0;
 
-            // An empty field falls back to 1985 or 2020; a non-numeric entry makes Convert.ToInt32
-            // throw and stops the whole import.
+            // An empty field falls back to the first or last year found in the source (or 1985 or
+            // 2020 if that cannot be read); a non-numeric entry makes Convert.ToInt32 throw and
+            // stops the whole import.
             int evTol = 1985;
             int evIg = 2020;
+            try
+            {
+                DBimp.mySetRefillTable("SELECT ISNULL(MIN(EV),0) AS minev, ISNULL(MAX(EV),-1) AS maxev FROM FOSZAM", "evek");
+                DataRow evRow = DBimp.mySet.Tables["evek"].Rows[0];
+                evTol = Convert.ToInt32(evRow["minev"]);
+                evIg = Convert.ToInt32(evRow["maxev"]);
+            }
+            catch (Exception) { }
             if (this.textEvtol.Text != "") evTol = Convert.ToInt32(this.textEvtol.Text);
             if (this.textEvig.Text != "") evIg = Convert.ToInt32(this.textEvig.Text);
 
@@ -301,11 +310,12 @@ namespace e_iktat
 
                     }
 
-                    if (!importRow.IsNull("irattarijel") && importRow["irattarijel"].ToString().Length >= 4)
+                    if (!importRow.IsNull("irattarijel") && (importRow["irattarijel"].ToString().Length >= 4 ||
+                        (importRow["irattarijel"].ToString().Length == 3 && (int)importRow["indulasev"] <= 2009)))
                     {
                         // Classifications starting after 2009 are looked up by the first four
                         // characters plus the start year, older ones by the first three characters
-                        // only; a code shorter than four characters is never looked up at all.
+                        // only; a shorter code is never looked up at all.
                         if ((int)importRow["indulasev"] > 2009)
                             b_getAgazatiIrattiGuidFromIrattariJel(importRow["irattarijel"].ToString().Substring(0, 4), importRow["indulasev"].ToString());
                         else
