@@ -209,6 +209,7 @@ namespace e_iktat
                             {
                                 b_actFoszam = Convert.ToInt32(sorImp["FŐSZÁM"]);
                                 b_actAlszam = Convert.ToInt32(sorImp["ALSZÁM"]);
+                                Convert.ToInt32(sorImp["ÉV"]);
                             }
                             catch
                             {
@@ -452,8 +453,9 @@ namespace e_iktat
                                 
                                 // From 2010 on, the first four characters of the mark are matched
                                 // together with the year; earlier years use only the first three
-                                // characters. A mark shorter than four characters is ignored.
-                                if (!sorImp.IsNull("IT JEL") && sorImp["IT JEL"].ToString().Length >= 4)
+                                // characters. A shorter mark is ignored.
+                                if (!sorImp.IsNull("IT JEL") && (sorImp["IT JEL"].ToString().Length >= 4 ||
+                                    (sorImp["IT JEL"].ToString().Length == 3 && Convert.ToInt32(sorImp["ÉV"]) <= 2009)))
                                 {
                                     if (Convert.ToInt32(sorImp["ÉV"]) > 2009)
                                     {
