@@ -595,6 +595,7 @@ namespace e_iktat
             baseWriteStatusz("DBF tár előfeldolgozása folyamatban...");
 
             this.b_DBASE_ODBC_initing();
+            this.dictTabsFoszamosak.Clear();
 
 
 
@@ -700,7 +701,7 @@ namespace e_iktat
                             string tmpKonyv;
                             if (tmpStr2.Length == 12)
                             {
-                                tmpKonyv = tmpStr2.Substring(12);
+                                tmpKonyv = tmpStr2.Substring(11);
                             }
                             else
                             {
