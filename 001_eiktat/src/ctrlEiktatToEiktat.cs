@@ -116,6 +116,15 @@ namespace e_iktat
                     foszam = sfoszam;
                     alszam = salszam;
 
+                    int evSzam;
+                    try { evSzam = Convert.ToInt32(r["iktatas_eve"]); }
+                    catch (Exception)
+                    {
+                        b_actIrat_id = Guid.Empty;
+                        b_ERRRowsNum++;
+                        continue;
+                    }
+
 
                     // count
                     b_sz++;
@@ -123,8 +132,8 @@ namespace e_iktat
                     //KULCSOK:
 
                     b_actIrat_id = Guid.NewGuid();
-                    // Throws when iktatas_eve is not numeric; empty year cells also fail here.
-                    b_actIktatokonyv_id = b_AddOrSelectIktatokonyv_BackGuidByEvAndNev(r["iktatokonyv_nev"].ToString(), Convert.ToInt32(r["iktatas_eve"]));
+                    // Rows whose iktatas_eve is not numeric or empty are counted as faulty above.
+                    b_actIktatokonyv_id = b_AddOrSelectIktatokonyv_BackGuidByEvAndNev(r["iktatokonyv_nev"].ToString(), evSzam);
 
                     #region -- is_gyujto_stilus
 
@@ -333,8 +342,8 @@ namespace e_iktat
                             , r["cimzett_cim"].ToString()
                             , "", "", "", "", "", "", "", "", "");
 
-                        // Recipients are stored in a separate table keyed by the document id, so a
-                        // recipient listed on a merged duplicate row is not added.
+                        // Recipients are stored in a separate table keyed by the document id; a
+                        // recipient listed on a merged duplicate row is added below.
                         baseADD_CIMZETT(b_actIrat_id, b_actCimzettCimjegyzek_id);
                     }
 
@@ -403,6 +412,18 @@ namespace e_iktat
                     }
 
 
+                }
+                else if (b_actIrat_id != Guid.Empty
+                    && (b_actCimzettNev = r["cimzett_nev"].ToString()) != "")
+                {
+                    b_actCimzettCimjegyzek_id = baseAddOrSelect_CIMJEGYZEK_AND_BackGuid2ByDictGyorsabb(
+                        cimjegyzekTipus.all,
+                        b_actCimzettNev
+                        , r["cimzett_varos"].ToString()
+                        , r["cimzett_iranyitoszam"].ToString()
+                        , r["cimzett_cim"].ToString()
+                        , "", "", "", "", "", "", "", "", "");
+                    baseADD_CIMZETT(b_actIrat_id, b_actCimzettCimjegyzek_id);
                 }
                 #endregion -- isrow!
 
