@@ -34,9 +34,11 @@ namespace e_iktat
         /// </summary>
         public override void baseBtnTallozBackup_Click(object sender, EventArgs e)
         {
-            TabImp = C.getDataTableFromExcelByOpenFileDialog();
+            System.Data.DataTable loaded = C.getDataTableFromExcelByOpenFileDialog();
 
-            if (TabImp == null) return;
+            if (loaded == null) return;
+
+            TabImp = loaded;
 
             btnStart.Enabled = true;
             C.msg("Kezdheti a konvertálást a Start gomb megnyomásával");
