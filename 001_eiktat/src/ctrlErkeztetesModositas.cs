@@ -98,7 +98,7 @@ namespace e_iktat
             }
             if (actIrat["irat_tipusa_id"] != DBNull.Value)
             {
-                irat_tipusa_id.combo.Text = actIrat["irat_tipusa_id"].ToString();
+                irat_tipusa_id.combo.Value = actIrat["irat_tipusa_id"];
             }
             // The stored value is false for paper-based and true for electronic, matching the
             // option set items.
