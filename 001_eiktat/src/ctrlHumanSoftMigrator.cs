@@ -112,11 +112,11 @@ namespace e_iktat
                 irat_row["alszam"] = b_actAlszam;
                 irat_row["iktatoszam"] = CEiktat.GENERATE_IratIktatoszamFromIktKonyvFoszamAlszam(b_actIktatokonyv_id, b_actFoszam, b_actAlszam,this.DBeiktat);
                 irat_row["irat_iranya"] = 1;
-                // The lookup runs on DBimp, but the direction test on the next line reads
-                // DBeiktat.eredmeny. irat_iranya becomes 2 only when that result is non-null;
+                // The lookup runs on DBimp, and the direction test on the next line reads
+                // DBimp.eredmeny. irat_iranya becomes 2 only when that result is non-null;
                 // otherwise it stays 1 as set above.
                 DBimp.doSQL("select id from tb_dok_IRAT_kimeno where DOK_ID='" + actIratRow["ID"].ToString().Replace("'", "''") + "'", DynmyDB.csuptype.nagybetuhiba);
-                if (DBeiktat.eredmeny != null)
+                if (DBimp.eredmeny != null)
                     irat_row["irat_iranya"] = 2;
                 irat_row["is_gyujto_stilus"] = false;
 
@@ -244,22 +244,23 @@ namespace e_iktat
         
 
                 // For outgoing documents the addressee is the sender if one is named, otherwise
-                // the client. If both are empty, b_actCimzettCimjegyzek_id keeps its value from an
-                // earlier row.
+                // the client. If both are empty, no addressee is added.
                 if ((int)irat_row["irat_iranya"] == 2)
                 {
                     if (b_actKuldoNev != "")
                         b_actCimzettCimjegyzek_id = (Guid)irat_row["kuldo_adatai_cimjegyzek_id"];
                     else if (b_actUgyfelNev != "")
                         b_actCimzettCimjegyzek_id = (Guid)irat_row["ugyfel_cimjegyzek_id"];
-                    baseADD_CIMZETT(b_actIrat_id, b_actCimzettCimjegyzek_id);
+                    if (b_actKuldoNev != "" || b_actUgyfelNev != "")
+                        baseADD_CIMZETT(b_actIrat_id, b_actCimzettCimjegyzek_id);
                 }
 
-                // Only codes of at least 4 characters are used. Rows from years after 2009 pass
+                // Codes of 4+ characters (3 up to 2009) are used. Rows from years after 2009 pass
                 // the first 4 characters together with the year. Earlier rows pass only the first
                 // 3 characters and no year. When the lookup yields Guid.Empty, the matching column
                 // is left unset.
-                if (!actIratRow.IsNull("irattarijel_kod") && actIratRow["irattarijel_kod"].ToString().Length >= 4)
+                if (!actIratRow.IsNull("irattarijel_kod") && (actIratRow["irattarijel_kod"].ToString().Length >= 4 ||
+                    (actIratRow["irattarijel_kod"].ToString().Length == 3 && Convert.ToInt32(actIratRow["ev"]) <= 2009)))
                 {
                     if (Convert.ToInt32(actIratRow["ev"]) > 2009)
                         b_getAgazatiIrattiGuidFromIrattariJel(actIratRow["irattarijel_kod"].ToString().Substring(0, 4), actIratRow["ev"].ToString());
