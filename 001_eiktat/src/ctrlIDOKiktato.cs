@@ -177,7 +177,8 @@ namespace e_iktat
        
                 #region IrattariTetelekFelvitele
 
-                if ((!row.IsNull("7")) && (row["7"].ToString().Length >= 4))
+                if ((!row.IsNull("7")) && (row["7"].ToString().Length >= 4 ||
+                    (row["7"].ToString().TrimStart().Length == 3 && b_actEv <= 2009)))
                 {
                     // From 2010 on the filing mark is matched by its first four characters
                     // together with the year; earlier years use only the first three characters.
@@ -284,12 +285,13 @@ namespace e_iktat
                 {
                     a = b_tmpStr1.Split('/');
 
-                    if (a.Length == 2)
+                    int eloFoszam, eloEv;
+                    if (a.Length == 2 && int.TryParse(a[0], out eloFoszam) && int.TryParse(a[1], out eloEv))
                     {
                         // Both parts are converted to int, which drops leading zeros, e.g.
-                        // "007/2011" becomes "7/2011". A non-numeric part throws out of the whole
-                        // conversion, since this step is outside the row's try block.
-                        rRow["eloirat_iktatoszam"] = Convert.ToInt32(a[0]) + "/" + Convert.ToInt32(a[1]);
+                        // "007/2011" becomes "7/2011". A non-numeric part leaves the predecessor
+                        // number unset.
+                        rRow["eloirat_iktatoszam"] = eloFoszam + "/" + eloEv;
                     }
                 }
                 #endregion
