@@ -417,6 +417,8 @@ namespace e_iktat
                 if (!doALL())
                 {
                     baseWriteStatusz("KONVERTÁLÁS SIKERTELEN!");
+                    b_DBASE_ODBC_Dispose();
+                    return;
                 }
             
 
