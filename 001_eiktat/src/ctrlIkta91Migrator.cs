@@ -341,6 +341,8 @@ namespace e_iktat
 		{
 			baseWriteStatusz("DBF tár előfeldolgozása folyamatban...");
 			b_DBASE_ODBC_initing();
+			dictTabsFoszamosak.Clear();
+			dictTabsGyujtok.Clear();
 			foreach(DataRow sor in TabConfig.Rows)
 			{
 				// Only rows whose checkbox the user left ticked in the grid are read. Every year
@@ -575,8 +577,8 @@ namespace e_iktat
 				// are added even when they are empty.
 				if(trgTab.Rows.Count!=0)
 				{
-					// A year already in the dictionary would make Add throw. Each run of Start
-					// adds to the same member dictionaries.
+					// The member dictionaries are cleared at the start of each run of Start, so a
+					// year is added at most once.
 					dictTabsFoszamosak.Add(ev,trgTab.Copy());
 				}
 
@@ -723,6 +725,7 @@ namespace e_iktat
 						#region Irattári jel
 
 						irJel = "";
+						b_tmpStr2 = "";
 						if(irJel.Length==5) b_tmpStr2 = irJel.Substring(0,2);
 						if(irJel.Length==6) b_tmpStr2 = irJel.Substring(0,3);
 						b_irattari_id = b_getItattariGuidFromIrattariJel(b_tmpStr2);
