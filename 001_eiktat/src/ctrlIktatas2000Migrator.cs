@@ -55,14 +55,6 @@ namespace e_iktat
       this.writeStatusz("Eiktat adatok betöltése...");
       this.loadEiktatTables();
       this.btnTallozBackup.Enabled = false;
-      // The default answer is No. This question and any deletion run before the import database is
-      // even opened, so they happen even when the connection step fails.
-      if (C.yesnoMsgDefNo("Importálás elött törli a meglévő iratokat és csatolt adatait?"))
-      {
-        this.writeStatusz("Meglévő iktatókönyvek,iratok törlése...");
-        CEiktat.DELETE_ALL_IKTKONYV_AND_IRAT_ANd_CIMJEGYZEK();
-        this.writeStatusz("Meglévő iktatókönyvek,iratok törölve!");
-      }
       // The answer is used when each document's subject is built, where the client name is put in
       // front of it.
       this.isUgyfelUgyiratTargyba = C.yesnoMsgDefYes("Az ügyirat tárgyhoz hozzáadjam az ügyfél nevét is?");
@@ -82,6 +74,14 @@ namespace e_iktat
         else
         {
           this.writeStatusz("Import adatok betöltése rendben!");
+          // The default answer is No. This question and any deletion run only after the import
+          // database is opened and its tables are loaded.
+          if (C.yesnoMsgDefNo("Importálás elött törli a meglévő iratokat és csatolt adatait?"))
+          {
+            this.writeStatusz("Meglévő iktatókönyvek,iratok törlése...");
+            CEiktat.DELETE_ALL_IKTKONYV_AND_IRAT_ANd_CIMJEGYZEK();
+            this.writeStatusz("Meglévő iktatókönyvek,iratok törölve!");
+          }
           this.writeStatusz("Eiktat adatok betöltése...");
           // This is loaded again after the optional delete, so the in-memory target tables match
           // what the delete left.
@@ -467,8 +467,10 @@ namespace e_iktat
       // The year comes from the dossier that the document row points to. A missing IKTATO or
       // DOSSZIE match makes [0] throw, which ends the whole import.
       int num = (int) this.impDB.mySet.Tables["DOSSZIE"].Select("DOSSZ_ID=" + this.impDB.mySet.Tables["IKTATO"].Select("ALSZ_ID=" + actImpIrat["ALSZ_ID"])[0]["DOSSZI_ID"])[0]["EV"];
-      // This needs a SZERV_ID on the dossier that was mapped in importOsztalyok. A null value or
-      // an unknown id throws.
+      // A null SZERV_ID gives Guid.Empty. Otherwise the SZERV_ID must have been mapped in
+      // importOsztalyok, or this throws.
+      if (actImpIkatokonyvRow.IsNull("SZERV_ID"))
+        return Guid.Empty;
       Guid id = this.dictOsztalyIds[(int) actImpIkatokonyvRow["SZERV_ID"]];
       DataRow[] dataRowArray = this.TabIktatokonyvIds.Select("iktato_ev=" + (object) num + " AND osztaly_id='" + id.ToString() + "'");
       // Guid.Empty is returned when no book exists for that year and department pair.
@@ -547,6 +549,7 @@ namespace e_iktat
           row1["ugyintezo_user_id"] = (object) this.dictUserIds[(int) actImpIrat["KI_UGYINT"]];
         row1["erkeztetesi_azonosito"] = (object) "Iktató 2000";
         this.actUgyfelNev = "";
+        str1 = "";
         DataRow row2;
         if (!importIktatokonyvRowFromImportIrat.IsNull("UGYF_CIM_ID"))
         {
@@ -654,9 +657,10 @@ namespace e_iktat
 
     private void doDeleteEmptyIktatokonyvek()
     {
-      // This runs against the database and covers every book in iktatokonyvek that has no
-      // documents, not only the books created here.
-      this.myDB.doSQL(" delete from iktatokonyvek where (select count(*) from iratok where iratok.iktatokonyv_id=iktatokonyvek.id)=0", 1);
+      // This runs against the database and covers only the books created in this run that have no
+      // documents.
+      foreach (DataRow row in (InternalDataCollectionBase) this.TabIktatokonyvIds.Rows)
+        this.myDB.doSQL(" delete from iktatokonyvek where id='" + row["iktatokonyv_id"].ToString() + "' AND (select count(*) from iratok where iratok.iktatokonyv_id=iktatokonyvek.id)=0", 1);
     }
 
     private void doSetEloiratUtoiratMezok()
@@ -741,14 +745,19 @@ namespace e_iktat
       this.txtBackupFile.Text = "";
       // The connection is closed and disposed before the detach, so it does not hold import_tmp
       // open.
-      this.impDB.myConn.Close();
-      this.impDB.Dispose();
+      if (this.impDB != null)
+      {
+        this.impDB.myConn.Close();
+        this.impDB.Dispose();
+        this.impDB = null;
+      }
       C.detachAndDeleteAnyMSSQLDataBase("import_tmp", false);
       if (sikeres)
         this.writeStatusz("Importálás sikeresen befejeződött!");
       if (sikeres)
         return;
       this.writeStatusz("Importálás sikertelen!");
+      Program.MSG_Stop();
     }
 
     private void SaveOrUpdateEiktatTable(string eiktat_tabla)
@@ -791,6 +800,7 @@ namespace e_iktat
       catch (Exception ex)
       {
         this.writeStatusz("Generel hiba:" + ex.Message);
+        this.doFinish(false);
       }
     }
 
