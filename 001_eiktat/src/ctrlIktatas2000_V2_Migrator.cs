@@ -90,14 +90,16 @@ namespace e_iktat
                     foszam_ig = Convert.ToInt32(this.txtReszlegesFoszamFelso.Text);
 
                     // The range is inclusive at both ends. If either box doesn't parse as an
-                    // integer (the default texts "tol" and "ig" never do), the catch clears the
-                    // filter and every record is imported with no status message.
+                    // integer (the default texts "tol" and "ig" never do), the catch warns the
+                    // user and the import is not started.
                     btChkFoszamok = " AND (dbo.DOSSZIE.FOSZAM>=" + foszam_tol + " AND  dbo.DOSSZIE.FOSZAM<=" + foszam_ig + ") ";
                     baseWriteStatusz("Főszám határolás:" + foszam_tol + "-" + foszam_ig);
                 }
                 catch (Exception)
                 {
                     btChkFoszamok = "";
+                    C.warningMsg("Hibás főszám határolás: a 'tól' és 'ig' mezőkbe egész számot adjon meg!");
+                    return false;
                 }
             }
 
