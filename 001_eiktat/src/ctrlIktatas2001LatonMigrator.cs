@@ -175,10 +175,10 @@ namespace e_iktat
                     }
 
 
-                    // Zeros are trimmed from both ends. Only a result exactly 5 characters long is
+                    // Whitespace is trimmed from both ends. Only a result exactly 5 characters long is
                     // split, e.g. "12345" becomes "123" and "45". Any other length leaves both
                     // parts empty, and no classification is set.
-                    String tmpStr1 = actRow["Irattári_jel"].ToString().Trim().Trim(new Char[] { '0' }); // 038 03
+                    String tmpStr1 = actRow["Irattári_jel"].ToString().Trim(); // 038 03
                     if (tmpStr1 != "")
                     {
                         String b_irattari_ugykorszam = ""; // 038
