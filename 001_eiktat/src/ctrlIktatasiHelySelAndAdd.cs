@@ -118,7 +118,9 @@ namespace e_iktat
         {
             if ((e.KeyCode == Keys.Return) && (this.nev.Text != ""))
             {
-                this.ADD();
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+                this.btnOK_Click(sender, e);
             }
         }
 
