@@ -348,7 +348,16 @@ namespace e_iktat
                     foreach (DataRow alszamRow in foundAlszamRows)
                     {
                         //első alszám a főszám sorába kerül, a többi új sorba
-                        if (Convert.ToInt32(alszamRow["ALSZAM"]) == 1)
+                        int alszamErtek;
+                        try
+                        {
+                            alszamErtek = Convert.ToInt32(alszamRow["ALSZAM"]);
+                        }
+                        catch (Exception)
+                        {
+                            alszamErtek = 0;
+                        }
+                        if (alszamErtek == 1)
                         {
                             try
                             {
