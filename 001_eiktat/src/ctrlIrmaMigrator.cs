@@ -179,6 +179,7 @@ namespace e_iktat
 					actEiktatRow["selejtezes_idopontja"]=C.convertDateTimeForSqlRetObject(actImpRow["SELEJTEZES_DATUM"]);
 				}
 
+				this.b_actUgyfelNev="";
 				try{
 					// Select(...)[0] throws when no client matches. The catch then leaves every
 					// client column of this row unset.
@@ -257,8 +258,9 @@ namespace e_iktat
 
 
 				if (!actImpRow.IsNull("IRATTARI_JEL")){
-					// Codes shorter than 4 characters get no archive or sector item.
-					if(actImpRow["IRATTARI_JEL"].ToString().Length>=4){
+					// Codes shorter than 4 characters (3 up to 2009) get no archive or sector item.
+					if(actImpRow["IRATTARI_JEL"].ToString().Length>=4 ||
+						(actImpRow["IRATTARI_JEL"].ToString().Length==3 && Convert.ToInt32(actImpRow["ev"])<=2009)){
 						// Years after 2009 use a 4-character prefix looked up together with the
 						// year. Earlier years use a 3-character prefix without a year.
 						if (Convert.ToInt32(actImpRow["ev"])>2009){
