@@ -19,6 +19,7 @@ namespace e_iktat
     public class ctrlKIMERAfaluMigrator : ctrlBaseMigrator
     {        
         int intAlszampluszegy;
+        private int intKihagyott;
         System.Data.DataTable TabConfig;
         System.Data.DataView ViewConfig;
         System.Data.DataTable TabImp;
@@ -136,6 +137,7 @@ namespace e_iktat
         {
             this.ctrlHelpViewer1.rtfMain.Text = "";
             Program.MSG_Start();
+            intKihagyott = 0;
             if (!doElkoszuletek())
             {
                 return;
@@ -153,6 +155,8 @@ namespace e_iktat
 
             b_DO_AFTER_CONVERT(true);
             baseWriteStatusz("KONVERTÁLÁS SIKERES!");
+            if (intKihagyott > 0)
+                C.warningMsg("Hibás iktatószám miatt kimaradt sorok száma: " + intKihagyott);
             C.msg("KONVERTÁLÁS SIKERES!");
             Program.MSG_Stop();
 
@@ -526,7 +530,9 @@ namespace e_iktat
             }
             catch (Exception Ex1)
             {
-                // Any parse failure makes the caller skip the row without any message.
+                // Any parse failure makes the caller skip the row; the row is logged and counted.
+                intKihagyott++;
+                baseWriteStatusz("Hibás iktatószám, a sor kimaradt (" + (actImpIrat.Table.Rows.IndexOf(actImpIrat) + 1) + ". sor): " + Ex1.Message);
                 return false;
             }
 
@@ -596,7 +602,7 @@ namespace e_iktat
             baseWriteStatusz("Előirat Utóirat korrekció kész!");
 
             DateTime actMinDat = new DateTime(Program.g_Settings.actEv, 01, 01);
-            DBeiktat.doSQL("Select Count(id) from iratok where  erkeztetesi_azonosito is not null AND Ido>'" + actMinDat.ToString("yyyy/MM/dd") + "'" +
+            DBeiktat.doSQL("Select Count(id) from iratok where  erkeztetesi_azonosito is not null AND Ido>'" + actMinDat.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'" +
                                                         " AND (city_id='" + b_city_id + "' OR city_id is null)", 2);
             // The next arrival number is set one past the count of this city's numbered records
             // after January 1 of the current year, plus those with no city.
