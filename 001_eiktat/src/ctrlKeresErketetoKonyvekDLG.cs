@@ -197,7 +197,7 @@ namespace e_iktat
       if (_erkezteto_user_id.Value != null)
         _sql += "AND iratok.erkezteto_user_id='" + sqlText(_erkezteto_user_id.Value) + "' ";
 
-      if (ugyfel_nev.Value != null)
+      if (ugyfel_nev.Text != "")
         _sql += "AND cimjegyzek.nev like '%" + sqlText(ugyfel_nev.Text) + "%' ";
       if (kuldo_adatai_nev.Value != null)
         _sql += "AND iratok.kuldo_adatai_nev like '%" + sqlText(kuldo_adatai_nev.Value) + "%' ";
@@ -244,8 +244,8 @@ namespace e_iktat
 
       Program.KERESO_DLG.SELECTEDS.selected_irat_id = (Guid)myrow["id"];
       Program.KERESO_DLG.SELECTEDS.seleceted_ugyirat_id = CEiktat.getIratUgyirataID((Guid)myrow["id"]);
-      Program.KERESO_DLG.SELECTEDS.selected_ugyirat_iktatoszam = CEiktat.getIktatoszam_Or_ErkeztetAzon_FromIratGuid(Program.KERESO_DLG.SELECTEDS.selected_irat_id);
-      Program.KERESO_DLG.SELECTEDS.selected_irat_iktatoszam = CEiktat.getIktatoszam_Or_ErkeztetAzon_FromIratGuid(Program.KERESO_DLG.SELECTEDS.seleceted_ugyirat_id);
+      Program.KERESO_DLG.SELECTEDS.selected_ugyirat_iktatoszam = CEiktat.getIktatoszam_Or_ErkeztetAzon_FromIratGuid(Program.KERESO_DLG.SELECTEDS.seleceted_ugyirat_id);
+      Program.KERESO_DLG.SELECTEDS.selected_irat_iktatoszam = CEiktat.getIktatoszam_Or_ErkeztetAzon_FromIratGuid(Program.KERESO_DLG.SELECTEDS.selected_irat_id);
 
       Program.KERESO_DLG.DO_AfterKersoSelected();
 
