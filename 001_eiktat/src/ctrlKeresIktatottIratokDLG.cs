@@ -292,7 +292,7 @@ namespace e_iktat
             {
                 sqlstr = sqlstr + "AND iratok.osztaly_id='" + sqlEscape(_osztaly_id.Value) + "' ";
             }
-            if (ugyfel_nev.Value != null)
+            if (ugyfel_nev.Text != "")
             {
                 sqlstr = sqlstr + "AND cimjegyzek.nev like '%" + sqlEscape(ugyfel_nev.Text) + "%' ";
             }
@@ -760,13 +760,13 @@ namespace e_iktat
             {
                 sqlstr = sqlstr + "AND iratok.osztaly_id='" + sqlEscape(_osztaly_id.Value) + "' ";
             }
-            if (ugyfel_nev.Value != null)
+            if (ugyfel_nev.Text != "")
             {
                 sqlstr = sqlstr + "AND cimjegyzek.nev like '%" + sqlEscape(ugyfel_nev.Text) + "%' ";
             }
             if (_ugyfel_adat.Text != "")
             {
-                sqlstr = sqlstr + "AND ( " +
+                sqlstr = sqlstr + "AND (( " +
                         "isNull(cimjegyzek.kapcsolattarto,'')+ " +
                         "isNull(cimjegyzek.email,'')+ " +
                         "isNull(cimjegyzek.telefon,'')+ " +
@@ -775,18 +775,14 @@ namespace e_iktat
                         "isNull(cimjegyzek.egyeb_azonosito,'')+ " +
                         "isNull(cimjegyzek.szuletesi_nev,'')+ " +
                         "isNull(cimjegyzek.anyja_neve,'') " +
-                    ") like '%" + sqlEscape(_ugyfel_adat.Text) + "%' ";
+                    ") like '%" + sqlEscape(_ugyfel_adat.Text) + "%' " +
+                    // The same text may appear in ugyfel_utca_hsz instead of the contact fields.
+                    "OR iratok.ugyfel_utca_hsz like '%" + sqlEscape(_ugyfel_adat.Text) + "%') ";
 
             }
             if (_ugyintezo_user_id.Value != null)
             {
                 sqlstr = sqlstr + "AND iratok.ugyintezo_user_id='" + sqlEscape(_ugyintezo_user_id.Value) + "' ";
-            }
-            // This is ANDed with the contact-data condition above, so the same text must also
-            // appear in ugyfel_utca_hsz.
-            if (_ugyfel_adat.Value != null)
-            {
-                sqlstr = sqlstr + "AND iratok.ugyfel_utca_hsz like '%" + sqlEscape(_ugyfel_adat.Value) + "%' ";
             }
 
 
@@ -886,13 +882,13 @@ namespace e_iktat
             // The lower bound starts at midnight of the chosen day.
             if (_beerkezes_idopontja_low.Value != null)
             {
-                sqlstr = sqlstr + "AND Ido>='" + Convert.ToDateTime(_beerkezes_idopontja_low.Value).ToString("yyyy/MM/dd") + "' ";
+                sqlstr = sqlstr + "AND Ido>='" + Convert.ToDateTime(_beerkezes_idopontja_low.Value).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ";
             }
             if (_beerkezes_idopontja_high.Value != null)
             {
                 // One day is added, so the whole chosen last day is included. A high date on the
                 // 5th compares against midnight of the 6th.
-                sqlstr = sqlstr + "AND Ido<='" + Convert.ToDateTime(_beerkezes_idopontja_high.Value).AddDays(1).ToString("yyyy/MM/dd") + "' ";
+                sqlstr = sqlstr + "AND Ido<='" + Convert.ToDateTime(_beerkezes_idopontja_high.Value).AddDays(1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ";
             }
 
             sqlstr = sqlstr + "Order By Ido DESC, iratok.foszam DESC";
@@ -1075,8 +1071,8 @@ namespace e_iktat
             System.Data.DataRowView row = (System.Data.DataRowView)gridResult.Selected.Rows[0].ListObject;
             Program.KERESO_DLG.SELECTEDS.selected_irat_id = (Guid)row["id"];
             Program.KERESO_DLG.SELECTEDS.seleceted_ugyirat_id = CEiktat.getIratUgyirataID(Program.KERESO_DLG.SELECTEDS.selected_irat_id);
-            Program.KERESO_DLG.SELECTEDS.selected_ugyirat_iktatoszam = CEiktat.getIktatoszam_Or_ErkeztetAzon_FromIratGuid(Program.KERESO_DLG.SELECTEDS.selected_irat_id);
-            Program.KERESO_DLG.SELECTEDS.selected_irat_iktatoszam = CEiktat.getIktatoszam_Or_ErkeztetAzon_FromIratGuid(Program.KERESO_DLG.SELECTEDS.seleceted_ugyirat_id);
+            Program.KERESO_DLG.SELECTEDS.selected_ugyirat_iktatoszam = CEiktat.getIktatoszam_Or_ErkeztetAzon_FromIratGuid(Program.KERESO_DLG.SELECTEDS.seleceted_ugyirat_id);
+            Program.KERESO_DLG.SELECTEDS.selected_irat_iktatoszam = CEiktat.getIktatoszam_Or_ErkeztetAzon_FromIratGuid(Program.KERESO_DLG.SELECTEDS.selected_irat_id);
             Program.KERESO_DLG.DO_AfterKersoSelected();
         }
         private void combosLeaveEvent(object sender, EventArgs e)
