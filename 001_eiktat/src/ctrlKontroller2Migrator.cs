@@ -54,15 +54,10 @@ namespace e_iktat
         {
             Program.MSG_Start();
 
-            // A yes answer deletes the current documents, registries and address book before the
-            // source connection is even tested. If the file dialog is cancelled later, the data
-            // stays deleted.
-            if (C.yesnoMsgDefYes("Importálás elött TÖRLI az összes AKTUÁLIS iratot és iktatókönyvet a kapcsolódó adataival együtt?\nNem: Maradnak az eddigi iratok/iktatókönyvek az adatbázisban!"))
-            {
-                this.StatuszIras("Adatbázis törlése...");
-                CEiktat.DELETE_ALL_IKTKONYV_AND_IRAT_ANd_CIMJEGYZEK();
-                this.StatuszIras("Adatbázis törlése kész!");
-            }
+            // A yes answer deletes the current documents, registries and address book once the
+            // source connection has been established. If the file dialog is cancelled, nothing is
+            // deleted.
+            bool torles = C.yesnoMsgDefYes("Importálás elött TÖRLI az összes AKTUÁLIS iratot és iktatókönyvet a kapcsolódó adataival együtt?\nNem: Maradnak az eddigi iratok/iktatókönyvek az adatbázisban!");
 
             string msg = "A Kontrollerben az alszámok esetén az irat tárgyában általában ugyanaz van,\nmint a fõszám tárgyában,\na valódi tárgy pedig a megjegyzés mezõben van." +
                 "\nAz alszámok tárgyába a megjegyzés mezõt tegyük?";
@@ -109,6 +104,13 @@ namespace e_iktat
             }
 
             this.StatuszIras("A kapcsolat létrejött...");
+
+            if (torles)
+            {
+                this.StatuszIras("Adatbázis törlése...");
+                CEiktat.DELETE_ALL_IKTKONYV_AND_IRAT_ANd_CIMJEGYZEK();
+                this.StatuszIras("Adatbázis törlése kész!");
+            }
 
             this.StatuszIras("Partner címjegyzék átvétele...");
 
@@ -210,8 +212,7 @@ namespace e_iktat
 
                     dc = new Dictionary<string, string>();
 
-                    if (!dr.IsNull("EV2") ||
-                        !dr.IsNull("NEV") || !dr.IsNull("ELOTAG"))
+                    if (!dr.IsNull("EV2"))
                     {
                         dc.Add("iktatokonyv_id", "'" + DB.IktatpkonyvID
                             ((int)dr["EV2"], dr["Nev"].ToString(), dr["ELOTAG"].ToString(), dr["HATOSAGI1"].ToString() == "1") + "'");
