@@ -188,6 +188,7 @@ namespace e_iktat
         {
              // Old department ids are recorded in dictOsztalyIds as they map to the new rows.
              b_TableCopy(DBimport.mySet.Tables["szervezet"], TabEiktat_osztalyok, this.dictOsztalyIds);
+             baseSaveOrUpdateEiktatTable("osztalyok");
         }
 
         void doUsers()
@@ -401,11 +402,12 @@ namespace e_iktat
                         rowNewIratok["birtoklo_user_id"] = new_guidUgyintezo;
                     }
                     //IRATTÁRI TÉTELID, ÁGAZATI TÉTELID
-                    if (!rowAkt.IsNull("irattarijel") && rowAkt["irattarijel"].ToString().Length >= 4)
+                    if (!rowAkt.IsNull("irattarijel") && (rowAkt["irattarijel"].ToString().Length >= 4 ||
+                        (rowAkt["irattarijel"].ToString().Length == 3 && (Int32)rowAkt["ev"] <= 2009)))
                     {
                         // From 2010 on, the first four characters of the archive mark are used
                         // together with the year. Up to 2009 only the first three characters are
-                        // used. Marks shorter than four characters are skipped in both cases.
+                        // used. Shorter marks are skipped.
                         if ((Int32)rowAkt["ev"]>2009 )
                         {
                             this.b_getAgazatiIrattiGuidFromIrattariJel(rowAkt["irattarijel"].ToString().Substring(0, 4), rowAkt["ev"].ToString());
@@ -427,9 +429,9 @@ namespace e_iktat
                     {
                         rowNewIratok["iktato"] = new_guidUgyintezo;
                         // For any location other than 1, the filer overwrites the owner taken from
-                        // the clerk. This way the owner is never left empty when a filer can be
-                        // matched.
-                        if (rowNewIratok["win_irat_helye_id"].ToString() != "1")
+                        // the clerk. At location 1 the filer is used only when no owner was set.
+                        // This way the owner is never left empty when a filer can be matched.
+                        if (rowNewIratok["win_irat_helye_id"].ToString() != "1" || rowNewIratok.IsNull("birtoklo_user_id"))
                         {
                             //birtoklo nem lehet null
                             rowNewIratok["birtoklo_user_id"] = new_guidUgyintezo;
@@ -535,7 +537,7 @@ namespace e_iktat
             // the current administrative year that already have an arrival id. The count includes
             // rows of this city and rows with no city. Example: 57 such documents give 58.
             DBeiktat.doSQL("Select Count(id) from iratok where  erkeztetesi_azonosito is not null AND "
-                + "Ido>'" + dateOfAdministration.ToString("yyyy/MM/dd")
+                + "Ido>'" + dateOfAdministration.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)
                 + "' AND (city_id='" + this.b_city_id + "' OR city_id is null)", 2);
 
             int count = DBeiktat.eredmenyInt + 1;
