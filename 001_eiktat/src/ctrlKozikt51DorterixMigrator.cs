@@ -98,6 +98,13 @@ namespace e_iktat
                 actConfigRow = rowConfig_;
 
                 baseWriteStatusz(actConfigRow["foszam"].ToString() + "," + actConfigRow["alszam"].ToString() + " feldolgozása...");
+                d_IktSav.Clear();
+                d_IrszVaros.Clear();
+                d_BeadvanyJellege.Clear();
+                d_Eloado.Clear();
+                d_Ugytipus.Clear();
+                d_UgyiratJellege.Clear();
+                d_Bekuldo.Clear();
                 fillDictionaries();
                 if ((bool)actConfigRow["isGyujto"] == false) CONVERT_FOSZAM();
                 if ((bool)actConfigRow["isGyujto"] == true) CONVERT_GYUJTO();
@@ -237,7 +244,7 @@ namespace e_iktat
                 b_actTargyszo_nev = "";
                 if ((b_tmpStr1 = actRowFoszam["Ügytipus kód"].ToString().Trim()) != "")
                 {
-                    d_Ugytipus.TryGetValue(actRowFoszam["Ügytipus kód"].ToString(), out b_actTargyszo_nev);
+                    d_Ugytipus.TryGetValue(b_tmpStr1, out b_actTargyszo_nev);
                     actRow_TabEiktat_iratok["targyszavak_id"] = baseAddOrSelect_TORZSADAT_AND_BackGuid("Tárgyszavak", b_actTargyszo_nev);
                 }
 
@@ -342,7 +349,7 @@ namespace e_iktat
                 {
                     b_actUserNev = "";
                     d_Eloado.TryGetValue(b_tmpStr1, out b_actUserNev);
-                    if (b_actUserNev != "")
+                    if (!string.IsNullOrEmpty(b_actUserNev))
                     {
                         b_actUserId = b_AddOrSelectUser_BackGuidByTeljesNev(b_actUserNev, b_actUserNev, "");
                         actRow_TabEiktat_iratok["erkezteto_user_id"] = b_actUserId;
@@ -500,7 +507,7 @@ namespace e_iktat
                 {
                     b_actUserNev = "";
                     d_Eloado.TryGetValue(b_tmpStr1, out b_actUserNev);
-                    if (b_actUserNev != "")
+                    if (!string.IsNullOrEmpty(b_actUserNev))
                     {
                         b_actUserId = b_AddOrSelectUser_BackGuidByTeljesNev(b_actUserNev, b_actUserNev, "");
                         actRow_TabEiktat_iratok["erkezteto_user_id"] = b_actUserId;
