@@ -173,7 +173,7 @@ namespace e_iktat
                 newRow["irat_iranya"] = (int)CEnumok.DllEnum.irat_iranya.bejovo;
                 // Direction defaults to incoming. Only a value whose first character is "K" makes
                 // it outgoing.
-                if (r.IsNull("irat_iranya")==false && r["irat_iranya"].ToString().Substring(0,1)=="K")
+                if (r.IsNull("irat_iranya")==false && r["irat_iranya"].ToString().StartsWith("K", StringComparison.Ordinal))
                     newRow["irat_iranya"] = (int)CEnumok.DllEnum.irat_iranya.kimeno;
 
                 newRow["lezarva"] = true; // Ez kell a CSV-nek pl.
@@ -185,10 +185,10 @@ namespace e_iktat
 
                 #region irattari_tetel_id, agazati_besorolas_id
                 // Irattári tétel és Ágazati beosztás, 
-                if (r.IsNull("tetelszam") == false && r["tetelszam"].ToString().Length>=4)
+                if (r.IsNull("tetelszam") == false && r["tetelszam"].ToString().Length >= (b_actEv > 2009 ? 4 : 3))
                 {
                     // Komlón 2009 után már 4-jegyű a tételszám
-                    if ((int)r["evszam"] > 2009)
+                    if (b_actEv > 2009)
                         b_getAgazatiIrattiGuidFromIrattariJel(r["tetelszam"].ToString().Substring(0, 4), r["evszam"].ToString());
                     else
                         b_getAgazatiIrattiGuidFromIrattariJel(r["tetelszam"].ToString().Substring(0, 3));
