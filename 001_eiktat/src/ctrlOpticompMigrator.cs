@@ -68,9 +68,10 @@ namespace e_iktat
             b_convertTextToDataTable(ofd.FileName, '\t', TabOpticomp);
             // Only the presence of these columns is checked here. Their values are validated row
             // by row in chkAndSetAlapKriteriumok.
-            if (!b_chkTableSchema(TabOpticomp, new string[] { "foszam", "ijel", "targy", "iktatva", "alszam", "melleklet", "hivatkozasiszam", "altargy", "gyujto", "elintezve", "hatarido" }))
+            if (!b_chkTableSchema(TabOpticomp, new string[] { "foszam", "ijel", "targy", "iktatva", "alszam", "melleklet", "hivatkozasiszam", "altargy", "gyujto", "elintezve", "hatarido", "dolgozok_nev", "tarsszervek_nev", "csat" }))
             {
                 C.warningMsg("Nem megfelelő szerkezetű TEXT fájl!");
+                btnStart.Enabled = false;
                 return;
             }
             C.msg("TEXT fájl szerkezet integritása rendben, kezdheti az importálást!");
