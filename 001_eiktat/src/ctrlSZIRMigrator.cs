@@ -339,7 +339,7 @@ namespace e_iktat
             {
                 // Lines shorter than 11 characters are skipped before any Substring below, so the
                 // first-character test can never run past the end of an empty or short line.
-                if (sor.Length < 11) continue;
+                if (sor.Length < 11 || sor.Trim().Length == 0) continue;
                 if (isGyujto && sor.Length >= 14 && sor.Substring(0,14) == "    Gyűjtőszám" ) 
                 {
                     // Takes the four characters after position 11 of the trimmed header; if they
@@ -427,10 +427,9 @@ namespace e_iktat
                     b_sz++;
 
                     isFirstPart = false;
-                    // Grouped files reset isRow after each emit, so one record needs its own
-                    // following text line; non-grouped files leave isRow true and emit on every
-                    // later text line that follows a record line.
-                    if (isGyujto) isRow = false;
+                    // isRow is reset after each emit, so one record needs its own following
+                    // text line.
+                    isRow = false;
                 }
             }
 
