@@ -155,10 +155,10 @@ namespace e_iktat
                         destRow["kuldo_iktatoszama"] = b_tmpStr1;
                         destRow["megjegyzes"] = b_tmpStr1;
                     }
-                    // Leading and trailing zeros are trimmed from the filing code. A 5-digit
+                    // Leading zeros are trimmed from the filing code. A 5-digit
                     // remainder splits 3+2 and a 4-digit one splits 2+2, so "12345" becomes item
                     // "123" and sector "45". Any other length sets neither.
-                    if ((b_tmpStr1 = (sourceRow["8"].ToString().Trim().Trim(new char[] { '0' }))) != "")
+                    if ((b_tmpStr1 = (sourceRow["8"].ToString().Trim().TrimStart(new char[] { '0' }))) != "")
                     {
                         b_irattari_ugykorszam = "";
                         b_agazati_jel = "";
