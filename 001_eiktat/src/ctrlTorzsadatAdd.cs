@@ -105,7 +105,7 @@ namespace e_iktat
         private void nev_KeyDown(object sender, KeyEventArgs e)
         {
             // nev is multiline, and Enter here submits through OK.
-            if (e.KeyCode == Keys.Return) btnOK.PerformClick();
+            if (e.KeyCode == Keys.Return) { e.Handled = true; e.SuppressKeyPress = true; btnOK.PerformClick(); }
         }
 
         protected override void Dispose(bool disposing)
