@@ -41,10 +41,11 @@ namespace e_iktat
                 return;
             }
 
-            // Only the top folder is searched. If no .xls file is found, TabImp stays null and the
-            // AcceptChanges call below throws.
+            // Only the top folder is searched. If no .xls file is found or loads, TabImp stays null and
+            // the import stops before the AcceptChanges call below.
             String[] FoeFajlok = Directory.GetFiles(folderBrowserDialog1.SelectedPath, "*.xls");
 
+            TabImp = null;
             bool elso = true;
             foreach (String item in FoeFajlok)
             {
@@ -74,6 +75,11 @@ namespace e_iktat
                 {
                     baseWriteStatusz(TabImp.Rows.Count + " db.");
                 }
+            }
+            if (TabImp == null)
+            {
+                this.btnStart.Enabled = false;
+                return;
             }
             TabImp.AcceptChanges();
             C.msg(TabImp);
