@@ -61,7 +61,7 @@ namespace e_iktat
                 {
                     if (this.actIrat["eloirat_id"] != DBNull.Value)
                     {
-                        this.eloirat_id_And_eloirat_iktatoszam.Value = CEiktat.getIktatoszamFromAnyIratHaNincsDSben((Guid) this.actIrat["id"], this.myDB);
+                        this.eloirat_id_And_eloirat_iktatoszam.Value = CEiktat.getIktatoszamFromAnyIratHaNincsDSben((Guid) this.actIrat["eloirat_id"], this.myDB);
                     }
                     // Runs after the eloirat_id branch, so a stored eloirat_iktatoszam replaces
                     // the number looked up above.
