@@ -135,7 +135,7 @@ namespace e_iktat
 
             if (this.textVerzio.Text == "3")
             {
-                tmpCommand = "select REPLACE(cast(eloirat as varchar(20)),'?','') as eloirat_iktatoszam, irat_adatok.* ,[iktatokonyv].[evszam] as ikevszam,[iktatokonyv].[nev]," + wbIktatokonyvEgyediAzonosito + "from iratok left outer join [iktatokonyv] on irat_adatok.[konyv_id]= [iktatokonyv].[id] where " + szuro + " iktatoszam is not null order by iktatokonyv.evszam,irat_adatok.[konyv_id],iktatoszam";
+                tmpCommand = "select REPLACE(cast(eloirat as varchar(20)),'?','') as eloirat_iktatoszam, irat_adatok.* ,[iktatokonyv].[evszam] as ikevszam,[iktatokonyv].[nev]," + wbIktatokonyvEgyediAzonosito + "from iratok as irat_adatok left outer join [iktatokonyv] on irat_adatok.[konyv_id]= [iktatokonyv].[id] where " + szuro + " iktatoszam is not null order by iktatokonyv.evszam,irat_adatok.[konyv_id],iktatoszam";
             }
 
             this.DBimport.mySetAddTable(tmpCommand, "irat_adatok");
@@ -336,7 +336,7 @@ namespace e_iktat
 
                 if (!row.IsNull("tetelszam"))
                 {
-                    if (row["tetelszam"].ToString().Length >= 4)
+                    if (row["tetelszam"].ToString().Length >= (this.b_actEv > 2009 ? 4 : 3))
                     {
                         if ((int)row["ikevszam"] > 2009)
                         {
