@@ -302,7 +302,9 @@ namespace e_iktat
                     /* az irattári jelet parsolni kell megfelelő módon
                      * 2009 ig 3 szám 2010től 4 szám
                      * */
-                    if (!(rFoSz.IsNull("Irattári jel")) && rFoSz["Irattári jel"].ToString().Length >= 4)
+                    b_irattari_id = System.Guid.Empty;
+                    if (!(rFoSz.IsNull("Irattári jel")) && (rFoSz["Irattári jel"].ToString().Length >= 4 ||
+                        (rFoSz["Irattári jel"].ToString().Length == 3 && System.Int16.Parse(rFoSz["Évszám"].ToString()) <= 2009)))
                     {
                         // The year field must hold a number that fits in Int16, otherwise parsing
                         // throws and the whole import stops.
@@ -322,9 +324,8 @@ namespace e_iktat
                     /*Ha nem sikerült import az irattári jel megmarad metaMódon*/
                     if (!(rFoSz.IsNull("Irattári jel")))
                     {
-                        // b_irattari_id keeps its value between rows, so this test looks at
-                        // whatever the last parse left behind, which may belong to an earlier
-                        // entry when this row's code was too short to parse.
+                        // b_irattari_id is cleared before each row's parse, so this test only
+                        // reflects the current entry's filing code.
                         if (b_irattari_id == System.Guid.Empty)
                         {
                             rNew["vonalkod"] = rFoSz["Irattári jel"].ToString();
