@@ -170,6 +170,12 @@ namespace e_iktat
                         "union ";
                 }
             }
+            if (SQLstr == "")
+            {
+                baseWriteStatusz("Hiba az import táblák betöltésekor!");
+                baseWriteStatusz("A konvertálást nem lehet végrehajtani!");
+                return false;
+            }
             // Each segment ends with "union " (6 characters). Removing 6 characters starting at
             // Length-7 drops the final "union" and keeps the trailing space.
             SQLstr = SQLstr.Remove(SQLstr.Length - 7, 6);
@@ -463,12 +469,14 @@ namespace e_iktat
 
 
         /// <summary>
-        /// Needs at least 4 characters. Years after 2009 are looked up by the first 4 characters
-        /// together with the year. Earlier years use the first 3 characters only.
+        /// Needs at least 4 characters (3 up to 2009). Years after 2009 are looked up by the first
+        /// 4 characters together with the year. Earlier years use the first 3 characters only.
         /// </summary>
         private void setIrattariAgazati(DataRow actImpRow, DataRow EiktatRow)
         {
-            if ((!actImpRow.IsNull("irattari_jel")) && (actImpRow["irattari_jel"].ToString().Length >= 4))
+            b_irattari_id = Guid.Empty;
+            if ((!actImpRow.IsNull("irattari_jel")) && (actImpRow["irattari_jel"].ToString().Length >= 4 ||
+                (actImpRow["irattari_jel"].ToString().Length == 3 && Int16.Parse(actImpRow["ikt_ev"].ToString()) <= 2009)))
             {
                 if (Int16.Parse(actImpRow["ikt_ev"].ToString()) > 2009)
                 {
