@@ -134,11 +134,11 @@ namespace e_iktat
             this.baseWriteStatusz("Import adatbázis adaitnak betöltése LEGYEN TÜRELEMMEL!!!...");
 
             int EV_tol = 1985;
-            int EV_ig = 2020;
+            int EV_ig = DateTime.Now.Year;
             int isEiktatHaveFoAndAlszamSeparated = 1;
 
-            // If a year box is left empty, that end of the range defaults to 1985 or 2020,
-            // matching the "üres=mind" label. Non-numeric text makes Convert.ToInt32 throw.
+            // If a year box is left empty, that end of the range defaults to 1985 or the current
+            // year, matching the "üres=mind" label. Non-numeric text makes Convert.ToInt32 throw.
             if (textEvtol.Text!="") EV_tol = Convert.ToInt32(textEvtol.Text);
             if (textEvig.Text != "") EV_ig = Convert.ToInt32(textEvig.Text);
 
@@ -209,6 +209,7 @@ CASE alszamok.[Akta_holléte] WHEN 'Előadónál' THEN 1 WHEN 'Irattárban' THEN
 foszamok.[Alapiktatás_kelte] AS beerkezes_idopontja,
 alszamok.[Iktatási_dátum] AS iktatas_idopontja,
 alszamok.[Intézkedés_dátuma] AS elintezes_idopontja,
+NULL AS irattarba_vetel_idopontja,
 CASE WHEN alszamok.[Intézkedés_dátuma] is null THEN 0 ELSE 1 END AS lezarva,
 CASE alszamok.[Elintézési_idő] " + @"
  WHEN '30 napon belül' THEN 30
@@ -457,9 +458,8 @@ alszamok.K7 AS a8 " +
                 if ((this.b_tmpObj1 = C.convertDateTimeForSqlRetObject(actImpRow["elintezes_idopontja"])) != System.DBNull.Value)
                     ERow["elintezes_idopontja"] = this.b_tmpObj1;            //Date
 
-                // irattarba_vetel_idopontja is selected only by the space-named template. For
-                // underscore-named years, the merged result takes its column set from the first
-                // SELECT of the union.
+                // irattarba_vetel_idopontja has a source column only in the space-named template.
+                // For underscore-named years it is selected as NULL.
                 if ((this.b_tmpObj1 = C.convertDateTimeForSqlRetObject(actImpRow["irattarba_vetel_idopontja"])) != System.DBNull.Value)
                     ERow["irattarba_vetel_idopontja"] = this.b_tmpObj1;            //Date
 
@@ -640,9 +640,11 @@ alszamok.K7 AS a8 " +
         /// <summary>Az Irattáriés agazati adatokat megmondo rész kilakítása, mjert honnan hová történleg...</summary>
         void setIrattariAgazati(DataRow actImpRow, DataRow EiktatRow)
         {
+            b_irattari_id = System.Guid.Empty;
             if (!actImpRow.IsNull("irattari_jel"))
             {
-                if (actImpRow["irattari_jel"].ToString().Length >= 4)
+                if (actImpRow["irattari_jel"].ToString().Length >= 4 ||
+                    (actImpRow["irattari_jel"].ToString().Length == 3 && Int16.Parse(actImpRow["ikt_ev"].ToString()) <= 2009))
                 {
                     // Documents from years after 2009 look up the archive item by the first four
                     // characters of the code plus the year; earlier years use the first three
