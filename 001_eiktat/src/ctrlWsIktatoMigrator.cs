@@ -314,11 +314,12 @@ namespace e_iktat
                 }
                 // Ids were given in sheet order, so id + 1 is the entry's second row. It carries
                 // the rest of the clerk name, the client postcode, city and street. If a "/" row
-                // is the last row of the sheet, the Select returns nothing and indexing [0]
-                // throws.
+                // is the last row of the sheet, the Select returns nothing and an empty,
+                // unattached row stands in for the second row.
                 b_tmpInt1 = (int)actRow["id"];
                 b_tmpInt1++;
-                DataRow alapRow = dt.Select("id=" + b_tmpInt1)[0];
+                DataRow[] alapRows = dt.Select("id=" + b_tmpInt1);
+                DataRow alapRow = alapRows.Length > 0 ? alapRows[0] : dt.NewRow();
                 DataRow nrow = TabImp.NewRow();
                 nrow["foszam"] = actRow["2"];
                 
