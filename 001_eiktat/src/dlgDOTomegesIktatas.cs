@@ -144,8 +144,8 @@ namespace e_iktat
 
             if (SET.isGyujto || SET.isGyujtoStilusu)
             {
-                myDB.doSQL("SELECT MAX(alszam) from iratok where iktatokonyv_id='" + SET.actIktatokonyv["id"] + "' AND foszam=" + SET.actMintaIrat["foszam"], 2);
-                // Sub-numbers continue under the template's main number. If none above zero exist,
+                myDB.doSQL("SELECT MAX(alszam) from iratok where iktatokonyv_id='" + SET.actIktatokonyv["id"] + "' AND foszam=" + (SET.isGyujtoStilusu ? SET.actMintaIrat["foszam"] : SET.actIktatokonyv["aktualis_foszam"]), 2);
+                // Sub-numbers continue under the main number the items will get. If none above zero exist,
                 // numbering starts at the configured start value. For example, a highest
                 // sub-number of 7 and 3 items give 8 to 10.
                 if (myDB.eredmenyInt > 0) SET.kezdoAlszam = myDB.eredmenyInt + 1;
