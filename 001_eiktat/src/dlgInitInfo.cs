@@ -16,11 +16,16 @@ namespace e_iktat
                 return txtConnInfo.Text; 
             }
 
-            // Each set appends a line, and the text from "Pwd" onward is dropped: "Server=x;Pwd=y"
-            // shows as "Server=x;".
+            // Each set appends a line, and the text from "Pwd" or "Password" (any case) onward is
+            // dropped: "Server=x;Pwd=y" shows as "Server=x;".
             set {
-                int ind = 0;
-                if ((ind = value.IndexOf("Pwd")) > 0)
+                int ind = value.IndexOf("Pwd", StringComparison.OrdinalIgnoreCase);
+                int indPassword = value.IndexOf("Password", StringComparison.OrdinalIgnoreCase);
+                if (indPassword >= 0 && (ind < 0 || indPassword < ind))
+                {
+                    ind = indPassword;
+                }
+                if (ind >= 0)
                 {
                     value = value.Substring(0, ind);
                 }
