@@ -163,7 +163,7 @@ namespace e_iktat
             string cim = "Napi érkeztető jegyzék\n" + C.ObjectToDatestring(keltMin.Value) + " - " + C.ObjectToDatestring(keltMax.Value) + "\n";
             // A null combo value means no department is chosen, and DBNull is the unassigned
             // entry.
-            if (comboOsztalyok.Value != null)
+            if (mode == 1 && comboOsztalyok.Value != null)
             {
                 if (comboOsztalyok.Value == DBNull.Value)
                 {
@@ -198,7 +198,7 @@ namespace e_iktat
             {
                 // Single quotes are doubled so that names containing them remain valid DataView
                 // filter literals.
-                ViewResult.RowFilter = "Osztály='" + comboOsztalyok.Items[i].DisplayText.Replace("'", "''") + "'";
+                ViewResult.RowFilter = comboOsztalyok.Items[i].DataValue == DBNull.Value ? "Osztály is NULL" : "Osztály='" + comboOsztalyok.Items[i].DisplayText.Replace("'", "''") + "'";
                 if (ViewResult.Count == 0)
                 {
                     continue;
