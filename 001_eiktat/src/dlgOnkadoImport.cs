@@ -95,8 +95,8 @@ namespace e_iktat
                 // line after it is ignored.
                 if (row.Length == 1) break;
                 // The first line gives the column names. Later lines fill data columns from index
-                // 1, because column 0 is "id". A data line must not have more fields than the
-                // header. Missing fields stay DBNull and read as "".
+                // 1, because column 0 is "id". Fields beyond the header's count are ignored.
+                // Missing fields stay DBNull and read as "".
                 if (rowCount == 0)
                 {
                     for (int i = 0; i < row.Length; i++)
@@ -108,7 +108,7 @@ namespace e_iktat
                 {
                     DataRow NuRow = TabImportalt.NewRow();
                     NuRow["id"] = rowCount;
-                    for (int i = 0; i < row.Length; i++)
+                    for (int i = 0; i < row.Length && i + 1 < TabImportalt.Columns.Count; i++)
                     {
                         NuRow[i + 1] = row[i];
                     }
