@@ -72,7 +72,7 @@ namespace e_iktat
             if (isAdd)
             {
                 myDB.doSQL("Select Max(sorszam) from irattari_tetelek where agazati_jel_id='" + actAgazatRow["id"] + "' AND city_id='" + Program.g_Settings.actCityID + "'", DynmyDB.COMMAND_TYPE.EXECUTE_RESULT);
-                ActAddSorszam = myDB.eredmenyInt;
+                ActAddSorszam = myDB.eredmenyInt + 1;
             }
 
             txt_agazati_jel_id.Text = actAgazatRow["nev"].ToString();
@@ -240,7 +240,7 @@ namespace e_iktat
             }
             else
             {
-                actIrattariRow["selejtezes_idopontja"] = DBNull.Value;
+                actIrattariRow["selejtezhetosegi_kod"] = DBNull.Value;
             }
 
             if (leveltarba_adhatasi_beallitas.Value != null)
