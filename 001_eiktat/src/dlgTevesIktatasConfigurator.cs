@@ -28,6 +28,7 @@ namespace e_iktat
         private UltraLabel lblUgyirat;
         private UltraLabel lblIratCimke;
         private UltraComboEditor comboIratSelector;
+        private bool saved;
         
         public dlgTevesIktatasConfigurator()
         {
@@ -42,11 +43,13 @@ namespace e_iktat
         private void btnOK_Click(object sender, EventArgs e)
         {
             this.doTeves();
-            this.DialogResult = DialogResult.OK;
+            if (saved) this.DialogResult = DialogResult.OK;
         }
 
         private void comboSelMuvelet_ValueChanged(object sender, EventArgs e)
         {
+
+            if (!(comboSelMuvelet.Value is int)) return;
 
             // Only operations 1 and 3 act on a single sub-number, so only they need the selector.
             if ((int)comboSelMuvelet.Value == 1 || (int)comboSelMuvelet.Value == 3)
@@ -85,7 +88,7 @@ namespace e_iktat
 
             if (((int)comboSelMuvelet.Value == 1) || ((int)comboSelMuvelet.Value == 3))
             {
-                if (comboIratSelector.Value == null)
+                if (comboIratSelector.SelectedItem == null)
                 {
                     C.warningMsg("Ez esetben meg kell adnia az alszámot!");
                     comboIratSelector.Focus();
@@ -167,6 +170,7 @@ namespace e_iktat
             if (write)
             {
                 myDB.mySetUpdateRow("iratok", false, true);
+                saved = true;
             }
 
         }
