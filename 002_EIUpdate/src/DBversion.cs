@@ -142,7 +142,7 @@ namespace EIUpdate
 			"EREC_IktatoKonyvek/SynchronizedZarolva/char",
 			"torzsadatok/iktatokonyv_synch_automat_kuldese/char",
 			"KimenoKuldemenyek/erec_boritektipus/varchar",
-			"EREC%_iratok/boritotipus_id/int",
+			"EREC_iratok/boritotipus_id/int",
 			"funkciofa/famegjelenites/char"
 		};
 
