@@ -18,6 +18,8 @@ namespace TwainGui
         internal static extern IntPtr GlobalLock(IntPtr handle);
         [DllImport("kernel32")]
         internal static extern IntPtr GlobalFree(IntPtr handle);
+        [DllImport("kernel32")]
+        internal static extern bool GlobalUnlock(IntPtr handle);
         private bool IsWebLink;
         private bool fileSaved = false;
         #region Konstansok
@@ -134,7 +136,8 @@ namespace TwainGui
                     String sFilename = TwainGui.IktatoPdf.WorkDirectory
                         + "LAP_" + i.ToString("D4") + ".png";
                     Gdip.SaveDIBtoFile(sFilename, hGlobal, ptrPixels);
-                    TwainGui.IktatoPdf.GlobalFree(hGlobal);
+                    TwainGui.IktatoPdf.GlobalUnlock((System.IntPtr)arrImages[i]);
+                    TwainGui.IktatoPdf.GlobalFree((System.IntPtr)arrImages[i]);
                     iTextSharp.text.Image jpg = iTextSharp.text.Image.GetInstance(sFilename);
                     // Keeps the aspect ratio while fitting the image inside the box.
                     jpg.ScaleToFit(iPageWidth, iPageHeight); // Méretarány
