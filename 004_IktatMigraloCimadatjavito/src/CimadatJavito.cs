@@ -39,9 +39,9 @@ namespace IktatMigralo.Cimadatjavito
             if (!VanAdat(cimadat.Iranyitoszam) && VanAdat(cimadat.Telepules))
             {
                 string KERES = cimadat.Telepules.ToLower();
-                // Prefix search finds only the first town starting with the text; the exact check
-                // below rejects "Pécsvárad" when "Pécs" was asked.
-                var ADAT = irszTorzs.FirstOrDefault(x => x.Value.ToLower().StartsWith(KERES));
+                // Exact search finds the first town whose name equals the text, so "Pécsvárad"
+                // is not taken when "Pécs" was asked.
+                var ADAT = irszTorzs.FirstOrDefault(x => x.Value.ToLower() == KERES);
                 // A default pair has a null Value, so no match leaves the postcode empty.
                 if (ADAT.Value?.ToLower() == KERES)
                 {
