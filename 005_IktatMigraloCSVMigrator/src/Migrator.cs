@@ -297,6 +297,7 @@ namespace IktatMigralo.CSVMigrator
             if (year != lastYear)
             {
                 EvFoszamAlszamList = new List<string>();
+                lastYear = year;
             }
 
             #endregion
@@ -411,15 +412,15 @@ namespace IktatMigralo.CSVMigrator
                 #region SelejtezhetoDatum
 
                 // Base date for the retention and archive calculations: 1 January of the year
-                // after registration. Example: year 2015 gives 2016-01-01. IktatasEve must have a
-                // value here, even though the required check comes later.
-                row.SelejtezhetoDatum = new DateTime(row.IktatasEve.Value, 1, 1).AddYears(1);
+                // after registration. Example: year 2015 gives 2016-01-01. Without IktatasEve the
+                // date stays empty, and the required check below logs the missing year.
+                row.SelejtezhetoDatum = row.IktatasEve.HasValue ? new DateTime(row.IktatasEve.Value, 1, 1).AddYears(1) : (DateTime?)null;
 
                 #endregion
 
                 #region LeveltarbaAdhatoDatum
 
-                row.LeveltarbaAdhatoDatum = new DateTime(row.IktatasEve.Value, 1, 1).AddYears(1);
+                row.LeveltarbaAdhatoDatum = row.IktatasEve.HasValue ? new DateTime(row.IktatasEve.Value, 1, 1).AddYears(1) : (DateTime?)null;
 
                 #endregion
 
@@ -819,66 +820,66 @@ namespace IktatMigralo.CSVMigrator
                         else if (row.SelejtezesiKod == "1")
                         {
                             row.SelejtezesiKod = "2";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(2);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(2);
                         }
                         else if (row.SelejtezesiKod == "2")
                         {
                             row.SelejtezesiKod = "5";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(5);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(5);
                         }
                         else if (row.SelejtezesiKod == "3")
                         {
                             row.SelejtezesiKod = "10";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(10);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(10);
                         }
                         else if (row.SelejtezesiKod == "4")
                         {
                             row.SelejtezesiKod = "15";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(15);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(15);
                         }
                         else if (row.SelejtezesiKod == "5")
                         {
                             row.SelejtezesiKod = "30";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(30);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(30);
                         }
                         else if (row.SelejtezesiKod == "6")
                         {
                             row.SelejtezesiKod = "75";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(75);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(75);
                         }
                         else if (row.SelejtezesiKod == "8")
                         {
                             row.SelejtezesiKod = "8";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(8);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(8);
                         }
                         else if (row.SelejtezesiKod == "10")
                         {
                             row.SelejtezesiKod = "1";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(1);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(1);
                         }
                         else if (row.SelejtezesiKod == "11")
                         {
                             row.SelejtezesiKod = "3";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(3);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(3);
                         }
                         else if (row.SelejtezesiKod == "12")
                         {
                             row.SelejtezesiKod = "75";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(75);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(75);
                         }
                         else if (row.SelejtezesiKod == "25")
                         {
                             row.SelejtezesiKod = "25";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(25);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(25);
                         }
                         else if (row.SelejtezesiKod == "50")
                         {
                             row.SelejtezesiKod = "50";
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(50);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(50);
                         }
                         else if (int.TryParse(row.SelejtezesiKod, out selejtezesIdo))
                         {
-                            row.SelejtezhetoDatum = row.SelejtezhetoDatum.Value.AddYears(selejtezesIdo);
+                            row.SelejtezhetoDatum = row.SelejtezhetoDatum?.AddYears(selejtezesIdo);
                         }
 
                         row.LeveltarazasiKod = $"{irattariTetel.leveltarba_adhatasi_beallitas}".Trim();
@@ -894,7 +895,7 @@ namespace IktatMigralo.CSVMigrator
                         else if (row.LeveltarazasiKod == "1")
                         {
                             row.LeveltarazasiKod = "15";
-                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum.Value.AddYears(15);
+                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum?.AddYears(15);
                         }
                         else if (row.LeveltarazasiKod == "2" && row.BeerkezesDatuma != null)
                         {
@@ -904,21 +905,21 @@ namespace IktatMigralo.CSVMigrator
                         else if (row.LeveltarazasiKod == "3")
                         {
                             row.LeveltarazasiKod = "15";
-                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum.Value.AddYears(15);
+                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum?.AddYears(15);
                         }
                         else if (row.LeveltarazasiKod == "5")
                         {
                             row.LeveltarazasiKod = "5";
-                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum.Value.AddYears(5);
+                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum?.AddYears(5);
                         }
                         else if (row.LeveltarazasiKod == "30")
                         {
                             row.LeveltarazasiKod = "30";
-                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum.Value.AddYears(30);
+                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum?.AddYears(30);
                         }
                         else if (int.TryParse(row.LeveltarazasiKod, out leveltarazasievek))
                         {
-                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum.Value.AddYears(leveltarazasievek);
+                            row.LeveltarbaAdhatoDatum = row.LeveltarbaAdhatoDatum?.AddYears(leveltarazasievek);
                         }
 
                         // The composite code is built before the archive code is cleared below, so
