@@ -95,6 +95,7 @@ namespace IktatMigralo.CSVMigrator.Console
 						.ThenBy(r => r.Alszam)
 						.ThenBy(r => r.BeerkezesDatuma)
 						.ThenBy(r => r.IktatasDatuma)
+						.ThenBy(r => r.IratId)
 						.Skip(skipe)
 						.Take(take)
 						.ToList();
