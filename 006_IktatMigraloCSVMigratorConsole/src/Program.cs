@@ -148,6 +148,7 @@ namespace IktatMigralo.CSVMigrator.Console
         using (var sw = new System.IO.StreamWriter(fileNameUtani, false, Encoding.UTF8))
         using (var csvWriter = new CsvWriter(sw, csvConfig))
         {
+          csvWriter.Configuration.HasHeaderRecord = true;
           var records = migrationResultUtani.CSVRowList;
           csvWriter.WriteRecords(records);
         }
