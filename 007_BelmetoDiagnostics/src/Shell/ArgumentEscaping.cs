@@ -121,6 +121,12 @@ namespace Belmeto.Diagnostics.Shell
 
             if (surround)
             {
+                // Double any trailing T so the closing Q ends the argument
+                while (nt-- > 0)
+                {
+                    b.Append('\\');
+                }
+
                 b.Append('"');
             }
 
