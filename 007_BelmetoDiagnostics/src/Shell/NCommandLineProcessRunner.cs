@@ -196,7 +196,10 @@ namespace Belmeto.Diagnostics.Shell
             {
                 Error.AppendLine(e.Data);
                 // Combined interleaves both streams in arrival order.
-                Combined.AppendLine(e.Data);
+                lock (Combined)
+                {
+                    Combined.AppendLine(e.Data);
+                }
             }
         }
 
@@ -209,7 +212,10 @@ namespace Belmeto.Diagnostics.Shell
             else
             {
                 Output.AppendLine(e.Data);
-                Combined.AppendLine(e.Data);
+                lock (Combined)
+                {
+                    Combined.AppendLine(e.Data);
+                }
             }
         }
 
