@@ -278,7 +278,7 @@ namespace Belmeto.UI.Windows
             SetMessage(
                 new SolidColorBrush(Colors.Green),
                 "Accepted",
-                () => { DialogResult = true; },
+                () => { if (IsVisible) DialogResult = true; },
                 WaitUntilCloseTime);
         }
 
@@ -359,7 +359,7 @@ namespace Belmeto.UI.Windows
             SetMessage(
                 new SolidColorBrush(Colors.Red),
                 "Rejected",
-                () => { DialogResult = false; },
+                () => { if (IsVisible) DialogResult = false; },
                 WaitUntilCloseTime);
         }
 
@@ -419,17 +419,18 @@ namespace Belmeto.UI.Windows
                 _sb.Stop();
             }
 
+            var sb = _sb;
             Task.Factory.StartNew(() =>
             {
-                if (_sb != null)
+                if (sb != null)
                 {
                     Log.Debug("Wait for stop...");
-                    while (_sb.GetCurrentState() != ClockState.Stopped)
+                    while ((ClockState)Dispatcher.Invoke(DispatcherPriority.Normal, new Func<ClockState>(() => sb.GetCurrentState())) != ClockState.Stopped)
                     {
                         Thread.Sleep(50);
                     }
                     Log.Debug("Stopped.");
-                    _sb = null;
+                    Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => { if (_sb == sb) _sb = null; }));
                 }
 
                 if (delay > TimeSpan.Zero)
