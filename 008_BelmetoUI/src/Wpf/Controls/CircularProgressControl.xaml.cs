@@ -383,6 +383,7 @@ namespace Belmeto.UI.Wpf.Controls
         private void ControlLoaded(object sender, RoutedEventArgs e)
         {
             // Brings the dial in line with any properties set before the control was loaded.
+            this.SetupAnimation();
             this.Recalculate();
         }
 
@@ -493,11 +494,9 @@ namespace Belmeto.UI.Wpf.Controls
         {
             if (this.IsIndeterminate)
             {
-                // Switching off and back on fires IsIndeterminateChanged twice, which rebuilds the
-                // storyboards with the new duration. When not busy nothing is needed, because
-                // StartAnimation reads IsTurbo at its next start.
-                this.IsIndeterminate = false;
-                this.IsIndeterminate = true;
+                // Restarting the animation rebuilds the storyboards with the new duration. When
+                // not busy nothing is needed, because StartAnimation reads IsTurbo at its next start.
+                this.SetupAnimation();
             }
         }
     }
