@@ -15,7 +15,7 @@ namespace Belmeto.UI.Wpf
         public static ResourceDictionaryStoreList Collect(ResourceDictionary source, object key)
         {
             // Dictionaries that map key to null are treated as not holding it.
-            var startDictionaries = Collect(source, d => d[key] != null);
+            var startDictionaries = Collect(source, d => d.Keys.Cast<object>().Contains(key) && d[key] != null);
             var list = startDictionaries.Select(d => new ResourceDictionaryStore(d, key, d[key]));
             var result = new ResourceDictionaryStoreList();
             result.AddRange(list);
