@@ -10,7 +10,7 @@ namespace Belmeto.UI.Wpf
         public static void CenterOnScreen(this Window window)
         {
             // Uses the primary screen's working area, so the taskbar is excluded.
-            Rectangle resolution = Screen.PrimaryScreen.WorkingArea;
+            Rect resolution = SystemParameters.WorkArea;
             double screenWidth = resolution.Width;
             double screenHeight = resolution.Height;
             double windowWidth = window.Width;
