@@ -320,10 +320,11 @@ namespace e_iktat
         
         private void comboBetumeret_ValueChanged(object sender, EventArgs e)
         {
-            if (comboBetumeret.Value == null) return;
-            // The size comes from the combo as a whole number. Only the size changes and the font
-            // family is kept.
-            Font actFont = new Font(gridResult.Font.FontFamily, (int)comboBetumeret.Value);
+            int meret;
+            // A typed size is text, not an int; text that is no whole number above 0 is ignored.
+            if (comboBetumeret.Value == null || !int.TryParse(comboBetumeret.Value.ToString(), out meret) || meret <= 0) return;
+            // Only the size changes and the font family is kept.
+            Font actFont = new Font(gridResult.Font.FontFamily, meret);
             gridResult.Font = actFont;
         }
 
