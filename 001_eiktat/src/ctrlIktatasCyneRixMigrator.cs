@@ -465,7 +465,10 @@ namespace e_iktat
                                       // place. Every other sub-number becomes a new row that
                                       // repeats the header fields. A main number with sub-numbers
                                       // 1, 2 and 3 therefore ends up as three rows.
-                                      if (System.Convert.ToInt32(alszamRow["ALSZAM"])==1 ){
+                                      int alszamErtek;
+                                      try { alszamErtek = System.Convert.ToInt32(alszamRow["ALSZAM"]); }
+                                      catch (Exception) { alszamErtek = 0; }
+                                      if (alszamErtek==1 ){
                                           // This looks up the live row in TabFfej, because
                                           // rowFoszam belongs to the copy and editing it would not
                                           // change the table.
