@@ -140,7 +140,7 @@ namespace e_iktat
 
         private void gridIrattariTetelek_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
         {
-            if (this.gridIrattariTetelek.Selected.Rows == null) return;
+            if (this.gridIrattariTetelek.Selected.Rows.Count == 0) return;
 
             DataRowView drV = (DataRowView)this.gridIrattariTetelek.Selected.Rows[0].ListObject;
 
