@@ -468,9 +468,9 @@ namespace e_iktat {
                 return;
 
             // Only the first characters of the archive code are used: four plus the year for books
-            // after 2009, three before, e.g. "A123x" gives "A123" or "A12"; codes shorter than
-            // four characters are ignored.
-            if (!actImpRow.IsNull("IRATARJEL") && actImpRow["IRATARJEL"].ToString().Length >= 4) {
+            // after 2009, three before, e.g. "A123x" gives "A123" or "A12"; shorter codes are
+            // ignored.
+            if (!actImpRow.IsNull("IRATARJEL") && actImpRow["IRATARJEL"].ToString().Length >= (b_actEv > 2009 ? 4 : 3)) {
                 // b_actEv is the year of the book being read, not of the single document.
                 if (b_actEv > 2009) {
                     b_getAgazatiIrattiGuidFromIrattariJel(actImpRow["IRATARJEL"].ToString().Substring(0, 4), b_actEv.ToString());
