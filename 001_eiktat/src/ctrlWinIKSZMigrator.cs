@@ -350,7 +350,7 @@ dolgozonev + " AS DolgozoNev " +
 
                 //irattári tétel
 
-                if (row.IsNull("IrattariKod") == false && row["IrattariKod"].ToString().Length >= 4)
+                if (row.IsNull("IrattariKod") == false && row["IrattariKod"].ToString().Length >= (b_actEv > 2009 ? 4 : 3))
                 {
                     // After 2009 a code starting with a digit is rotated so that its fourth
                     // character leads, e.g. "123A" becomes "A123". A code whose first character is
