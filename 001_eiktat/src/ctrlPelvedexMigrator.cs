@@ -533,6 +533,7 @@ namespace e_iktat
                         if (actIrattariGuid != Guid.Empty) { eiktatRow["irattari_tetel_id"] = actIrattariGuid; }
                     }
 
+                    b_irattari_id = Guid.Empty;
                     if (!r.IsNull("IR_TETEL_2010"))
                     {
                         try
