@@ -212,6 +212,39 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void Tertivevenyek_DoubleClickingALetterWhileAnotherIsSelected_StampsTheDoubleClickedOne()
+        {
+            Guid varos = Guid.NewGuid(), cim = Guid.NewGuid(), irat = Guid.NewGuid(), a = Guid.NewGuid(), b = Guid.NewGuid(), city = Program.g_Settings.actCityID;
+            ControlsTests.Sql("insert into torzsadatok (id, tipus_id, nev, city_id, aktiv) values (@p0, '050894D0-80F4-460F-A645-B25408DFB21B', N'Tértiváros', @p1, 1)", varos, city);
+            ControlsTests.Sql("insert into cimjegyzek (id, nev, telepules_id, city_id, enabled) values (@p0, N'Térti teszt', @p1, @p2, 1)", cim, varos, city);
+            ControlsTests.Sql("insert into iratok (id, city_id, irat_iranya, iktatas_idopontja) values (@p0, @p1, 2, @p2)", irat, city, DateTime.Now);
+            foreach (Guid cimzett in new[] { a, b })
+                ControlsTests.Sql("insert into cimzettek (id, irat_id, cimjegyzek_id, tertiveveny) values (@p0, @p1, @p2, 1)", cimzett, irat, cim);
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    FmTertiveveny fm = (FmTertiveveny)Megnyit(f, "mnuTertiveveny");
+                    UltraGrid grid = ControlsTests.F<UltraGrid>(fm, "gridMain");
+                    grid.Rows.First(r => (Guid)r.Cells["id"].Value == a).Selected = true;
+                    int sorB = grid.Rows.First(r => (Guid)r.Cells["id"].Value == b).Index;
+                    typeof(UltraGrid).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, sorB) });   // the double-click on B's row
+                    f.Close();
+                }
+                Assert.AreNotEqual(DBNull.Value, ControlsTests.Sql("select terti_vissza_datuma from cimzettek where id=@p0", b));
+                Assert.AreEqual(DBNull.Value, ControlsTests.Sql("select terti_vissza_datuma from cimzettek where id=@p0", a));
+            }
+            finally
+            {
+                ControlsTests.Sql("delete from cimzettek where id in (@p0, @p1)", a, b);
+                ControlsTests.Sql("delete from iratok where id=@p0", irat);
+                ControlsTests.Sql("delete from cimjegyzek where id=@p0", cim);
+                ControlsTests.Sql("delete from torzsadatok where id=@p0", varos);
+            }
+        }
+
+        [Test]
         public void YearClosing_FromTheMenu_MakesTheNextYearCurrent_OnlyItsBooksActive_AndArrivalNumbersStartAt1()
         {
             int ev = Program.g_Settings.actEv;
