@@ -44,6 +44,13 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void Runner_KeepsAnArgumentWithSpaceAndTrailingBackslashApartFromTheNext()
+        {
+            var run = NCommandLineProcessRunner.Run(new NProcessArgs(ArgumentEscaping.EscapeForBatch, null, "printf", new[] { "%s|", "a b\\", "c" }));
+            Assert.AreEqual("a b\\|c|", run.TrimOutput);
+        }
+
+        [Test]
         public void PerformanceCounters_ShowByCount_OrdersByCallsThenTicks()
         {
             Dictionary<string, PerformanceCounter> shown = null;

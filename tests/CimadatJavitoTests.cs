@@ -45,6 +45,13 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void Javitas_FillsPostcodeOfTheExactTown_WhenALongerTownStartingWithItIsListedFirst()
+        {
+            File.WriteAllLines("irsz.csv", new[] { "2163;Vácrátót", "2600;Vác" });
+            Assert.AreEqual("2600", new CimadatJavito().Javitas(new Cimadat { Telepules = "Vác" }).Iranyitoszam);
+        }
+
+        [Test]
         public void Javitas_StreetTypeAloneClearsEverything()
         {
             var c = new CimadatJavito().Javitas(new Cimadat { KozteruletJelleg = "tér" });

@@ -87,6 +87,57 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void Statisztika_UgyiratLoadData_AddsTheCountsOfCodesSharingARow()
+        {
+            // A2 and A3 both go to row 15 of the data sheet. Rows in the database stand-in, in a year no other row uses.
+            Program.g_ConnectionString = @"Data Source=.\SQLEXPRESS;Initial Catalog=eiktat;User ID=eiktat;Password=eiktat";
+            Program.g_Settings.actCityID = new Guid("CC40E954-3957-41DC-B909-65D500CC4D05");
+            Guid a2 = Guid.NewGuid(), a3 = Guid.NewGuid(), konyv = Guid.NewGuid();
+            string path = Path.Combine(dir, "ugyirat.xls");
+            HSSFWorkbook template = new HSSFWorkbook();
+            template.CreateSheet("Fedlap");
+            template.CreateSheet("Adatok");
+            using (FileStream fs = File.Create(path)) template.Write(fs);
+            try
+            {
+                const string agazat = "insert into torzsadatok (id, tipus_id, nev, city_id, aktiv, kod) values (@p0, '58A9C22E-E9C1-452B-A122-AB29F6121B44', 'Teszt ágazat', @p1, 1, @p2)";
+                Sql(agazat, a2, Program.g_Settings.actCityID, "A2");
+                Sql(agazat, a3, Program.g_Settings.actCityID, "A3");
+                Sql("insert into iktatokonyvek (id, city_id, ev, nev, egyedi_azon, gyuito, hatosagi_statba) values (@p0, @p1, 1961, 'Teszt könyv', 'X', 0, 1)", konyv, Program.g_Settings.actCityID);
+                const string irat = "insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatas_idopontja, agazati_besorolas_id) values (@p0, @p1, @p2, @p3, 1, '1961-03-05', @p4)";
+                Sql(irat, Guid.NewGuid(), Program.g_Settings.actCityID, konyv, 1, a2);
+                Sql(irat, Guid.NewGuid(), Program.g_Settings.actCityID, konyv, 2, a3);
+
+                var stat = new StatisztikaUgyirat();
+                typeof(Statisztika).GetField("m_strExcelPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(stat, path);
+                Statisztika.statEv = 1961;
+                Statisztika.statNegyed = 0;
+                Statisztika.statIktatokonyv_id = Guid.Empty;
+                Assert.IsTrue((bool)typeof(StatisztikaUgyirat).GetMethod("LoadData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(stat, null));
+            }
+            finally
+            {
+                Sql("delete from iratok where iktatokonyv_id=@p0", konyv);
+                Sql("delete from iktatokonyvek where id=@p0", konyv);
+                Sql("delete from torzsadatok where id=@p0 or id=@p1", a2, a3);
+            }
+
+            using (FileStream fs = File.OpenRead(path))
+                Assert.AreEqual(2, new HSSFWorkbook(fs).GetSheetAt(1).GetRow(14).GetCell(3).NumericCellValue);
+        }
+
+        static void Sql(string sql, params object[] values)
+        {
+            using (SqlConnection c = new SqlConnection(Program.g_ConnectionString))
+            {
+                c.Open();
+                SqlCommand cmd = new SqlCommand(sql, c);
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Test]
         public void PdfToText_GivesTheTextOfEveryPage()
         {
             string path = Path.Combine(dir, "scan.pdf");
