@@ -193,11 +193,11 @@ namespace e_iktat
                     tmpIratRow["id"] = b_actIrat_id;
                     tmpIratRow["city_id"] = b_city_id;
                     tmpIratRow["iktatokonyv_id"] = b_actIktatokonyv_id;
-                    tmpIratRow["irat_iranya"] = (int)1;
+                    tmpIratRow["irat_iranya"] = (int)CEnumok.DllEnum.irat_iranya.bejovo;
                     tmpIratRow["foszam"] = b_actFoszam;
                     tmpIratRow["alszam"] = b_actAlszam;                    
                     tmpIratRow["iktatoszam"] = CEiktat.GENERATE_IratIktatoszamFromEvszam_Foszam_Alszam( b_actEv, b_actFoszam, b_actAlszam);
-                    tmpIratRow["win_irat_helye_id"] = (int)4;
+                    tmpIratRow["win_irat_helye_id"] = (int)CEnumok.DllEnum.win_irat_helye.irattar;
                     tmpIratRow["lezarva"] = true;
                     tmpIratRow["is_gyujto_stilus"] = 0;
 
