@@ -522,9 +522,9 @@ namespace e_iktat
 
 
             ArrayList grid_hcolWidth = new ArrayList();
-            grid_hcolWidth.Add((int)40);
-            grid_hcolWidth.Add((int)70);
-            grid_hcolWidth.Add((int)70);
+            grid_hcolWidth.Add(40);
+            grid_hcolWidth.Add(70);
+            grid_hcolWidth.Add(70);
 
 
             C.ultraGridShowHiddenColAndSetCaptionsAndsetSorrendAndSetSzelessegek(this.gridMain, grid_hcol, grid_hcolCaption, grid_hcolWidth);

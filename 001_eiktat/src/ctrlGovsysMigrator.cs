@@ -262,7 +262,7 @@ namespace e_iktat
                     // Only a change of main number resets the carried client data; a new sub
                     // number under the same main number marks the record as a follow-up (eloirat =
                     // 1), which then inherits the client fields saved from the first sub number.
-                    if (old_foszam != inr1["foszam"].ToString().ToString())
+                    if (old_foszam != inr1["foszam"].ToString())
                     {
                         eloirat = 0;
                         cimjegyzek_id = Guid.Empty;

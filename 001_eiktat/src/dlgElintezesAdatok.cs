@@ -92,7 +92,7 @@ namespace e_iktat
                 {
                     row["win_irat_helye_id"] = win_irat_helye_id.win_irat_helye_id.Value;
 
-                    if ((int)win_irat_helye_id.win_irat_helye_id.Value == (int)1)
+                    if ((int)win_irat_helye_id.win_irat_helye_id.Value == 1)
                     {
                         row["birtoklo_user_id"] = row["ugyintezo_user_id"];
                     }
@@ -142,12 +142,12 @@ namespace e_iktat
                 return;
 
             //elintezett vagy iktatoban
-            if ((int)win_irat_helye_id.win_irat_helye_id.Value == (int)4 || (int)win_irat_helye_id.win_irat_helye_id.Value == (int)1)
+            if ((int)win_irat_helye_id.win_irat_helye_id.Value == 4 || (int)win_irat_helye_id.win_irat_helye_id.Value == 1)
             {
                 hatarido.Enabled = false;
             }
 
-            if ((int)win_irat_helye_id.win_irat_helye_id.Value == (int)5)
+            if ((int)win_irat_helye_id.win_irat_helye_id.Value == 5)
             {
                 hatarido.Enabled = true;
 
