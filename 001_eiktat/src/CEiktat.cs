@@ -2612,7 +2612,7 @@ namespace e_iktat
         {
             
           DynmyDB myDB=new DynmyDB(Program.g_ConnectionString,false); 
-          myDB.doSQL("select count(id) from iratok where isNull(kockazatos_email,0)=1 AND iktatoszam is null AND foszam is null AND isNull(nem_kell_iktatni,0)=0",2);
+          myDB.doSQL("select count(id) from iratok where isNull(kockazatos_email,0)=1 AND iktatoszam is null AND foszam is null AND isNull(nem_kell_iktatni,0)=0", DB.RETURN_TYPE.VALUE);
           Program.EmailPillanatnyiErkeztetettIratSzamOsszesn=myDB.eredmenyInt;
           myDB.Dispose();
 
@@ -2772,14 +2772,14 @@ namespace e_iktat
 
             int maxAlszam;
             int cnt = 0;
-            myDB.doSQL("select max(foszam) from iratok where iktatokonyv_id='" + iktatokonyv_id + "' and iktatoszam is not null",2);
+            myDB.doSQL("select max(foszam) from iratok where iktatokonyv_id='" + iktatokonyv_id + "' and iktatoszam is not null", DB.RETURN_TYPE.VALUE);
             if (myDB.eredmenyInt < 1) return 0;
             
             maxFoszam = myDB.eredmenyInt;
             
             for (int sFoszam = 1; sFoszam <=maxFoszam; sFoszam++){
 
-                myDB.doSQL("select max(alszam) from iratok where iktatokonyv_id='" + iktatokonyv_id + "' and foszam=" + sFoszam + " and iktatoszam is not null",2);
+                myDB.doSQL("select max(alszam) from iratok where iktatokonyv_id='" + iktatokonyv_id + "' and foszam=" + sFoszam + " and iktatoszam is not null", DB.RETURN_TYPE.VALUE);
                 
                 if(myDB.eredmenyInt < 1)continue;
                     
@@ -2831,11 +2831,11 @@ namespace e_iktat
             int ret = 0;
             if (maxFoszam == 0 && minFoszam == 0)
             {
-                myDB.doSQL("select max(foszam) from iratok where iktatokonyv_id='" + iktatokonyv_id + "' and iktatoszam is not null and alszam=1", 2);
+                myDB.doSQL("select max(foszam) from iratok where iktatokonyv_id='" + iktatokonyv_id + "' and iktatoszam is not null and alszam=1", DB.RETURN_TYPE.VALUE);
                 if (myDB.eredmenyInt < 1) return 0;
 
                 maxFoszam = myDB.eredmenyInt;
-                myDB.doSQL("select min(foszam) from iratok where iktatokonyv_id='" + iktatokonyv_id + "' and iktatoszam is not null and alszam=1", 2);
+                myDB.doSQL("select min(foszam) from iratok where iktatokonyv_id='" + iktatokonyv_id + "' and iktatoszam is not null and alszam=1", DB.RETURN_TYPE.VALUE);
                 minFoszam = myDB.eredmenyInt;
             }
             for (int sFoszam = minFoszam; sFoszam <= maxFoszam; sFoszam++)
@@ -3232,7 +3232,7 @@ namespace e_iktat
         public static bool SERVUPDATE_isHaveUjjabbEiUpdateAServren(Version VerJelenlegi)
         {
             DynmyDB myDB = new DynmyDB(Program.g_ConnectionString, false);
-            myDB.doSQL("select top 1 ver from eiupdate",2);
+            myDB.doSQL("select top 1 ver from eiupdate", DB.RETURN_TYPE.VALUE);
             if (myDB.eredmeny == null)
             {
                 return false;
@@ -3263,7 +3263,7 @@ namespace e_iktat
                 C.warningMsg("File nem létezik\n" + EiupdatePath);
             }
             DynmyDB myDB = new DynmyDB(Program.g_ConnectionString, false);
-            myDB.doSQL("select top 1 ver from eiupdate", 2);
+            myDB.doSQL("select top 1 ver from eiupdate", DB.RETURN_TYPE.VALUE);
             if (myDB.eredmeny != null)
             {
                 Version verServ = new Version(myDB.eredmeny.ToString());
@@ -3271,7 +3271,7 @@ namespace e_iktat
                 {
                     return false;
                 }
-                myDB.doSQL("truncate table eiupdate",1);
+                myDB.doSQL("truncate table eiupdate", DB.EXECUTENONQUERY);
             }
 
             myDB.Dispose();
@@ -3318,7 +3318,7 @@ namespace e_iktat
                 C.warningMsg("File nem létezik\n" + EiupdatePath);
             }
             DynmyDB myDB = new DynmyDB(Program.g_ConnectionString, false);
-            myDB.doSQL("truncate table eiupdate", 1);
+            myDB.doSQL("truncate table eiupdate", DB.EXECUTENONQUERY);
             myDB.Dispose();
             try
             {
@@ -3359,7 +3359,7 @@ namespace e_iktat
         public static bool SERVUPDATE_DownloadEiktatFileFromDB(string EiupdatePath,Version VerJelenlegi)
         {
             DynmyDB myDB = new DynmyDB(Program.g_ConnectionString, false);
-            myDB.doSQL("select top 1 ver from eiupdate",2);
+            myDB.doSQL("select top 1 ver from eiupdate", DB.RETURN_TYPE.VALUE);
             if (myDB.eredmeny == null)
             {
                 return false;
