@@ -24,7 +24,7 @@ class Vars : Dictionary<string, object>
     {
         for (int i = 0; i + 1 < t.Count; i++)
         {
-            if (t[i].Kind != K.Var) continue;
+            if (t[i].Kind != TokKind.Var) continue;
             var k = t[i + 1].Is("AS") && i + 2 < t.Count ? t[i + 2] : t[i + 1];
             string pg = k.IsName ? Translator.PgType(k.Text) : null;
             if (pg != null) Types[t[i].Text] = pg switch
@@ -169,7 +169,7 @@ class Session : IDisposable
         if (s.Block != null) { foreach (var b in s.Block) Exec(b); return; }
         if (s.Cond != null)
         {
-            var cond = new List<Tok> { new(K.Word, "CASE"), new(K.Word, "WHEN") };
+            var cond = new List<Tok> { new(TokKind.Word, "CASE"), new(TokKind.Word, "WHEN") };
             cond.AddRange(s.Cond); cond.AddRange(Lexer.Lex("THEN 1 ELSE 0 END"));
             var branch = Convert.ToInt32(Scalar(cond)) == 1 ? s.Then : s.Else;
             if (branch != null) Exec(branch);
@@ -180,12 +180,12 @@ class Session : IDisposable
 
     void Plain(List<Tok> t)
     {
-        string f = t[0].Kind == K.Word ? t[0].Text.ToUpperInvariant() : "";
+        string f = t[0].Kind == TokKind.Word ? t[0].Text.ToUpperInvariant() : "";
         string Word(int i) => i < t.Count && t[i].IsName ? t[i].Text.ToUpperInvariant() : "";
         switch (f)
         {
             case "SET":
-                if (t.Count > 2 && t[1].Kind == K.Var && t[2].IsOp("=")) { vars[t[1].Text] = Scalar(t.GetRange(3, t.Count - 3)); return; }
+                if (t.Count > 2 && t[1].Kind == TokKind.Var && t[2].IsOp("=")) { vars[t[1].Text] = Scalar(t.GetRange(3, t.Count - 3)); return; }
                 bool on = Word(t.Count - 1) == "ON";
                 for (int i = 1; i < t.Count; i++) { if (t[i].Is("FMTONLY")) fmtOnly = on; if (t[i].Is("NO_BROWSETABLE")) noBrowse = on; }
                 return;
@@ -232,12 +232,12 @@ class Session : IDisposable
                         }
                         break;
                     case "VIEW":
-                        if (f == "ALTER") { t = new List<Tok>(t); t[0] = new Tok(K.Word, "CREATE OR REPLACE"); }
+                        if (f == "ALTER") { t = new List<Tok>(t); t[0] = new Tok(TokKind.Word, "CREATE OR REPLACE"); }
                         break;
                 }
                 break;
             case "SELECT":
-                if (t.Count > 2 && t[1].Kind == K.Var && t[2].IsOp("=")) { SelectInto(t); return; }
+                if (t.Count > 2 && t[1].Kind == TokKind.Var && t[2].IsOp("=")) { SelectInto(t); return; }
                 break;
             case "INSERT": case "UPDATE": case "DELETE": case "WITH": case "TRUNCATE": case "MERGE": case "":
                 break;
@@ -254,7 +254,7 @@ class Session : IDisposable
         vars.Declare(t);
         for (int i = 1; i < t.Count; i++)
         {
-            if (t[i].Kind != K.Var) continue;
+            if (t[i].Kind != TokKind.Var) continue;
             string name = t[i].Text; int j = i + 1, d = 0; int eq = -1;
             for (; j < t.Count; j++)
             {
@@ -274,7 +274,7 @@ class Session : IDisposable
         for (int i = 0; i < t.Count; i++)
         {
             if (t[i].IsOp("(")) d++; else if (t[i].IsOp(")")) d--;
-            if (d == 0 && t[i].Kind == K.Var && i + 1 < t.Count && t[i + 1].IsOp("=") && (t[i - 1].Is("SELECT") || t[i - 1].IsOp(",")))
+            if (d == 0 && t[i].Kind == TokKind.Var && i + 1 < t.Count && t[i + 1].IsOp("=") && (t[i - 1].Is("SELECT") || t[i - 1].IsOp(",")))
             { names.Add(t[i].Text); i++; continue; }
             r.Add(t[i]);
         }
@@ -289,9 +289,9 @@ class Session : IDisposable
 
     object Scalar(List<Tok> expr)
     {
-        if (expr.Count == 1 && expr[0].Kind == K.Var) return vars.TryGetValue(expr[0].Text, out var v) ? v : null;
-        if (expr.Count == 1 && expr[0].Kind == K.Str) return expr[0].Text;
-        var t = new List<Tok> { new(K.Word, "SELECT") }; t.AddRange(expr);
+        if (expr.Count == 1 && expr[0].Kind == TokKind.Var) return vars.TryGetValue(expr[0].Text, out var v) ? v : null;
+        if (expr.Count == 1 && expr[0].Kind == TokKind.Str) return expr[0].Text;
+        var t = new List<Tok> { new(TokKind.Word, "SELECT") }; t.AddRange(expr);
         var c = Open();
         try { var v = Command(t, c).ExecuteScalar(); return v is DBNull ? null : v; }
         finally { Close(c); }
@@ -421,7 +421,7 @@ class Session : IDisposable
         for (int i = 0; i < t.Count; i++)
         {
             if (!t[i].IsName || !t[i].Text.Equals(name, StringComparison.OrdinalIgnoreCase)) continue;
-            if (t[i].Kind == K.Word && i + 1 < t.Count && t[i + 1].IsOp("(")) { func = true; continue; }
+            if (t[i].Kind == TokKind.Word && i + 1 < t.Count && t[i + 1].IsOp("(")) { func = true; continue; }
             return t[i].Text;
         }
         if (func) return "";
@@ -440,7 +440,7 @@ class Session : IDisposable
 
     void Exec(List<Tok> t, int i)
     {
-        if (i < t.Count && t[i].Kind == K.Var && i + 1 < t.Count && t[i + 1].IsOp("=")) i += 2;
+        if (i < t.Count && t[i].Kind == TokKind.Var && i + 1 < t.Count && t[i + 1].IsOp("=")) i += 2;
         if (i < t.Count && t[i].IsOp("("))
         {   // EXEC (@sql)
             Run(Convert.ToString(Scalar(t.GetRange(i + 1, Translator.Close(t, i) - i - 1)))); return;
@@ -450,7 +450,7 @@ class Session : IDisposable
         while (i < t.Count)
         {
             string pn = "";
-            if (t[i].Kind == K.Var && i + 1 < t.Count && t[i + 1].IsOp("=")) { pn = t[i].Text; i += 2; }
+            if (t[i].Kind == TokKind.Var && i + 1 < t.Count && t[i + 1].IsOp("=")) { pn = t[i].Text; i += 2; }
             int j = i, d = 0;
             for (; j < t.Count; j++) { if (t[j].IsOp("(")) d++; else if (t[j].IsOp(")")) d--; else if (d == 0 && t[j].IsOp(",")) break; }
             var e = t.GetRange(i, j - i).Where(x => !x.Is("OUTPUT") && !x.Is("OUT")).ToList();
@@ -505,7 +505,7 @@ class Session : IDisposable
         int pos = 0;
         for (int i = 0; i < decl.Count; i++)
         {
-            if (decl[i].Kind != K.Var) continue;
+            if (decl[i].Kind != TokKind.Var) continue;
             string pn = decl[i].Text; int j = i + 1, d = 0, eq = -1;
             for (; j < decl.Count; j++) { if (decl[j].IsOp("(")) d++; else if (decl[j].IsOp(")")) d--; else if (d == 0 && decl[j].IsOp("=")) eq = j; else if (d == 0 && decl[j].IsOp(",")) break; }
             var given = args.FindIndex(a => a.name.Equals(pn, StringComparison.OrdinalIgnoreCase));
@@ -570,11 +570,11 @@ class Session : IDisposable
     string FileArg(List<Tok> t, string after)
     {
         int i = t.FindIndex(x => x.Is(after));
-        while (i >= 0 && i < t.Count && t[i].Kind != K.Str && t[i].Kind != K.Var) i++;
+        while (i >= 0 && i < t.Count && t[i].Kind != TokKind.Str && t[i].Kind != TokKind.Var) i++;
         if (i < 0 || i >= t.Count) throw new SqlError(102, "Incorrect syntax: no file named.");
-        return cfg.MapPath(t[i].Kind == K.Str ? t[i].Text : Convert.ToString(vars[t[i].Text]));
+        return cfg.MapPath(t[i].Kind == TokKind.Str ? t[i].Text : Convert.ToString(vars[t[i].Text]));
     }
-    string DbArg(Tok k) => k.Kind == K.Var ? Convert.ToString(vars[k.Text]) : k.Text;
+    string DbArg(Tok k) => k.Kind == TokKind.Var ? Convert.ToString(vars[k.Text]) : k.Text;
 
     void Tool(string tool, params string[] args)
     {
@@ -605,7 +605,7 @@ class Session : IDisposable
         string file = null;
         if (attach)
         {
-            file = t.Where(x => x.Kind == K.Str).Select(x => cfg.MapPath(x.Text)).FirstOrDefault(File.Exists) ?? cfg.Detached(pg);
+            file = t.Where(x => x.Kind == TokKind.Str).Select(x => cfg.MapPath(x.Text)).FirstOrDefault(File.Exists) ?? cfg.Detached(pg);
             if (!File.Exists(file)) throw new SqlError(5120, $"Unable to open the physical file \"{file}\". Operating system error 2: \"2(The system cannot find the file specified.)\".");
         }
         CreatePg(pg);

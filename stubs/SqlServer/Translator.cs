@@ -6,18 +6,18 @@ using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn;
 
-enum K { Word, Quoted, Str, Num, Var, SysVar, Op }
+enum TokKind { Word, Quoted, Str, Num, Var, SysVar, Op }
 
 class Tok
 {
-    public K Kind; public string Text; public bool Sp; public int Pos;
-    public Tok(K kind, string text, bool sp = true) { Kind = kind; Text = text; Sp = sp; }
-    public bool Is(string w) => Kind == K.Word && Text.Equals(w, StringComparison.OrdinalIgnoreCase);
-    public bool IsOp(string o) => Kind == K.Op && Text == o;
-    public bool IsName => Kind == K.Word || Kind == K.Quoted;
+    public TokKind Kind; public string Text; public bool Sp; public int Pos;
+    public Tok(TokKind kind, string text, bool sp = true) { Kind = kind; Text = text; Sp = sp; }
+    public bool Is(string w) => Kind == TokKind.Word && Text.Equals(w, StringComparison.OrdinalIgnoreCase);
+    public bool IsOp(string o) => Kind == TokKind.Op && Text == o;
+    public bool IsName => Kind == TokKind.Word || Kind == TokKind.Quoted;
     public override string ToString() => Kind switch
     {
-        K.Quoted => "[" + Text + "]", K.Str => "'" + Text.Replace("'", "''") + "'", _ => Text
+        TokKind.Quoted => "[" + Text + "]", TokKind.Str => "'" + Text.Replace("'", "''") + "'", _ => Text
     };
 }
 
@@ -44,27 +44,27 @@ static class Lexer
                     if (s[i] == close) { if (At(s, i + 1) == close) { b.Append(close); i += 2; continue; } i++; break; }
                     b.Append(s[i++]);
                 }
-                r.Add(new Tok(c == '\'' ? K.Str : K.Quoted, b.ToString(), sp) { Pos = st });
+                r.Add(new Tok(c == '\'' ? TokKind.Str : TokKind.Quoted, b.ToString(), sp) { Pos = st });
             }
             else if (char.IsLetter(c) || c == '_' || c == '#' || c == '@')
             {
                 i++;
                 while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '#' || s[i] == '@' || s[i] == '$')) i++;
                 string w = s.Substring(st, i - st);
-                r.Add(new Tok(w.StartsWith("@@") ? K.SysVar : w[0] == '@' ? K.Var : K.Word, w, sp) { Pos = st });
+                r.Add(new Tok(w.StartsWith("@@") ? TokKind.SysVar : w[0] == '@' ? TokKind.Var : TokKind.Word, w, sp) { Pos = st });
             }
             else if (char.IsDigit(c) || (c == '.' && char.IsDigit(At(s, i + 1))))
             {
                 while (i < s.Length && (char.IsDigit(s[i]) || s[i] == '.')) i++;
                 if (i < s.Length && (s[i] == 'e' || s[i] == 'E') && (char.IsDigit(At(s, i + 1)) || At(s, i + 1) == '-')) { i += 2; while (i < s.Length && char.IsDigit(s[i])) i++; }
-                r.Add(new Tok(K.Num, s.Substring(st, i - st), sp) { Pos = st });
+                r.Add(new Tok(TokKind.Num, s.Substring(st, i - st), sp) { Pos = st });
             }
             else
             {
                 string two = i + 1 < s.Length ? s.Substring(i, 2) : "";
                 string op = two is "<>" or "!=" or ">=" or "<=" or "!<" or "!>" or "::" ? two : c.ToString();
                 i += op.Length;
-                r.Add(new Tok(K.Op, op == "!<" ? ">=" : op == "!>" ? "<=" : op, sp) { Pos = st });
+                r.Add(new Tok(TokKind.Op, op == "!<" ? ">=" : op == "!>" ? "<=" : op, sp) { Pos = st });
             }
             sp = false;
         }
@@ -151,7 +151,7 @@ static class Splitter
                 if (k.IsOp(";")) break;
                 if (k.Is("CASE")) cases++;
                 else if (k.Is("END") && cases > 0) { cases--; r.Add(k); continue; }
-                if (k.Kind == K.Word && Starters.Contains(k.Text) && !(k.Is("ELSE") && cases > 0) && prev != null)
+                if (k.Kind == TokKind.Word && Starters.Contains(k.Text) && !(k.Is("ELSE") && cases > 0) && prev != null)
                 {
                     bool cont = false;
                     if (k.Is("SELECT")) cont = insert || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || (cursor && prev.Is("FOR"));
@@ -248,22 +248,22 @@ class Translator
         for (int i = 0; i < t.Count; i++)
         {
             var k = t[i];
-            Tok Next(int n = 1) => i + n < t.Count ? t[i + n] : new Tok(K.Op, "");
+            Tok Next(int n = 1) => i + n < t.Count ? t[i + n] : new Tok(TokKind.Op, "");
             // [db].[dbo].x, dbo.x, db..x  ->  x
             if (k.IsName && Next().IsOp(".") && (Next(2).IsName && Next(2).Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && Next(3).IsOp(".") || Next(2).IsOp(".")))
             { i += Next(2).IsOp(".") ? 2 : 3; continue; }
             if (k.IsName && k.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && Next().IsOp(".")) { i++; continue; }
             switch (k.Kind)
             {
-                case K.Str: Emit(Literal(k.Text)); continue;
-                case K.Num: Emit(k.Text); continue;
-                case K.Var:
+                case TokKind.Str: Emit(Literal(k.Text)); continue;
+                case TokKind.Num: Emit(k.Text); continue;
+                case TokKind.Var:
                     string pn = Next().Is("IS") && (Next(2).Is("NULL") || Next(2).Is("NOT") && Next(3).Is("NULL")) ? k.Text + " IS NULL" : k.Text;
                     int n = pars.FindIndex(p => p.Equals(pn, StringComparison.OrdinalIgnoreCase));
                     if (n < 0) { pars.Add(pn); n = pars.Count - 1; }
                     Emit("$" + (n + 1)); continue;
-                case K.SysVar: Emit(SysVar(k.Text.ToLowerInvariant())); continue;
-                case K.Op:
+                case TokKind.SysVar: Emit(SysVar(k.Text.ToLowerInvariant())); continue;
+                case TokKind.Op:
                     if (k.Text == "(") depth++;
                     if (k.Text == ")") { EndLimits(depth); depth--; }
                     if (k.Text == ",") Nulls(depth);
@@ -272,7 +272,7 @@ class Translator
             // words and [names]
             bool afterDot = o.Length > 0 && o[^1] == '.';
             string w = k.Text.ToLowerInvariant();
-            if (afterDot) { Emit(k.Kind == K.Quoted ? Quote(w) : w, false); continue; }
+            if (afterDot) { Emit(k.Kind == TokKind.Quoted ? Quote(w) : w, false); continue; }
             if (w is "union" or "except" or "intersect" or "offset") EndLimits(depth);
             // UPDATE t SET t.a = ...: PostgreSQL names the column alone
             if (depth == 0 && t[0].Is("UPDATE")) setList = w == "set" || setList && w is not ("from" or "where");
@@ -306,7 +306,7 @@ class Translator
                 Emit("CAST(" + inner + " AS " + type + ")"); i = e; continue;
             }
             if (w == "as" && IsType(Next()) && InCast(i)) { Emit("AS"); i++; Emit(MapType(t, ref i, true)); i--; continue; }
-            if ((w == "datediff" || w == "dateadd" || w == "datepart" || w == "datename") && Next().IsOp("(") && Next(2).Kind == K.Word)
+            if ((w == "datediff" || w == "dateadd" || w == "datepart" || w == "datename") && Next().IsOp("(") && Next(2).Kind == TokKind.Word)
             { Emit(w + "('" + Next(2).Text.ToLowerInvariant() + "'"); depth++; i += 2; continue; }
             if (ddl)
             {
@@ -318,10 +318,10 @@ class Translator
                 if (w == "not" && Next().Is("FOR") && Next(2).Is("REPLICATION")) { i += 2; continue; }
                 if (w == "collate") { i++; continue; }
                 if (w == "identity") { Emit("GENERATED BY DEFAULT AS IDENTITY"); if (Next().IsOp("(")) i = Close(t, i + 1); continue; }
-                if (IsType(k) && i > 0 && (t[i - 1].IsName || t[i - 1].Kind == K.Quoted) && i > 1 && (t[i - 2].IsOp("(") || t[i - 2].IsOp(",") || t[i - 2].Is("ADD") || t[i - 2].Is("COLUMN")))
+                if (IsType(k) && i > 0 && (t[i - 1].IsName || t[i - 1].Kind == TokKind.Quoted) && i > 1 && (t[i - 2].IsOp("(") || t[i - 2].IsOp(",") || t[i - 2].Is("ADD") || t[i - 2].Is("COLUMN")))
                 { Emit(MapType(t, ref i, false)); i--; continue; }
             }
-            if (k.Kind == K.Quoted) { Emit(Quote(w)); continue; }
+            if (k.Kind == TokKind.Quoted) { Emit(Quote(w)); continue; }
             if (w == "drop" && (Next().Is("TABLE") || Next().Is("VIEW")) && i == 0) { cascade = true; }
             Emit(w);
         }
