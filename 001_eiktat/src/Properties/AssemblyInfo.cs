@@ -5,6 +5,6 @@ using System.Runtime.CompilerServices;
 [assembly: AssemblyVersion("1.0.2.3")]
 [assembly: AssemblyFileVersion("1.0.2.3")]
 
-// The tests (tests/eiktat.Tests, with the first-commit fixture src/wutest/Program.cs) call the internal
+// The tests (tests/eiktat.Tests, with the NUnit fixture src/wutest/Program.cs) call the internal
 // classes DB, DataBaseEngine and CEiktat.
 [assembly: InternalsVisibleTo("eiktat.Tests")]
