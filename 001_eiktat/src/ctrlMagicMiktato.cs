@@ -317,8 +317,8 @@ namespace e_iktat
                     if(C.chkObjectsIsIntAndIsNotNulla(new Object[] {dr_FO["1"], dr_FO["0"], dr_AL["2"] }))
                     {
                         
-                        RES_VALUES[0] = dr_FO["1"].ToString(); //főszám
-                        RES_VALUES[1] = dr_FO["0"].ToString(); //év szám
+                        RES_VALUES[0] = dr_FO["1"].ToString(); //év szám
+                        RES_VALUES[1] = dr_FO["0"].ToString(); //főszám
                         RES_VALUES[2] = dr_AL["2"].ToString(); //alszám
                         RES_VALUES[3] = dr_FO["2"].ToString(); //irattári jel
                         RES_VALUES[4] = dr_FO["3"].ToString(); //ágazati jel
