@@ -429,11 +429,7 @@ namespace e_iktat
 				Analitka.doANALITIKA(mySet.Tables[tabla], Analitka.comeFrom.add);
 
 			//ideiglenes kalk. cols beállítása
-			if (tmpCols.Count != 0 ) {
-				foreach (DataColumn dc in tmpCols)
-					mySet.Tables[tabla].Columns.Add(dc);
-				tmpCols.Clear();
-			}
+			restoreTmpCols(mySet.Tables[tabla]);
 			//mychange  acceptchanges nélkül nem viszi fel 1/7 elp2-elméltált miatt sem updatelődik
 			mySet.Tables[tabla].AcceptChanges();
 		}
@@ -594,12 +590,7 @@ namespace e_iktat
 
 			//7/ ideiglenes kalk. mezők beállítása
 			
-			if ( tmpCols.Count != 0 ) {
-				foreach ( DataColumn dc in tmpCols) {
-					mySet.Tables[tabla].Columns.Add(dc);
-				}
-				tmpCols.Clear();
-			}
+			restoreTmpCols(mySet.Tables[tabla]);
 
 			//lezáró
 			//mychange  acceptchanges nélkül nem viszi fel 1/7 elp2-elméltált miatt sem updatelődik
@@ -703,12 +694,7 @@ namespace e_iktat
 			//mychange  acceptchanges nélkül nem viszi fel 1/7 elp2-elméltált miatt sem updatelődik
 			mySet.Tables[tabla].AcceptChanges();
 
-			if (tmpCols.Count != 0) {
-				foreach (DataColumn dc in tmpCols) {
-					mySet.Tables[tabla].Columns.Add(dc);
-				}
-				tmpCols.Clear();
-			}
+			restoreTmpCols(mySet.Tables[tabla]);
 
 			mySet.Tables[tabla].AcceptChanges();
 
