@@ -61,6 +61,20 @@ namespace e_iktat
 
         }
 
+        /// <summary>The row's recipient, when it names one, is looked up or added in the address book and added to b_actIrat_id.</summary>
+        private void addCimzett(DataRow r)
+        {
+            if ((b_actCimzettNev = r["cimzett_nev"].ToString()) == "") return;
+            b_actCimzettCimjegyzek_id = baseAddOrSelect_CIMJEGYZEK_AND_BackGuid2ByDictGyorsabb(
+                cimjegyzekTipus.all,
+                b_actCimzettNev
+                , r["cimzett_varos"].ToString()
+                , r["cimzett_iranyitoszam"].ToString()
+                , r["cimzett_cim"].ToString()
+                , "", "", "", "", "", "", "", "", "");
+            baseADD_CIMZETT(b_actIrat_id, b_actCimzettCimjegyzek_id);
+        }
+
         #region ABSTRACT WORK
         /// <summary>
         /// Imports one document per unique key (year, register book, main number, sub number).
@@ -332,20 +346,9 @@ namespace e_iktat
 
                     #region -- cimzett_cimjegyzek_id
 
-                    if ((b_actCimzettNev = r["cimzett_nev"].ToString()) != "")
-                    {
-                        b_actCimzettCimjegyzek_id = baseAddOrSelect_CIMJEGYZEK_AND_BackGuid2ByDictGyorsabb(
-                            cimjegyzekTipus.all,
-                           b_actCimzettNev
-                            , r["cimzett_varos"].ToString()
-                            , r["cimzett_iranyitoszam"].ToString()
-                            , r["cimzett_cim"].ToString()
-                            , "", "", "", "", "", "", "", "", "");
-
-                        // Recipients are stored in a separate table keyed by the document id; a
-                        // recipient listed on a merged duplicate row is added below.
-                        baseADD_CIMZETT(b_actIrat_id, b_actCimzettCimjegyzek_id);
-                    }
+                    // Recipients are stored in a separate table keyed by the document id; a
+                    // recipient listed on a merged duplicate row is added below.
+                    addCimzett(r);
 
 
                     #endregion -- cimzett_cimjegyzek_id
@@ -413,17 +416,9 @@ namespace e_iktat
 
 
                 }
-                else if (b_actIrat_id != Guid.Empty
-                    && (b_actCimzettNev = r["cimzett_nev"].ToString()) != "")
+                else if (b_actIrat_id != Guid.Empty)
                 {
-                    b_actCimzettCimjegyzek_id = baseAddOrSelect_CIMJEGYZEK_AND_BackGuid2ByDictGyorsabb(
-                        cimjegyzekTipus.all,
-                        b_actCimzettNev
-                        , r["cimzett_varos"].ToString()
-                        , r["cimzett_iranyitoszam"].ToString()
-                        , r["cimzett_cim"].ToString()
-                        , "", "", "", "", "", "", "", "", "");
-                    baseADD_CIMZETT(b_actIrat_id, b_actCimzettCimjegyzek_id);
+                    addCimzett(r);
                 }
                 #endregion -- isrow!
 
