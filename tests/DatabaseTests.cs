@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using e_iktat;
 using NUnit.Framework;
 
@@ -167,6 +169,31 @@ namespace eiktat.Tests
                 for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 c.Open();
                 cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Test]
+        public void C_AttachAnyMSSQLDataBase_AFileThatIsNoBackupIsNotReportedAsAttached()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "nem_mentes.bak");
+            File.WriteAllText(file, "nem adatbázis-mentés");
+            Timer valaszt = new Timer { Interval = 300 };   // picks the file in the file dialog, then closes the error message
+            valaszt.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray())
+                {
+                    if (m.AcceptButton == null) { m.Close(); continue; }
+                    foreach (ComboBox nev in m.Controls.OfType<ComboBox>()) nev.Text = file;
+                    m.AcceptButton.PerformClick();
+                }
+            };
+            valaszt.Start();
+            try { Assert.IsFalse(C.attachAnyMSSQLDataBase("import_proba", new TextBox(), "(MS SQL Adatbázis fájlok)|*.bck;*.bak")); }
+            finally
+            {
+                valaszt.Stop();
+                File.Delete(file);
+                Exec("IF db_id(N'import_proba') IS NOT NULL DROP DATABASE [import_proba]");
             }
         }
     }

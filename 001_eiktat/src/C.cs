@@ -1539,9 +1539,7 @@ namespace e_iktat
             {
                 Program.DlgVarjonStop();
                 msg("Hiba kapcsolódáskor: " + ex.Message);
-                // Returns true even on failure; the caller only learns of the error through the
-                // message box, and false is returned only when the file dialog is cancelled.
-                return true;
+                return false;
             }
             Program.DlgVarjonStop();
             return true;
