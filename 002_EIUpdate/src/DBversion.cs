@@ -574,21 +574,19 @@ namespace EIUpdate
             if (nFieldsOK <= 1)
                 return version;
 
-            // VerifyVersion never returns a negative value, so this level and the next two never
-            // stop the walk here. Only a result of 1 or less ends it.
-            if ((nFieldsOK = VerifyVersion(sm_arrFields_1_0_0_5)) < 0)
+            if ((nFieldsOK = VerifyVersion(sm_arrFields_1_0_0_5)) < 1)
                 return version;
             version = new Version(1, 0, 0, 5);
             if (nFieldsOK <= 1)
                 return version;
 
-            if ((nFieldsOK = VerifyVersion(sm_arrFields_1_0_0_6)) < 0)
+            if ((nFieldsOK = VerifyVersion(sm_arrFields_1_0_0_6)) < 1)
                 return version;
             version = new Version(1, 0, 0, 6);
             if (nFieldsOK <= 1)
                 return version;
 
-            if ((nFieldsOK = VerifyVersion(sm_arrFields_1_0_0_8)) < 0)
+            if ((nFieldsOK = VerifyVersion(sm_arrFields_1_0_0_8)) < 1)
                 return version;
             version = new Version(1, 0, 0, 8);
             if (nFieldsOK <= 1)
