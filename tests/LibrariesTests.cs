@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using e_iktat;
 using e_iktat.PdfParser;
 using iTextSharp.text;
@@ -157,6 +158,49 @@ namespace eiktat.Tests
             // ScanOcrResultFolder takes the registry number from behind this prefix.
             StringAssert.StartsWith("999999999x 12 / 2018", text);
             StringAssert.Contains("Második oldal", text);
+        }
+
+        [Test]
+        public void Statisztika_UgyiratGyorsLoadData_KeepsU1AndAddsTheCodesSharingARow()
+        {
+            // Template rows: A2 and A3 share row 15, U1 is row 41, U3-U6 are summed into row 43.
+            Program.g_ConnectionString = @"Data Source=.\SQLEXPRESS;Initial Catalog=eiktat;User ID=eiktat;Password=eiktat";
+            Program.g_Settings.actCityID = new Guid("CC40E954-3957-41DC-B909-65D500CC4D05");
+            Guid konyv = Guid.NewGuid();
+            string[] kodok = { "A2", "A3", "U1", "U1", "U3" };
+            Guid[] agazatok = new Guid[kodok.Length], tetelek = new Guid[kodok.Length];
+            string path = Path.Combine(dir, "ugyirat_2014.xls");
+            HSSFWorkbook template = new HSSFWorkbook();
+            template.CreateSheet("Adatok");
+            using (FileStream fs = File.Create(path)) template.Write(fs);
+            try
+            {
+                Sql("insert into iktatokonyvek (id, city_id, ev, nev, egyedi_azon, gyuito, hatosagi_statba) values (@p0, @p1, 1962, 'Teszt könyv', 'X', 0, 1)", konyv, Program.g_Settings.actCityID);
+                for (int i = 0; i < kodok.Length; i++)
+                {
+                    agazatok[i] = Guid.NewGuid(); tetelek[i] = Guid.NewGuid();
+                    Sql("insert into torzsadatok (id, tipus_id, nev, city_id, aktiv, kod) values (@p0, '58A9C22E-E9C1-452B-A122-AB29F6121B44', 'Teszt ágazat', @p1, 1, @p2)", agazatok[i], Program.g_Settings.actCityID, kodok[i]);
+                    Sql("insert into irattari_tetelek (id, city_id, agazati_jel_id, sorszam, evszam, ugykorszam) values (@p0, @p1, @p2, 1, 1962, @p3)", tetelek[i], Program.g_Settings.actCityID, agazatok[i], 96210 + i);
+                    Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, irattari_tetel_id) values (@p0, @p1, @p2, @p3, 1, @p4)", Guid.NewGuid(), Program.g_Settings.actCityID, konyv, i + 1, tetelek[i]);
+                }
+
+                var stat = new StatisztikaUgyiratGyors();
+                typeof(Statisztika).GetField("m_strExcelPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(stat, path);
+                Assert.IsTrue((bool)typeof(StatisztikaUgyiratGyors).GetMethod("LoadData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(stat, null));
+            }
+            finally
+            {
+                Sql("delete from iratok where iktatokonyv_id=@p0", konyv);
+                Sql("delete from iktatokonyvek where id=@p0", konyv);
+                foreach (Guid t in tetelek) Sql("delete from irattari_tetelek where id=@p0", t);
+                foreach (Guid a in agazatok) Sql("delete from torzsadatok where id=@p0", a);
+            }
+
+            using (FileStream fs = File.OpenRead(path))
+            {
+                ISheet adatok = new HSSFWorkbook(fs).GetSheetAt(0);
+                Assert.AreEqual(new double?[] { 2, 2, 1 }, new[] { 15, 41, 43 }.Select(sor => adatok.GetRow(sor - 1)?.GetCell(3)?.NumericCellValue).ToArray());
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -61,6 +62,7 @@ namespace e_iktat
                     int megyeszam = 0;
                     int hatosagszam = 0;
                     int nRow = 0;
+                    HashSet<int> irtSorok = new HashSet<int>();
                     while (dr.Read())
                     {
                         string szam = dr[0].ToString();
@@ -68,9 +70,8 @@ namespace e_iktat
                         int Foszlop = Convert.ToInt32(dr[2]);
 
 
-                        // The shared FindRow map is used, but the collective row here is 41
-                        // instead of 43; rows for -2 codes would be dropped because nRow must be
-                        // greater than 0.
+                        // The shared FindRow map is used; -1 codes (U3 to U6) are summed into row
+                        // 43, and FindRow returns no other negative value.
                         if (StatisztikaUgyirat.FindRow(szam, statEv) == -1)
                         {
                             megyeszam += Doszlop;
@@ -82,6 +83,11 @@ namespace e_iktat
                             nRow = StatisztikaUgyirat.FindRow(szam, statEv);
                             if (nRow > 0)
                             {
+                                if (!irtSorok.Add(nRow))
+                                {
+                                    Doszlop += (int)wsheet.Range["D" + nRow.ToString()].NumberValue;
+                                    Foszlop += (int)wsheet.Range["F" + nRow.ToString()].NumberValue;
+                                }
                                 wsheet.Range["D" + nRow.ToString()].NumberValue = Doszlop;
                                 wsheet.Range["F" + nRow.ToString()].NumberValue = Foszlop;
                             }
@@ -89,11 +95,11 @@ namespace e_iktat
                     }
                     if (megyeszam != 0)
                     {
-                        wsheet.Range["D41"].NumberValue = megyeszam;
+                        wsheet.Range["D43"].NumberValue = megyeszam;
                     }
                     if (hatosagszam != 0)
                     {
-                        wsheet.Range["F41"].NumberValue = hatosagszam;
+                        wsheet.Range["F43"].NumberValue = hatosagszam;
                     }
                 }
                 else
