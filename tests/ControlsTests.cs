@@ -401,5 +401,17 @@ namespace eiktat.Tests
             }
             finally { Sql("delete from iratok where id=@p0", irat); }
         }
+
+        [Test]
+        public void SenderNumberCombo_ASecondControlOnTheSameDataSetIsBoundToo()
+        {
+            DynmyDB db = new DynmyDB(ConnStr, false);
+            db.mySetCreate();
+            ctrlKuldoIktatoszamDistinct elso = new ctrlKuldoIktatoszamDistinct { MYDB = db }, masodik = new ctrlKuldoIktatoszamDistinct { MYDB = db };
+            elso.setCtrl();
+            masodik.setCtrl();
+            Assert.AreSame(db.mySet.Tables["kuldo_iktszam_dist"], F<UltraComboEditor>(masodik, "combo").DataSource);
+            db.Dispose();
+        }
     }
 }

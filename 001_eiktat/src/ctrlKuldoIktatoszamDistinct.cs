@@ -35,17 +35,17 @@ namespace e_iktat
 
         public void setCtrl()
         {
-            // The query and binding run only the first time for a given DataSet. Later calls leave
-            // the combo as it is, even if it has not been bound yet.
+            // The query runs only the first time for a given DataSet; each control sharing it
+            // binds its combo to the table already there.
             if (!this.myDB.mySet.Tables.Contains("kuldo_iktszam_dist"))
             {
                 // Single quotes in the city id are doubled so it stays one SQL literal.
                 string sql = "select distinct kuldo_iktatoszama from iratok where city_id='" + Convert.ToString(Program.g_Settings.actCityID).Replace("'", "''") + "'";
                 this.myDB.mySetAddTable(sql, "kuldo_iktszam_dist");
-                this.combo.DataSource = this.myDB.mySet.Tables["kuldo_iktszam_dist"];
-                this.combo.DisplayMember = "kuldo_iktatoszama";
-                this.combo.ValueMember = "kuldo_iktatoszama";
             }
+            this.combo.DataSource = this.myDB.mySet.Tables["kuldo_iktszam_dist"];
+            this.combo.DisplayMember = "kuldo_iktatoszama";
+            this.combo.ValueMember = "kuldo_iktatoszama";
         }
 
         protected override void Dispose(bool disposing)
