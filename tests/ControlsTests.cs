@@ -413,5 +413,35 @@ namespace eiktat.Tests
             Assert.AreSame(db.mySet.Tables["kuldo_iktszam_dist"], F<UltraComboEditor>(masodik, "combo").DataSource);
             db.Dispose();
         }
+
+        [Test]
+        public void CollectiveBook_ABookRenamedToAnothersNameIsNotSaved()
+        {
+            Guid a = Guid.NewGuid(), b = Guid.NewGuid();
+            foreach (object[] k in new[] { new object[] { a, "Gyűjtő i17 A", 917 }, new object[] { b, "Gyűjtő i17 B", 918 } })
+                Sql("insert into iktatokonyvek (id, city_id, ev, sorszam, nev, egyedi_azon, kezdosorszam, aktiv, aktualis_foszam, gyuito, irattari_tetel_id, hatosagi_statba, irat_jellege, is_iktatas_utan_elintezett, is_expido_equal_iktido) " +
+                    "values (@p0, @p1, @p2, 0, @p3, 'GY', 0, 1, @p4, 1, '4CE1383E-CD65-482A-9BB7-004335BB0E4C', 1, 0, 0, 0)", k[0], Program.g_Settings.actCityID, Program.g_Settings.actEv, k[1], k[2]);
+            Timer ok = new Timer { Interval = 200 };   // closes the warning
+            ok.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.Close(); };
+            try
+            {
+                using (FmSysGyujto fm = new FmSysGyujto())
+                {
+                    fm.Show();
+                    Application.DoEvents();
+                    F<Infragistics.Win.UltraWinGrid.UltraCombo>(F<object>(fm, "ctrlGyujtoSelector"), "combo").Value = a;
+                    UltraButton modosit = F<UltraButton>(F<object>(fm, "ctrlModBtnset1"), "btnUp");
+                    modosit.PerformClick();
+                    UltraTextEditor nev = F<UltraTextEditor>(fm, "nev");
+                    nev.Text = "Gyűjtő i17 B";
+                    nev.DataBindings["Value"].WriteValue();
+                    ok.Start();
+                    modosit.PerformClick();
+                    ok.Stop();
+                }
+                Assert.AreEqual("Gyűjtő i17 A", Sql("select nev from iktatokonyvek where id=@p0", a));
+            }
+            finally { ok.Stop(); Sql("delete from iktatokonyvek where id in (@p0, @p1)", a, b); }
+        }
     }
 }

@@ -190,7 +190,7 @@ namespace e_iktat
                     changedOsztottIktHelyInUpMode = false;
                     return;
                 }
-                else if (chkKriteriumokOsztottJeleEvMegnevezes() > 1)
+                else if (chkKriteriumokOsztottJeleEvMegnevezes() > 0)
                 {
                     C.warningMsg("Már van ilyen osztott iktatási hely + év+ megnevezés  kombináció!");
                     ctrlModBtnset1.STARTMODE = CtrlModBtnset.startmodes.up;
@@ -198,7 +198,7 @@ namespace e_iktat
                     changedOsztottIktHelyInUpMode = false;
                     return;
                 }
-                else if (chkKriteriumok_Osztott_Jele_Ev_Gyujtoszam() > 1)
+                else if (chkKriteriumok_Osztott_Jele_Ev_Gyujtoszam() > 0)
                 {
                     C.warningMsg("Osztott iktatási hely +  sorszám + jel + év nem ismételhetõ!");
                     ctrlModBtnset1.STARTMODE = CtrlModBtnset.startmodes.up;
@@ -377,28 +377,31 @@ namespace e_iktat
         }
 
         private int chkKriteriumokOsztottJeleEvMegnevezes()
-        { //ha nem mdositunk akkor +egyet  ha modositunk es van a ketto negy kulcs akkot +2 (m,a, vagy a mar van egyszer s akkor + 1 stb)
+        {
             // Counts collector books of the current city, or with no city, that have the same
-            // year, mark, place and name. Empty form values become IS NULL tests because "= NULL"
-            // never matches in SQL. Guid.Empty in the place combo means no place.
+            // year, mark, place and name, other than the book being edited. Empty form values
+            // become IS NULL tests because "= NULL" never matches in SQL. Guid.Empty in the place
+            // combo means no place.
             string setsql = "Select Count(id) from iktatokonyvek Where ev=" + (int)ev.Value + " ";
             if (egyedi_azon.Value == null) setsql += "AND egyedi_azon is NULL "; else setsql += "AND egyedi_azon='" + egyedi_azon.Text.Replace("'", "''") + "' ";
             if ((Guid)CtrlIktatasi_hely_id.combo.Value == Guid.Empty) setsql += "AND iktatasi_hely_id is NULL "; else setsql += "AND iktatasi_hely_id='" + CtrlIktatasi_hely_id.combo.Value + "' ";
             if (nev.Value == null) setsql += "AND nev is NULL "; else setsql += "AND nev='" + nev.Value.ToString().Replace("'", "''") + "' ";
             setsql += "AND gyuito = 'True' ";
+            if (AddRowView == null) setsql += "AND id<>'" + actRowView["id"] + "' ";
             setsql += "AND (city_id='" + Program.g_Settings.actCityID + "' OR city_id is null)";
             myDB.doSQL(setsql, 2);
             return myDB.eredmenyInt;
         }
 
         private int chkKriteriumok_Osztott_Jele_Ev_Gyujtoszam()
-        { //ha nem mdositunk akkor +egyet  ha modositunk es van a ketto negy kulcs akkot +2 (m,a, vagy a mar van egyszer s akkor + 1 stb)
+        {
             // Same count as the name check, but keyed on the sequence number instead of the name.
             string setsql = "Select Count(id) from iktatokonyvek Where ev=" + (int)ev.Value + " ";
             if (egyedi_azon.Value == null) setsql += "AND egyedi_azon is NULL "; else setsql += "AND egyedi_azon='" + egyedi_azon.Text.Replace("'", "''") + "' ";
             if ((Guid)CtrlIktatasi_hely_id.combo.Value == Guid.Empty) setsql += "AND iktatasi_hely_id is NULL "; else setsql += "AND iktatasi_hely_id='" + CtrlIktatasi_hely_id.combo.Value + "' ";
             if (aktualis_foszam.Value == null) setsql += "AND aktualis_foszam is NULL "; else setsql += "AND aktualis_foszam=" + aktualis_foszam.Value + " ";
             setsql += "AND gyuito = 'True' ";
+            if (AddRowView == null) setsql += "AND id<>'" + actRowView["id"] + "' ";
             setsql += "AND (city_id='" + Program.g_Settings.actCityID + "' OR city_id is null)";
             myDB.doSQL(setsql, 2);
             return myDB.eredmenyInt;
