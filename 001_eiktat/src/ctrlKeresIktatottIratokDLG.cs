@@ -589,14 +589,13 @@ namespace e_iktat
         /// <summary>
         /// Builds an iratok table that holds only the ugyiratszam column, with one placeholder row
         /// per case. This lets the relation be created and each case show as expandable before any
-        /// documents are loaded. It runs only while resultTableIrat is null. Later searches reuse
-        /// the table already in the DataSet, whose rows doKeres clears.
+        /// documents are loaded. The table is created only while resultTableIrat is null. Later
+        /// searches reuse the table already in the DataSet, whose rows doKeres clears, and add the
+        /// placeholder rows of their cases to it.
         /// </summary>
         private void doIratokOnlyKapcsolomezo()
         {
-            if (resultTableIrat != null) return; // Már létezik nem kell a kapcsolómező
-
-            resultTableIrat = new DataTable("iratok");
+            if (resultTableIrat == null) resultTableIrat = new DataTable("iratok");
             if (!resultTableIrat.Columns.Contains("ugyiratszam"))
             {
                 resultTableIrat.Columns.Add("ugyiratszam", Type.GetType("System.Int32"));
@@ -611,7 +610,7 @@ namespace e_iktat
             }
             resultTableIrat.AcceptChanges();
 
-            myDB_result.mySet.Tables.Add(resultTableIrat);
+            if (resultTableIrat.DataSet == null) myDB_result.mySet.Tables.Add(resultTableIrat);
         }
 
         
