@@ -527,5 +527,35 @@ namespace eiktat.Tests
             }
             finally { IktatasTesztKonyvTorlese(konyv); }
         }
+
+        [Test]
+        public void TomegesIktatas_AnItemWhoseClientIsNotInTheAddressBook_LeavesNoWaitWindow()
+        {
+            Guid konyv = IktatasTesztKonyv(), tomeges = Guid.NewGuid();
+            ControlsTests.Sql("insert into tomeges_iktatas (id, city_id, nev, is_generalva, minta_irat_id) select @p0, city_id, @p1, 0, id from iratok where iktatokonyv_id=@p2", tomeges, "Tömeges i38 " + tomeges.ToString("N").Substring(0, 8), konyv);
+            ControlsTests.Sql("insert into tomeges_iktatas_adatok (id, tomeges_iktatas_id, ugyfel_id, targy, sorszam) values (newid(), @p0, newid(), N'Tárgy', 1)", tomeges);
+            Timer igen = new Timer { Interval = 200 };   // answers the messages yes
+            igen.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.DialogResult = DialogResult.Yes; };
+            try
+            {
+                using (dlgDOTomegesIktatas d = new dlgDOTomegesIktatas { ACT_TomegesIktatas_id = tomeges })
+                {
+                    d.Show();
+                    igen.Start();
+                    Assert.Throws<System.Reflection.TargetInvocationException>(() => ControlsTests.Kattint(d, "btnDoTomegesIktatas_Click"));
+                    igen.Stop();
+                }
+                System.Threading.Thread.Sleep(300);   // the wait window closes on its timer's next tick
+                Application.DoEvents();
+                Assert.IsNull(Application.OpenForms["dlgVarjon"], "a wait window is left open");
+            }
+            finally
+            {
+                igen.Stop();
+                ControlsTests.Sql("delete from tomeges_iktatas_adatok where tomeges_iktatas_id=@p0", tomeges);
+                ControlsTests.Sql("delete from tomeges_iktatas where id=@p0", tomeges);
+                IktatasTesztKonyvTorlese(konyv);
+            }
+        }
     }
 }

@@ -595,7 +595,9 @@ namespace e_iktat
         private void btnDoTomegesIktatas_Click(object sender, EventArgs e)
         {
             if (!C.yesnoMsgDefNo("Biztos végrehajtja?\n A művelet nem vonható vissza!")) return;
-            DOTomegesIktatas();
+            // An exception during the run stops the wait dialog as well.
+            try { DOTomegesIktatas(); }
+            finally { Program.DlgVarjonStop(); }
 
         }
         private void btnCancel_Click(object sender, EventArgs e)
