@@ -43,7 +43,7 @@ namespace e_iktat
             FbConnection connection;
             try
             {
-                connection = new FbConnection("User=SYSDBA;Password=<firebird-password>;Database=" + filePath + ";DataSource=localhost;Port=3050;Dialect=3; Charset=WIN1250;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0;");
+                connection = new FbConnection("User=" + Properties.Settings.Default.FireBirdUser + ";Password=" + Properties.Settings.Default.FireBirdPassword + ";Database=" + filePath + ";DataSource=localhost;Port=3050;Dialect=3; Charset=WIN1250;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0;");
                 connection.Open();
             }
             catch (Exception)

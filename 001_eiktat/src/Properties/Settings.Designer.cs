@@ -78,6 +78,24 @@ namespace e_iktat.Properties {
             }
         }
         
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("SYSDBA")]
+        public string FireBirdUser {
+            get {
+                return ((string)(this["FireBirdUser"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<firebird-password>")]
+        public string FireBirdPassword {
+            get {
+                return ((string)(this["FireBirdPassword"]));
+            }
+        }
+        
         public Settings() {
         }
         
