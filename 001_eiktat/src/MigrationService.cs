@@ -395,7 +395,7 @@ namespace e_iktat
                         Port = 587,
                         UseDefaultCredentials = false,
                         DeliveryMethod = SmtpDeliveryMethod.Network,
-                        Credentials = new NetworkCredential("migration.log@mail.example", "PASSWORD_PLACEHOLDER"),
+                        Credentials = new NetworkCredential("migration.log@mail.example", Properties.Settings.Default.MigrationLogMailPassword),
                         EnableSsl = true,
                         Timeout = 10000
                     };
@@ -430,7 +430,7 @@ namespace e_iktat
                     Port = 587,
                     UseDefaultCredentials = false,
                     DeliveryMethod = SmtpDeliveryMethod.Network,
-                    Credentials = new NetworkCredential("migration.log@mail.example", "PASSWORD_PLACEHOLDER"),
+                    Credentials = new NetworkCredential("migration.log@mail.example", Properties.Settings.Default.MigrationLogMailPassword),
                     EnableSsl = true,
                     Timeout = 10000
                 };

@@ -96,6 +96,15 @@ namespace e_iktat.Properties {
             }
         }
         
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("PASSWORD_PLACEHOLDER")]
+        public string MigrationLogMailPassword {
+            get {
+                return ((string)(this["MigrationLogMailPassword"]));
+            }
+        }
+        
         public Settings() {
         }
         
