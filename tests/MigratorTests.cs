@@ -176,5 +176,16 @@ namespace eiktat.Tests
                 cmd.ExecuteNonQuery();
             }
         }
+
+        [Test]
+        public void Kontroller2_AUserAddedByTheImportCannotLogInWithItsLoginName()
+        {
+            try
+            {
+                DB.UserID("Próba Péter");
+                Assert.IsFalse(Program.Bejelentkezes("Próba Péter", "Próba Péter"));
+            }
+            finally { Sql("delete from users where login_nev='Próba Péter'"); }
+        }
     }
 }

@@ -332,7 +332,7 @@ namespace e_iktat
             if (table.Rows.Count == 0)
             {
                 Guid newID = Guid.NewGuid();
-                SQLInsertByText(string.Concat(new object[] { "insert into users (id, city_id, login_nev, teljes_nev, aktiv, asp_user_id, is_superadmin, passw) values ('", newID, "', '", cityID, "',@nev,@nev, 1, '", newID, "', 0, @nev)" }), TextParameter("@nev", nev));
+                SQLInsertByText(string.Concat(new object[] { "insert into users (id, city_id, login_nev, teljes_nev, aktiv, asp_user_id, is_superadmin, passw) values ('", newID, "', '", cityID, "',@nev,@nev, 1, '", newID, "', 0, @passw)" }), TextParameter("@nev", nev), TextParameter("@passw", Guid.NewGuid().ToString()));
                 return newID;
             }
             return new Guid(table.Rows[0][0].ToString());
