@@ -187,5 +187,22 @@ namespace eiktat.Tests
             }
             finally { Sql("delete from users where login_nev='Próba Péter'"); }
         }
+
+        [Test]
+        public void Pelvedex_AUserAddedByTheImportCannotLogInWithAFixedPassword()
+        {
+            ctrlPelvedexMigrator m = new ctrlPelvedexMigrator();
+            m.baseINIT_and_load_eiktat();
+            m.DBimport = new DynmyDB(ConnStr, false);
+            m.DBimport.mySetCreate();
+            m.DBimport.mySet.Tables.Add("IK_ELOADOK").Columns.Add("Megnevezes");
+            m.DBimport.mySet.Tables["IK_ELOADOK"].Rows.Add("Pelvedex Péter");
+            try
+            {
+                typeof(ctrlPelvedexMigrator).GetMethod("importUsers", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, null);
+                Assert.IsFalse(Program.Bejelentkezes("user1", "1234"));
+            }
+            finally { Sql("delete from users where teljes_nev='Pelvedex Péter'"); }
+        }
     }
 }

@@ -213,8 +213,8 @@ namespace e_iktat
             foreach (DataRow r in importTabla.Rows)
             {
                 // Staff without a name are skipped, and existing users are matched by full name.
-                // New logins are numbered from 1 in each run, and each new user gets a fixed
-                // initial password and is active.
+                // New logins are numbered from 1 in each run, and each new user gets a random
+                // password, which the administrator resets, and is active.
                 if (r.IsNull("Megnevezes")) { continue; }
                 if (r["Megnevezes"].ToString() == "") { continue; }
                 s = r["Megnevezes"].ToString();
@@ -231,7 +231,7 @@ namespace e_iktat
                     userRow["teljes_nev"] = s;
                     userid++;
                     userRow["login_nev"] = "user" + userid;
-                    userRow["passw"] = "1234";
+                    userRow["passw"] = Guid.NewGuid().ToString();
                     userRow["aktiv"] = true;
 
                     TabEiktat_users.Rows.Add(userRow);
