@@ -224,8 +224,8 @@ namespace e_iktat.MENU_ITEMS.RENDSZER
                     manualRuninng = true;
                     this.SetFormEnabled(false);
 
-                    MigrationService.Instance.Migrate(false);
                     MigrationService.Instance.MigrationCompleted += this.Instance_MigrationCompleted;
+                    MigrationService.Instance.Migrate(false);
 
                     btnStartNow.Text = "Megszakítás";
                     chbMigrationStart.Enabled = false;
