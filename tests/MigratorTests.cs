@@ -2,11 +2,13 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using e_iktat;
 using MySql.Data.MySqlClient;
+using NPOI.HSSF.UserModel;
 using NUnit.Framework;
 
 namespace eiktat.Tests
@@ -203,6 +205,44 @@ namespace eiktat.Tests
                 Assert.IsFalse(Program.Bejelentkezes("user1", "1234"));
             }
             finally { Sql("delete from users where teljes_nev='Pelvedex Péter'"); }
+        }
+
+        [Test, Timeout(120000)]
+        public void DradezoExcel_PutsTheSendersNameTailIntoItsOwnRecordsNote()
+        {
+            string[] fejlec = { "IKTATÓSZÁM", "ÉV", "IKTATÓKÖNYV", "FŐSZÁM", "ALSZÁM", "KÜLDŐ/CÍMZETT NEVE", "IKTATÓKÖNYV_AZONOSÍTÓ", "LEZÁRVA?",
+                "IND_ESEMÉNY_IDEJE", "IKTATÁS_IDEJE", "ÜGY_HATÁRIDEJE", "ÜGY_ELINTÉZÉSI_IDEJE", "ÁLLAPOT", "VONALKÓD", "ELŐIRAT", "TÁRGY",
+                "ÜGYIRAT TÁRGYA", "K_ADATOK", "MEGJEGYZÉS", "UTASÍTÁS", "FELJEGYZÉS", "IRATTÍPUS", "INDÍTÓ_ESEMÉNY", "IKTATTA",
+                "KÜLDŐ/CÍMZETT CÍME", "KÜLDŐ/CÍMZETT", "IT JEL", "ÜGYINTÉZŐ", "SZERVEZET", "ÜGYFÉL", "ÜGYFÉL CÍME", "TÁRGYSZAVAK", "HS_KÓD" };
+            string[][] sorok = { fejlec, new[] { "1/1987", "1987", Konyv, "1", "1", "Teszt Elek/Titkárság" }, new[] { "2/1987", "1987", Konyv, "2", "1", "Új Ügyfél Bt." } };
+            HSSFWorkbook book = new HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet lap = book.CreateSheet("Sheet1");
+            for (int r = 0; r < sorok.Length; r++)
+            {
+                NPOI.SS.UserModel.IRow sor = lap.CreateRow(r);
+                for (int c = 0; c < sorok[r].Length; c++) sor.CreateCell(c).SetCellValue(sorok[r][c]);
+            }
+            using (FileStream fs = File.Create(Path.Combine(dir, "iratok.xls"))) book.Write(fs);
+            ctrlDradezoExcel m = new ctrlDradezoExcel();
+            DataTable config = new DataTable();
+            config.Columns.Add("nev");
+            config.Rows.Add("iratok.xls");
+            typeof(ctrlDradezoExcel).GetField("TabConfig", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, config);
+            typeof(ctrlDradezoExcel).GetField("rootDir", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, dir);
+            Indit(m);
+
+            DataTable t = Select("select megjegyzes from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k) order by foszam");
+            Assert.AreEqual("Titkárság|", t.Rows[0][0] + "|" + t.Rows[1][0]);
+        }
+
+        /// <summary>Runs the import, answering its question (whether to link the earlier and later documents) with No.</summary>
+        static void Indit(ctrlBaseMigrator m)
+        {
+            Timer nem = new Timer { Interval = 200 };
+            nem.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "KÉRDÉS").ToArray()) f.DialogResult = DialogResult.No; };
+            nem.Start();
+            try { m.baseBtnStart_Click(m, EventArgs.Empty); }
+            finally { nem.Stop(); }
         }
     }
 }

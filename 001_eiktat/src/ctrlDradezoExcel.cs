@@ -333,23 +333,6 @@ namespace e_iktat
                                     sor["ugyirat_targya"] = b_tmpStr1;
                                 }
 
-                                // These two notes are filled further down from the tail of the
-                                // sender and client names. Here they still hold the previous
-                                // record's values, so each record's note starts with what the
-                                // record before it carried. The client note is appended only when
-                                // it is non-empty and differs from the sender note.
-                                if (megjelegyzesIN != megjelegyzesK && megjelegyzesK.Length > 0)
-                                    megjelegyzesIN = megjelegyzesIN + " " + megjelegyzesK;
-                                
-                                // Empty parts leave doubled spaces inside the text; the trim below
-                                // removes only the leading and trailing ones.
-                                sor["megjegyzes"] =  megjelegyzesIN + " " +
-                                                     sorImp["K_ADATOK"].ToString().Trim() + " " +
-                                                     sorImp["MEGJEGYZÉS"].ToString().Trim() + " " +
-                                                     sorImp["UTASÍTÁS"].ToString().Trim() + " " +
-                                                     sorImp["FELJEGYZÉS"].ToString().Trim();
-                                sor["megjegyzes"] = ((string)sor["megjegyzes"]).Trim();
-
                                 b_tmpStr1 = sorImp["IRATTÍPUS"].ToString().Trim();
                                 if (b_tmpStr1 != "")
                                 {
@@ -372,8 +355,8 @@ namespace e_iktat
                                     sor["erkezteto_user_id"] = b_actUserId;
                                 }
 
-                                // This is cleared only after the note above has been built, so the
-                                // sender tail collected next carries into the following record.
+                                // Cleared for each record, so a sender name without a tail
+                                // leaves no note from the record before.
                                 megjelegyzesIN = "";
                                 b_actKuldoNev = sorImp["KÜLDŐ/CÍMZETT NEVE"].ToString();
                                 if (b_actKuldoNev != "")
@@ -512,6 +495,21 @@ namespace e_iktat
                                  );
                                 }
                                 else sor["ugyfel_cimjegyzek_id"] = sor["kuldo_adatai_cimjegyzek_id"];
+
+                                // These two notes hold the tails of this record's sender and
+                                // client names, filled above. The client note is appended only
+                                // when it is non-empty and differs from the sender note.
+                                if (megjelegyzesIN != megjelegyzesK && megjelegyzesK.Length > 0)
+                                    megjelegyzesIN = megjelegyzesIN + " " + megjelegyzesK;
+                                
+                                // Empty parts leave doubled spaces inside the text; the trim below
+                                // removes only the leading and trailing ones.
+                                sor["megjegyzes"] =  megjelegyzesIN + " " +
+                                                     sorImp["K_ADATOK"].ToString().Trim() + " " +
+                                                     sorImp["MEGJEGYZÉS"].ToString().Trim() + " " +
+                                                     sorImp["UTASÍTÁS"].ToString().Trim() + " " +
+                                                     sorImp["FELJEGYZÉS"].ToString().Trim();
+                                sor["megjegyzes"] = ((string)sor["megjegyzes"]).Trim();
 
                                 // Birtokos adatok
                                 b_actUserNev = sorImp["IKTATTA"].ToString();
