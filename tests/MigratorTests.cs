@@ -235,6 +235,25 @@ namespace eiktat.Tests
             Assert.AreEqual("Titkárság|", t.Rows[0][0] + "|" + t.Rows[1][0]);
         }
 
+        [Test, Timeout(120000)]
+        public void EiktatToEiktat_TakesTheArrivalMethodFromItsOwnList()
+        {
+            DataTable imp = new DataTable();
+            foreach (string c in ("iktatoszam iktatas_eve iktatokonyv_nev foszam alszam is_gyujto_stilus lezarva storno irat_tipusa beerkezes_modja " +
+                "erkezteto_ugyintezo kuldo_adatai_nev kuldo_adatai_varos kuldo_adatai_iranyitoszam kuldo_adatai_utca_hsz iktato_ugyintezo irattari_jel " +
+                "ugyintezo szervezet_osztaly expedialo_ugyintezo expedialas_modja ugyfel_nev ugyfel_varos ugyfel_iranyitoszam ugyfel_cim cimzett_nev " +
+                "cimzett_varos cimzett_iranyitoszam cimzett_cim birtoklo_ugyintezo targyszo a_adatlap_irattari_jel a2 a3 a4 a5 a6 a7 a8").Split(' '))
+                imp.Columns.Add(c);
+            DataRow r = imp.Rows.Add("1/1987", "1987", Konyv, "1", "1");
+            r["beerkezes_modja"] = "Postai úton";
+            ctrlEiktatToEiktat m = new ctrlEiktatToEiktat();
+            typeof(ctrlEiktatToEiktat).GetField("TabImp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, imp);
+            Indit(m);
+
+            Assert.AreEqual(Select("select id from torzsadatok where nev='Postai úton' and tipus_id='B49CAF1D-38A4-4870-986B-ECB8F0668284'").Rows[0][0],
+                Select("select beerkezes_modja_id from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)").Rows[0][0]);
+        }
+
         /// <summary>Runs the import, answering its question (whether to link the earlier and later documents) with No.</summary>
         static void Indit(ctrlBaseMigrator m)
         {

@@ -213,9 +213,7 @@ namespace e_iktat
 
                     if ((b_tmpStr1 = r["beerkezes_modja"].ToString().Trim()) != "")
                     {
-                        // This lookup passes the category "Irat típusa", the same as the
-                        // document-type lookup above, not a category of its own.
-                        nr["beerkezes_modja_id"] = baseAddOrSelect_TORZSADAT_AND_BackGuid("Irat típusa", b_tmpStr1);
+                        nr["beerkezes_modja_id"] = baseAddOrSelect_TORZSADAT_AND_BackGuid("Beérkezés módja", b_tmpStr1);
                     }
                     #endregion -- beerkezes_modja_id
 
