@@ -238,20 +238,31 @@ namespace eiktat.Tests
         [Test, Timeout(120000)]
         public void EiktatToEiktat_TakesTheArrivalMethodFromItsOwnList()
         {
+            Assert.AreEqual(Select("select id from torzsadatok where nev='Postai úton' and tipus_id='B49CAF1D-38A4-4870-986B-ECB8F0668284'").Rows[0][0],
+                ImportEiktatToEiktat("beerkezes_modja", "Postai úton")["beerkezes_modja_id"]);
+        }
+
+        [Test, Timeout(120000)]
+        public void EiktatToEiktat_StoresTheDispatchMethod()
+        {
+            Assert.AreEqual(Select("select id from torzsadatok where nev='Posta' and tipus_id='53C7E843-40C5-402C-9499-CD689BC586A2'").Rows[0][0],
+                ImportEiktatToEiktat("expedialas_modja", "Posta")["expedialas_modja_id"]);
+        }
+
+        /// <summary>Imports one document of the book with one further column filled; returns its row.</summary>
+        DataRow ImportEiktatToEiktat(string oszlop, string ertek)
+        {
             DataTable imp = new DataTable();
             foreach (string c in ("iktatoszam iktatas_eve iktatokonyv_nev foszam alszam is_gyujto_stilus lezarva storno irat_tipusa beerkezes_modja " +
                 "erkezteto_ugyintezo kuldo_adatai_nev kuldo_adatai_varos kuldo_adatai_iranyitoszam kuldo_adatai_utca_hsz iktato_ugyintezo irattari_jel " +
                 "ugyintezo szervezet_osztaly expedialo_ugyintezo expedialas_modja ugyfel_nev ugyfel_varos ugyfel_iranyitoszam ugyfel_cim cimzett_nev " +
                 "cimzett_varos cimzett_iranyitoszam cimzett_cim birtoklo_ugyintezo targyszo a_adatlap_irattari_jel a2 a3 a4 a5 a6 a7 a8").Split(' '))
                 imp.Columns.Add(c);
-            DataRow r = imp.Rows.Add("1/1987", "1987", Konyv, "1", "1");
-            r["beerkezes_modja"] = "Postai úton";
+            imp.Rows.Add("1/1987", "1987", Konyv, "1", "1")[oszlop] = ertek;
             ctrlEiktatToEiktat m = new ctrlEiktatToEiktat();
             typeof(ctrlEiktatToEiktat).GetField("TabImp", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, imp);
             Indit(m);
-
-            Assert.AreEqual(Select("select id from torzsadatok where nev='Postai úton' and tipus_id='B49CAF1D-38A4-4870-986B-ECB8F0668284'").Rows[0][0],
-                Select("select beerkezes_modja_id from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)").Rows[0][0]);
+            return Select("select * from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)").Rows[0];
         }
 
         /// <summary>Runs the import, answering its question (whether to link the earlier and later documents) with No.</summary>

@@ -321,9 +321,7 @@ namespace e_iktat
 
                     if ((b_tmpStr1 = r["expedialas_modja"].ToString().Trim()) != "")
                     {
-                        // The dispatch method's lookup result is written into irat_tipusa_id,
-                        // overwriting the document type set above when both cells are filled.
-                        nr["irat_tipusa_id"] = baseAddOrSelect_TORZSADAT_AND_BackGuid("Expediálás módok", b_tmpStr1);
+                        nr["expedialas_modja_id"] = baseAddOrSelect_TORZSADAT_AND_BackGuid("Expediálás módok", b_tmpStr1);
                     }
                     #endregion -- expedialas_modja_id
 
