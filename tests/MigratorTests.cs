@@ -265,6 +265,26 @@ namespace eiktat.Tests
             return Select("select * from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)").Rows[0];
         }
 
+        [Test, Timeout(120000)]
+        public void Iktatas2001Laton_ImportsAYearWithoutItsFirstSubEntryFile()
+        {
+            Encoding e = Encoding.GetEncoding(1250);
+            File.WriteAllLines(Path.Combine(dir, "1987-TOMB.txt"), new[] { "Sorszám\tElőadó\tTárgy\tIrattári_jel", "5\t\tKérelem\t" }, e);
+            File.WriteAllLines(Path.Combine(dir, "1987-t2.txt"), new[] { "Sorszám\tÉrkezett\tBeküldő_neve\tAz_irat_száma\tMellékletek_darabszáma\tKezelési_feljegyzések\tHatáridő",
+                "5\t1987.03.02.\t\t\t\t\t" }, e);
+            ctrlIktatas2001LatonMigrator m = new ctrlIktatas2001LatonMigrator();
+            DataTable config = new DataTable();
+            config.Columns.Add("foszam");
+            config.Columns.Add("ikt_ev", typeof(int));
+            config.Rows.Add("1987-TOMB.txt", 1987);
+            typeof(ctrlIktatas2001LatonMigrator).GetField("TabConfig", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, config);
+            typeof(ctrlIktatas2001LatonMigrator).GetField("workDir", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, dir);
+            Indit(m);
+
+            DataTable t = Select("select foszam, alszam from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)");
+            Assert.AreEqual("5 2", t.Rows[0]["foszam"] + " " + t.Rows[0]["alszam"]);
+        }
+
         /// <summary>Runs the import, answering its question (whether to link the earlier and later documents) with No.</summary>
         static void Indit(ctrlBaseMigrator m)
         {

@@ -384,12 +384,12 @@ namespace e_iktat
 
             TableTrimer(TabImp);
 
-            // The -t1 file must exist. Its columns define the extra columns below, and index 1 is
-            // not null-checked.
+            // The first sub-entry file present (normally -t1) defines the extra columns below; a
+            // missing file leaves its slot null.
             loadAlszamTables(b_actEv);
+            DataTable alszamMinta = Array.Find(TabsAlszamok, t => t != null) ?? new DataTable();
 
-
-            foreach (DataColumn col in TabsAlszamok[1].Columns)
+            foreach (DataColumn col in alszamMinta.Columns)
             {
                 if (col.ColumnName == "Sorszám")
                 {
