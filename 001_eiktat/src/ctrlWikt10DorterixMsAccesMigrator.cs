@@ -303,13 +303,14 @@ namespace e_iktat
                      * 2009 ig 3 szám 2010től 4 szám
                      * */
                     b_irattari_id = System.Guid.Empty;
+                    // An empty or non-numeric year field gives the year of the file pair.
+                    short evszam;
+                    if (!System.Int16.TryParse(rFoSz["Évszám"].ToString(), out evszam)) evszam = (short)b_actEv;
                     if (!(rFoSz.IsNull("Irattári jel")) && (rFoSz["Irattári jel"].ToString().Length >= 4 ||
-                        (rFoSz["Irattári jel"].ToString().Length == 3 && System.Int16.Parse(rFoSz["Évszám"].ToString()) <= 2009)))
+                        (rFoSz["Irattári jel"].ToString().Length == 3 && evszam <= 2009)))
                     {
-                        // The year field must hold a number that fits in Int16, otherwise parsing
-                        // throws and the whole import stops.
-                        if (System.Int16.Parse(rFoSz["Évszám"].ToString()) > 2009)
-                            b_getAgazatiIrattiGuidFromIrattariJel(rFoSz["Irattári jel"].ToString().Substring(0, 4), rFoSz["Évszám"].ToString());
+                        if (evszam > 2009)
+                            b_getAgazatiIrattiGuidFromIrattariJel(rFoSz["Irattári jel"].ToString().Substring(0, 4), evszam.ToString());
                         else b_getAgazatiIrattiGuidFromIrattariJel(rFoSz["Irattári jel"].ToString().Substring(0, 3));
                         if (b_irattari_id != System.Guid.Empty)
                         {
