@@ -285,6 +285,58 @@ namespace eiktat.Tests
             Assert.AreEqual("5 2", t.Rows[0]["foszam"] + " " + t.Rows[0]["alszam"]);
         }
 
+        [Test, Timeout(120000)]
+        public void EiktatWebToEiktatWin_StoresTheOwnerApartFromTheCaseOfficer()
+        {
+            // An e-iktat web database with one document whose owner is the administrator and which has no case officer.
+            Sql("IF db_id(N'eiktatweb_teszt') IS NOT NULL DROP DATABASE [eiktatweb_teszt]");
+            Sql("CREATE DATABASE [eiktatweb_teszt]");
+            Guid city = Guid.NewGuid();
+            try
+            {
+                using (SqlConnection c = new SqlConnection(ConnStr.Replace("Catalog=eiktat;", "Catalog=eiktatweb_teszt;")))
+                using (SqlCommand cmd = new SqlCommand(
+                    "create table iratok (id int, ugyirat_id int, city_id uniqueidentifier, alszam int, irat_tipusa_id int, beerkezes_modja_id int, " +
+                    "erkezteto_user_id int, kuldo_adatai_cimjegyzek_id int, iktato_user_id int, ugyfel_cimjegyzek_id int, birtoklo_user_id int, storno bit, " +
+                    "irat_iranya int, beerkezes_idopontja datetime, iktatas_idopontja datetime, letrehozas_datuma datetime, erkeztetesi_azonosito nvarchar(50), " +
+                    "kuldo_iktatoszama nvarchar(50), irat_targya nvarchar(50), mellekletek_szama int, eloirat_iktatoszam nvarchar(50), elintezes_idopontja datetime, " +
+                    "irat_jellege bit, intezesi_hatarido datetime, megjegyzes nvarchar(50), hatarido datetime, utoirat nvarchar(50), is_gyujto_stilus bit); " +
+                    "create table ugyiratok (id int, foszam int, iktatokonyv_id int, osztaly_id int, agazati_besorolas_id int, irattari_tetel_id int, " +
+                    "ugyintezo_user_id int, targyszavak_id int, ugyirat_targya nvarchar(50)); " +
+                    "create table iktatokonyvek (id int, nev nvarchar(50), ev int, egyedi_azon nvarchar(50)); create table osztalyok (id int, nev nvarchar(50)); " +
+                    "create table agazati_besorolasok (id int, kod nvarchar(50)); create table irattari_tetelek (id int, nev nvarchar(50)); " +
+                    "create table torzsadatok (id int, nev nvarchar(50)); create table targyszavak (id int, nev nvarchar(50)); " +
+                    "create table users (id int, nev nvarchar(50), login_nev nvarchar(50)); create table telepulesek (id int, nev nvarchar(50), iranyitoszam int); " +
+                    "create table cimjegyzek (id int, nev nvarchar(50), telepules_id int, utca_hsz nvarchar(50), egyeb_azonosito nvarchar(50)); " +
+                    "create table a_adatlapok (ugyirat_id int, alszam int, a2 int, a3 int, a4 int, a5 int, a6 int, a7 int, a8 int, a9 int, a10 int); " +
+                    "insert into users values (1, 'Rendszergazda', 'admin'); insert into iktatokonyvek values (1, 'Iktatókönyv1987', 1987, ''); " +
+                    "insert into ugyiratok (id, foszam, iktatokonyv_id) values (1, 12, 1); " +
+                    "insert into iratok (id, ugyirat_id, city_id, alszam, birtoklo_user_id, storno, irat_iranya, iktatas_idopontja, irat_jellege, is_gyujto_stilus) " +
+                    "values (1, 1, @city, 1, 1, 0, 1, '1987-03-02', 0, 0)", c))
+                {
+                    cmd.Parameters.AddWithValue("@city", city);
+                    c.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                ctrlEiktatWebToEiktatWinMigrator m = new ctrlEiktatWebToEiktatWinMigrator();
+                m.b_DBimportServerName = "127.0.0.1,14330";
+                m.b_DBimportDBName = "eiktatweb_teszt";
+                Assert.IsTrue(m.baseConnectImportDB());
+                typeof(ctrlEiktatWebToEiktatWinMigrator).GetField("guid_sel_web_city_guid", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(m, city);
+                Indit(m);
+            }
+            finally
+            {
+                // the import takes the book name without its spaces
+                Sql("update iktatokonyvek set nev=@k where nev='Iktatókönyv1987'");
+                Sql("DROP DATABASE [eiktatweb_teszt]");
+            }
+
+            DataTable t = Select("select birtoklo_user_id, ugyintezo_user_id from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k)");
+            Assert.AreEqual(Select("select id from users where login_nev='admin'").Rows[0][0], t.Rows[0]["birtoklo_user_id"]);
+            Assert.AreEqual(DBNull.Value, t.Rows[0]["ugyintezo_user_id"]);
+        }
+
         /// <summary>Runs the import, answering its question (whether to link the earlier and later documents) with No.</summary>
         static void Indit(ctrlBaseMigrator m)
         {

@@ -220,7 +220,7 @@ namespace e_iktat
                 if ((b_actUserNev = rowImp["birtoklo_nev"].ToString()) != "") 
                 {
                     b_actUserId = b_AddOrSelectUser_BackGuidByTeljesNev(b_actUserNev, rowImp["birtoklo_login"].ToString(),""); 
-                    rowEiktat_iratok["ugyintezo_user_id"] = b_actUserId;
+                    rowEiktat_iratok["birtoklo_user_id"] = b_actUserId;
                 }
 
                 rowEiktat_iratok["ugyintezesi_hatarido"] = rowImp["intezesi_hatarido"];
