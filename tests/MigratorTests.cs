@@ -17,16 +17,19 @@ namespace eiktat.Tests
     /// Import from a legacy system (FmSysAdatImport) through the Magic Miktató converter: its two
     /// fixed-width DOS text exports are written here and imported into the e-iktat database of the
     /// SQL Server stand-in (stubs/db.sh start); and through the Netteam regiszter converter from a
-    /// MySQL database on MariaDB (stubs/mariadb.sh start, which stubs/db.sh calls).
+    /// MySQL database on MariaDB (stubs/mariadb.sh start, which stubs/db.sh calls); and through the
+    /// eWINIKTAT converter from a source database made on the stand-in.
     /// </summary>
     [TestFixture]
     public class MigratorTests
     {
         const string ConnStr = "Data Source=127.0.0.1,14330;Initial Catalog=eiktat;User ID=eiktat;Pwd=eiktat";
         const string Konyv = "Iktatókönyv 1987";
+        static readonly Guid Agazat = new Guid("A2224082-1E11-4782-8DCD-93C7DB634ED6");   // the seed's sector A1
         const string MariaDb = "Data Source=127.0.0.1;Port=13306;User Id=eiktat;Password=eiktat";
         string dir;
         object erkeztetoSzamlalo;
+        DataTable jelek;
 
         [SetUp]
         public void SetUp()
@@ -36,6 +39,7 @@ namespace eiktat.Tests
             Assert.IsTrue(Program.Bejelentkezes("admin", "admin"));
             Program.BeallitasokBetoltese();
             erkeztetoSzamlalo = Select("select act_erkeztetesi_azon from cities").Rows[0][0];
+            jelek = Select("select id, irattari_jel from irattari_tetelek where evszam>=2010");   // the eWINIKTAT import rewrites them
             dir = Path.Combine(Path.GetTempPath(), "magic" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
         }
@@ -49,6 +53,9 @@ namespace eiktat.Tests
             Sql("delete from iktatokonyvek where nev=@k");
             Sql("delete from cimjegyzek where nev in ('Teszt Elek', 'Új Ügyfél Bt.')");
             Sql("update cities set act_erkeztetesi_azon=@a", new SqlParameter("@a", erkeztetoSzamlalo));
+            Sql("delete from irattari_tetelek where evszam=1987");
+            foreach (DataRow r in jelek.Rows)
+                Sql("update irattari_tetelek set irattari_jel=@j where id=@id", new SqlParameter("@j", r["irattari_jel"]), new SqlParameter("@id", r["id"]));
             Directory.Delete(dir, true);
         }
 
@@ -111,6 +118,51 @@ namespace eiktat.Tests
                 Assert.AreEqual(2, t.Rows[2]["a3"]);
             }
             finally { MariaDbSql("drop database netteam_teszt"); }
+        }
+
+        [Test, Timeout(120000)]
+        public void EWiniktat_KeepsThePre2010ItemsOfOtherCities()
+        {
+            Guid masik = Guid.NewGuid();
+            Sql("insert into irattari_tetelek (id, city_id, agazati_jel_id, sorszam, evszam, irattari_jel) values (@id, @id, @a, 1, 2005, 'M-15')",
+                new SqlParameter("@id", masik), new SqlParameter("@a", Agazat));
+            try
+            {
+                EWiniktatImport();
+                Assert.AreEqual(1, Select("select id from irattari_tetelek where id='" + masik + "'").Rows.Count);
+            }
+            finally { Sql("delete from irattari_tetelek where id=@id", new SqlParameter("@id", masik)); }
+        }
+
+        /// <summary>
+        /// Imports tests/data/ewiniktat.sql, loaded into a database of its own, through the eWINIKTAT converter; the
+        /// messages are answered no.
+        /// </summary>
+        void EWiniktatImport()
+        {
+            string db = "ewiniktat_" + Guid.NewGuid().ToString("N"), src = ConnStr.Replace("Catalog=eiktat;", "Catalog=" + db + ";");
+            Sql("create database " + db);
+            Timer nem = new Timer { Interval = 200 };
+            nem.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.DialogResult = DialogResult.No; };
+            try
+            {
+                using (SqlConnection c = new SqlConnection(src))
+                using (SqlCommand cmd = new SqlCommand(File.ReadAllText(Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "data", "ewiniktat.sql")), c))
+                {
+                    c.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                ctrleWebiktatMigrator m = new ctrleWebiktatMigrator();
+                ((Control)m.txtBackupFile).Text = src;
+                nem.Start();
+                m.baseBtnStart_Click(m, EventArgs.Empty);
+            }
+            finally
+            {
+                nem.Stop();
+                SqlConnection.ClearAllPools();
+                Sql("drop database " + db);
+            }
         }
 
         /// <summary>FSZFEJ.TXT line: főszám at 3, year at 9, filing date at 34, client at 71, subject at 248.</summary>

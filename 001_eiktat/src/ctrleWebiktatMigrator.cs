@@ -133,10 +133,10 @@ namespace e_iktat
             iratbetoltesis = false;
             baseINIT_and_load_eiktat();
             iratbetoltesis = true;
-            // Pre-2010 filing-plan items are dropped unless their sorszam is 0. Items that
-            // uj_irattari_beszurasa inserts always have sorszam 0, so those survive a re-run.
-            string cmdweb = "Delete irattari_tetelek Where evszam<2010 and sorszam<>0";
-            DBeiktat.doSQLBackErr(cmdweb);
+            // This city's pre-2010 filing-plan items are dropped unless their sorszam is 0. Items
+            // that uj_irattari_beszurasa inserts always have sorszam 0, so those survive a re-run.
+            string cmdweb = "Delete irattari_tetelek Where evszam<2010 and sorszam<>0 and city_id=@p0";
+            ParamSQL.Exec(cmdweb, b_city_id);
             // Rebuilds the mark of every 2010+ item from its first four characters, then a
             // retention suffix, then an archive-handover suffix. Example: "A123/x/y" with
             // selejtezhetosegi_kod 3 and a null leveltarba_adhatasi_beallitas becomes
