@@ -134,6 +134,22 @@ namespace eiktat.Tests
             finally { Sql("delete from irattari_tetelek where id=@id", new SqlParameter("@id", masik)); }
         }
 
+        [Test, Timeout(120000)]
+        public void EWiniktat_KeepsTheMarksItDoesNotRebuild()
+        {
+            Guid sajat = Guid.NewGuid(), masik = Guid.NewGuid();
+            Sql("insert into irattari_tetelek (id, city_id, agazati_jel_id, sorszam, evszam, selejtezhetosegi_kod, irattari_jel) " +
+                "values (@s, @c, @a, 1, 2015, '99', 'X123/a/b'), (@m, @m, @a, 1, 2015, '3', 'Y456/a/b')", new SqlParameter("@s", sajat),
+                new SqlParameter("@m", masik), new SqlParameter("@c", Program.g_Settings.actCityID), new SqlParameter("@a", Agazat));
+            try
+            {
+                EWiniktatImport();
+                DataTable t = Select("select irattari_jel from irattari_tetelek where id in ('" + sajat + "', '" + masik + "') order by irattari_jel");
+                Assert.AreEqual("X123/a/b Y456/a/b", t.Rows[0][0] + " " + t.Rows[1][0]);
+            }
+            finally { Sql("delete from irattari_tetelek where id in (@s, @m)", new SqlParameter("@s", sajat), new SqlParameter("@m", masik)); }
+        }
+
         /// <summary>
         /// Imports tests/data/ewiniktat.sql, loaded into a database of its own, through the eWINIKTAT converter; the
         /// messages are answered no.

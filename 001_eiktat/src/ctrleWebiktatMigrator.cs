@@ -137,13 +137,13 @@ namespace e_iktat
             // that uj_irattari_beszurasa inserts always have sorszam 0, so those survive a re-run.
             string cmdweb = "Delete irattari_tetelek Where evszam<2010 and sorszam<>0 and city_id=@p0";
             ParamSQL.Exec(cmdweb, b_city_id);
-            // Rebuilds the mark of every 2010+ item from its first four characters, then a
+            // Rebuilds the marks of this city's 2010+ items from their first four characters, then a
             // retention suffix, then an archive-handover suffix. Example: "A123/x/y" with
             // selejtezhetosegi_kod 3 and a null leveltarba_adhatasi_beallitas becomes
             // "A123/10/HN". A code that no WHEN branch matches makes its CASE yield NULL, and the
-            // whole concatenation then becomes NULL.
-            cmdweb = "update irattari_tetelek set irattari_jel= substring(irattari_jel,1,4)+ CASE WHEN selejtezhetosegi_kod=0 THEN '/NS' WHEN selejtezhetosegi_kod=10 THEN '/1' WHEN selejtezhetosegi_kod=1 THEN '/2' WHEN selejtezhetosegi_kod=11 THEN '/3' WHEN selejtezhetosegi_kod=2 THEN '/5' WHEN selejtezhetosegi_kod=12 THEN '/6' WHEN selejtezhetosegi_kod=8 THEN '/8' WHEN selejtezhetosegi_kod=3 THEN '/10' WHEN selejtezhetosegi_kod=4 THEN '/15' WHEN selejtezhetosegi_kod=20 THEN '/20' WHEN selejtezhetosegi_kod=25 THEN '/25' WHEN selejtezhetosegi_kod=5 THEN '/30' WHEN selejtezhetosegi_kod=50 THEN '/50' WHEN selejtezhetosegi_kod=6 THEN '/75' END + CASE WHEN leveltarba_adhatasi_beallitas is null THEN '/HN' WHEN leveltarba_adhatasi_beallitas=0 THEN '/HN' WHEN leveltarba_adhatasi_beallitas=1 THEN '/1' WHEN leveltarba_adhatasi_beallitas=2 THEN '/2' WHEN leveltarba_adhatasi_beallitas=3 THEN '/15' WHEN leveltarba_adhatasi_beallitas=5 THEN '/5' WHEN leveltarba_adhatasi_beallitas=30 THEN '/30' END where evszam>=2010 ";
-            DBeiktat.doSQLBackErr(cmdweb);
+            // item then keeps its mark.
+            cmdweb = "update irattari_tetelek set irattari_jel= isnull(substring(irattari_jel,1,4)+ CASE WHEN selejtezhetosegi_kod=0 THEN '/NS' WHEN selejtezhetosegi_kod=10 THEN '/1' WHEN selejtezhetosegi_kod=1 THEN '/2' WHEN selejtezhetosegi_kod=11 THEN '/3' WHEN selejtezhetosegi_kod=2 THEN '/5' WHEN selejtezhetosegi_kod=12 THEN '/6' WHEN selejtezhetosegi_kod=8 THEN '/8' WHEN selejtezhetosegi_kod=3 THEN '/10' WHEN selejtezhetosegi_kod=4 THEN '/15' WHEN selejtezhetosegi_kod=20 THEN '/20' WHEN selejtezhetosegi_kod=25 THEN '/25' WHEN selejtezhetosegi_kod=5 THEN '/30' WHEN selejtezhetosegi_kod=50 THEN '/50' WHEN selejtezhetosegi_kod=6 THEN '/75' END + CASE WHEN leveltarba_adhatasi_beallitas is null THEN '/HN' WHEN leveltarba_adhatasi_beallitas=0 THEN '/HN' WHEN leveltarba_adhatasi_beallitas=1 THEN '/1' WHEN leveltarba_adhatasi_beallitas=2 THEN '/2' WHEN leveltarba_adhatasi_beallitas=3 THEN '/15' WHEN leveltarba_adhatasi_beallitas=5 THEN '/5' WHEN leveltarba_adhatasi_beallitas=30 THEN '/30' END, irattari_jel) where evszam>=2010 and city_id=@p0";
+            ParamSQL.Exec(cmdweb, b_city_id);
 
             // The cached table is reloaded after the SQL updates above, so that in-memory lookups
             // match the database. Only this city's items are loaded.
