@@ -150,6 +150,18 @@ namespace eiktat.Tests
             finally { Sql("delete from irattari_tetelek where id in (@s, @m)", new SqlParameter("@s", sajat), new SqlParameter("@m", masik)); }
         }
 
+        [Test, Timeout(120000)]
+        public void EWiniktat_LinksADocumentToTheItemInsertedForIt()
+        {
+            Sql("insert into irattari_tetelek (id, city_id, agazati_jel_id, sorszam, evszam, irattari_jel) values (newid(), @c, @a, 0, 1987, '101/A1/3/HN')",
+                new SqlParameter("@c", Program.g_Settings.actCityID), new SqlParameter("@a", Agazat));
+            EWiniktatImport();
+            DataTable t = Select("select t.irattari_jel from iratok i left join irattari_tetelek t on t.id = i.irattari_tetel_id " +
+                "where i.iktatokonyv_id in (select id from iktatokonyvek where nev=@k) order by i.foszam");
+            Assert.AreEqual("101/A1/3/HN", t.Rows[0][0]);
+            Assert.AreNotEqual("101/A1/3/HN", t.Rows[1][0], "the document of item 102 is linked to item 101");
+        }
+
         /// <summary>
         /// Imports tests/data/ewiniktat.sql, loaded into a database of its own, through the eWINIKTAT converter; the
         /// messages are answered no.

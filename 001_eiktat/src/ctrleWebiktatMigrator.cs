@@ -621,7 +621,8 @@ namespace e_iktat
             }
         }
         /// <summary>
-        /// Inserts a pre-2010 filing-plan item with sorszam 0, which the DO_CONVERT cleanup keeps.
+        /// Inserts a pre-2010 filing-plan item with sorszam 0, which the DO_CONVERT cleanup keeps,
+        /// and sets b_irattari_id to it (Guid.Empty when the insert failed).
         /// b_agazati_id is overwritten only when the sector code is found; otherwise it keeps its
         /// previous value.
         /// </summary>
@@ -651,6 +652,8 @@ namespace e_iktat
                         + " values (newid(),'" + Program.g_Settings.actCityID + "','" + b_agazati_id + "',0," + evszam + ",'" + ugykor.Replace("'", "''") + "','" + selejt.Replace("'", "''") + "','" + level.Replace("'", "''") + "','" + nev.Replace("'", "''") + "','" + irattar.Replace("'", "''") + "')";
             }
             DBeiktat.doSQLBackErr(cmdweb);
+            object id = ParamSQL.Scalar("Select id from irattari_tetelek Where city_id=@p0 and irattari_jel=@p1", b_city_id, irattar);
+            b_irattari_id = id == null ? Guid.Empty : (Guid)id;
         }
         /// <summary>
         /// A variant that resolves the item by its name instead of its number. Only items that have
