@@ -108,15 +108,15 @@ namespace e_iktat
                 agazat_tipus_id = (Guid)DBeiktat.eredmeny;
             }
 
-            // Pre-2010 items with a non-zero serial are removed; then the table is reloaded and
-            // the marks of items from 2010 on are rebuilt as the first four characters plus a
-            // disposal suffix and an archive suffix. A code outside either CASE list yields NULL,
-            // which makes the whole mark NULL.
-            strSQL = "Delete irattari_tetelek Where evszam<2010 and sorszam<>0";
-            DBeiktat.doSQLBackErr(strSQL);
+            // This city's pre-2010 items with a non-zero serial are removed; then the table is
+            // reloaded and the marks of its items from 2010 on are rebuilt as the first four
+            // characters plus a disposal suffix and an archive suffix. A code outside either CASE
+            // list yields NULL, and the item then keeps its mark.
+            strSQL = "Delete irattari_tetelek Where evszam<2010 and sorszam<>0 and city_id=@p0";
+            ParamSQL.Exec(strSQL, b_city_id);
             DBeiktat.mySetRefillTable("Select * from irattari_tetelek Where (city_id='" + b_city_id + "')", "irattari_tetelek");
-            strSQL = "update irattari_tetelek set irattari_jel= substring(irattari_jel,1,4)+ CASE WHEN selejtezhetosegi_kod=0 THEN '/NS' WHEN selejtezhetosegi_kod=10 THEN '/1' WHEN selejtezhetosegi_kod=1 THEN '/2' WHEN selejtezhetosegi_kod=11 THEN '/3' WHEN selejtezhetosegi_kod=2 THEN '/5' WHEN selejtezhetosegi_kod=12 THEN '/6' WHEN selejtezhetosegi_kod=8 THEN '/8' WHEN selejtezhetosegi_kod=3 THEN '/10' WHEN selejtezhetosegi_kod=4 THEN '/15' WHEN selejtezhetosegi_kod=20 THEN '/20' WHEN selejtezhetosegi_kod=25 THEN '/25' WHEN selejtezhetosegi_kod=5 THEN '/30' WHEN selejtezhetosegi_kod=50 THEN '/50' WHEN selejtezhetosegi_kod=6 THEN '/75' END + CASE WHEN leveltarba_adhatasi_beallitas is null THEN '/HN' WHEN leveltarba_adhatasi_beallitas=0 THEN '/HN' WHEN leveltarba_adhatasi_beallitas=1 THEN '/1' WHEN leveltarba_adhatasi_beallitas=2 THEN '/2' WHEN leveltarba_adhatasi_beallitas=3 THEN '/15' WHEN leveltarba_adhatasi_beallitas=5 THEN '/5' WHEN leveltarba_adhatasi_beallitas=30 THEN '/30' END where evszam>=2010 ";
-            DBeiktat.doSQLBackErr(strSQL);
+            strSQL = "update irattari_tetelek set irattari_jel= isnull(substring(irattari_jel,1,4)+ CASE WHEN selejtezhetosegi_kod=0 THEN '/NS' WHEN selejtezhetosegi_kod=10 THEN '/1' WHEN selejtezhetosegi_kod=1 THEN '/2' WHEN selejtezhetosegi_kod=11 THEN '/3' WHEN selejtezhetosegi_kod=2 THEN '/5' WHEN selejtezhetosegi_kod=12 THEN '/6' WHEN selejtezhetosegi_kod=8 THEN '/8' WHEN selejtezhetosegi_kod=3 THEN '/10' WHEN selejtezhetosegi_kod=4 THEN '/15' WHEN selejtezhetosegi_kod=20 THEN '/20' WHEN selejtezhetosegi_kod=25 THEN '/25' WHEN selejtezhetosegi_kod=5 THEN '/30' WHEN selejtezhetosegi_kod=50 THEN '/50' WHEN selejtezhetosegi_kod=6 THEN '/75' END + CASE WHEN leveltarba_adhatasi_beallitas is null THEN '/HN' WHEN leveltarba_adhatasi_beallitas=0 THEN '/HN' WHEN leveltarba_adhatasi_beallitas=1 THEN '/1' WHEN leveltarba_adhatasi_beallitas=2 THEN '/2' WHEN leveltarba_adhatasi_beallitas=3 THEN '/15' WHEN leveltarba_adhatasi_beallitas=5 THEN '/5' WHEN leveltarba_adhatasi_beallitas=30 THEN '/30' END, irattari_jel) where evszam>=2010 and city_id=@p0";
+            ParamSQL.Exec(strSQL, b_city_id);
 
             if (!doALL())
             {
