@@ -159,7 +159,7 @@ namespace eiktat.Tests
             DataTable t = Select("select t.irattari_jel from iratok i left join irattari_tetelek t on t.id = i.irattari_tetel_id " +
                 "where i.iktatokonyv_id in (select id from iktatokonyvek where nev=@k) order by i.foszam");
             Assert.AreEqual("101/A1/3/HN", t.Rows[0][0]);
-            Assert.AreNotEqual("101/A1/3/HN", t.Rows[1][0], "the document of item 102 is linked to item 101");
+            Assert.AreEqual("102/A1/3/HN", t.Rows[1][0]);
         }
 
         /// <summary>

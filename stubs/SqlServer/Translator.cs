@@ -138,7 +138,7 @@ static class Splitter
     /// Takes tokens up to the end of the statement: ';' or a keyword at depth 0 that starts another statement.
     static List<Tok> Take(List<Tok> t, ref int i, Tok first = null)
     {
-        var r = new List<Tok>(); int depth = 0, cases = 0; bool setSeen = false;
+        var r = new List<Tok>(); int depth = first != null && first.IsOp("(") ? 1 : 0, cases = 0; bool setSeen = false;
         bool update = first != null && first.Is("UPDATE"), insert = first != null && first.Is("INSERT"), alter = first != null && first.Is("ALTER");
         bool cursor = first != null && first.Is("DECLARE");
         for (; i < t.Count; i++)
