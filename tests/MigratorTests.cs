@@ -287,6 +287,20 @@ namespace eiktat.Tests
             finally { Sql("delete from users where teljes_nev='Pelvedex Péter'"); }
         }
 
+        [Test]
+        public void Import_AUserAddedWithoutAPasswordCannotLogInWithABlankOne()
+        {
+            ctrlBaseMigrator m = new ctrlBaseMigrator();
+            m.baseINIT_and_load_eiktat();
+            m.b_AddOrSelectUser_BackGuidByTeljesNev("Jelszó Nélküli", "jelszonelkuli", "");
+            try
+            {
+                m.baseSaveOrUpdateEiktatTable("users");
+                Assert.IsFalse(Program.Bejelentkezes("jelszonelkuli", ""));
+            }
+            finally { Sql("delete from users where login_nev='jelszonelkuli'"); }
+        }
+
         [Test, Timeout(120000)]
         public void DradezoExcel_PutsTheSendersNameTailIntoItsOwnRecordsNote()
         {

@@ -421,7 +421,8 @@ namespace e_iktat
 
         /// <summary>
         /// A user by full name; a new one gets the login name (the full name when empty) and the
-        /// password given. The password "nemaktivra" adds the user as inactive, without password.
+        /// password given, or a random one, which the administrator resets, when none is given. The
+        /// password "nemaktivra" adds the user as inactive, without password.
         /// </summary>
         public Guid b_AddOrSelectUser_BackGuidByTeljesNev(string teljes_nev, string login_nev, string passw)
         {
@@ -440,7 +441,7 @@ namespace e_iktat
             r["city_id"] = b_city_id;
             r["teljes_nev"] = teljes_nev;
             r["login_nev"] = string.IsNullOrEmpty(login_nev) ? teljes_nev : login_nev.Trim();
-            r["passw"] = aktiv ? (passw ?? "") : "";
+            r["passw"] = aktiv ? (string.IsNullOrEmpty(passw) ? Guid.NewGuid().ToString() : passw) : "";
             r["aktiv"] = aktiv;
             TabEiktat_users.Rows.Add(r);
             return id;
