@@ -162,6 +162,21 @@ namespace eiktat.Tests
             Assert.AreEqual("102/A1/3/HN", t.Rows[1][0]);
         }
 
+        [Test, Timeout(120000)]
+        public void EWiniktat_GivesADocumentTheSectorOfItsExistingItem()
+        {
+            Guid agazat = Guid.NewGuid();
+            Sql("insert into torzsadatok (id, tipus_id, nev, city_id, aktiv, kod) select @p, tipus_id, 'Teszt ágazat', city_id, 1, 'Z9' from torzsadatok where id=@a; " +
+                "insert into irattari_tetelek (id, city_id, agazati_jel_id, sorszam, evszam, irattari_jel) values (newid(), @c, @p, 0, 1987, '102/A1/3/HN')",
+                new SqlParameter("@p", agazat), new SqlParameter("@a", Agazat), new SqlParameter("@c", Program.g_Settings.actCityID));
+            try
+            {
+                EWiniktatImport();
+                Assert.AreEqual(agazat, Select("select agazati_besorolas_id from iratok where foszam=2 and iktatokonyv_id in (select id from iktatokonyvek where nev=@k)").Rows[0][0]);
+            }
+            finally { Sql("delete from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k); delete from irattari_tetelek where evszam=1987; delete from torzsadatok where id=@p", new SqlParameter("@p", agazat)); }
+        }
+
         /// <summary>
         /// Imports tests/data/ewiniktat.sql, loaded into a database of its own, through the eWINIKTAT converter; the
         /// messages are answered no.

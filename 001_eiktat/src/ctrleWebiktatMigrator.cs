@@ -600,6 +600,7 @@ namespace e_iktat
                     if (DBeiktat.eredmeny != null)
                     {
                         b_irattari_id = (Guid)DBeiktat.eredmeny;
+                        b_agazati_id = ParamSQL.Scalar("Select agazati_jel_id from irattari_tetelek Where id=@p0", b_irattari_id) as Guid? ?? Guid.Empty;
                     }
                     else
                     {
