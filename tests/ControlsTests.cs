@@ -373,7 +373,7 @@ namespace eiktat.Tests
         }
 
         [Test, Timeout(120000)]
-        public void Search_FiveSearchesInARowGiveTheSameHits()
+        public void Search_FiveSearchesInARowGiveTheSameHits_AndEachCaseStillHasARowToExpand()
         {
             Guid irat = Guid.NewGuid();
             int foszam = 900000 + new Random().Next(99999);
@@ -397,6 +397,8 @@ namespace eiktat.Tests
                         Application.DoEvents();
                         Assert.AreEqual(talalat, grid.Rows.Count);
                     }
+                    foreach (DataRow ugyirat in ((DataSet)grid.DataSource).Tables["ugyiratok"].Rows)
+                        Assert.IsNotEmpty(ugyirat.GetChildRows("ugyirat_irat"), "case " + ugyirat["Iktatószám"]);
                 }
             }
             finally { Sql("delete from iratok where id=@p0", irat); }
@@ -442,32 +444,6 @@ namespace eiktat.Tests
                 Assert.AreEqual("Gyűjtő i17 A", Sql("select nev from iktatokonyvek where id=@p0", a));
             }
             finally { ok.Stop(); Sql("delete from iktatokonyvek where id in (@p0, @p1)", a, b); }
-        }
-
-        [Test, Timeout(120000)]
-        public void Search_AfterASecondSearchEachCaseStillHasARowToExpand()
-        {
-            Guid irat = Guid.NewGuid();
-            int foszam = 900000 + new Random().Next(99999);
-            Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, ugyirat_targya, irat_iranya, iktatas_idopontja, Ido) values (@p0, @p1, @p2, @p3, 1, @p4, 'Keresés teszt', 1, @p5, @p5)",
-                irat, Program.g_Settings.actCityID, Konyv, foszam, foszam + "-1/teszt", DateTime.Now);
-            try
-            {
-                using (dlgKeresoMain dlg = new dlgKeresoMain())
-                {
-                    dlg.Show();
-                    Application.DoEvents();
-                    object kereso = F<object>(dlg, "ctrlKeresIktatottIratokDLG1");
-                    MethodInfo keres = kereso.GetType().GetMethod("doKeres", BindingFlags.Instance | BindingFlags.NonPublic);
-                    keres.Invoke(kereso, null);
-                    keres.Invoke(kereso, null);
-                    DataSet ds = (DataSet)F<Infragistics.Win.UltraWinGrid.UltraGrid>(kereso, "gridResult").DataSource;
-                    Assert.Greater(ds.Tables["ugyiratok"].Rows.Count, 0);
-                    foreach (DataRow ugyirat in ds.Tables["ugyiratok"].Rows)
-                        Assert.IsNotEmpty(ugyirat.GetChildRows("ugyirat_irat"), "case " + ugyirat["Iktatószám"]);
-                }
-            }
-            finally { Sql("delete from iratok where id=@p0", irat); }
         }
     }
 }
