@@ -43,7 +43,7 @@ namespace e_iktat
             FbConnection connection;
             try
             {
-                connection = new FbConnection("User=SYSDBA;Password=<firebird-password>;Database=" + filePath + ";DataSource=localhost;Port=3050;Dialect=3; Charset=WIN1250;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0;");
+                connection = new FbConnection("User=" + Properties.Settings.Default.FireBirdUser + ";Password=" + Properties.Settings.Default.FireBirdPassword + ";Database=" + filePath + ";DataSource=localhost;Port=3050;Dialect=3; Charset=WIN1250;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0;");
                 connection.Open();
             }
             catch (Exception)
@@ -332,7 +332,7 @@ namespace e_iktat
             if (table.Rows.Count == 0)
             {
                 Guid newID = Guid.NewGuid();
-                SQLInsertByText(string.Concat(new object[] { "insert into users (id, city_id, login_nev, teljes_nev, aktiv, asp_user_id, is_superadmin, passw) values ('", newID, "', '", cityID, "',@nev,@nev, 1, '", newID, "', 0, @nev)" }), TextParameter("@nev", nev));
+                SQLInsertByText(string.Concat(new object[] { "insert into users (id, city_id, login_nev, teljes_nev, aktiv, asp_user_id, is_superadmin, passw) values ('", newID, "', '", cityID, "',@nev,@nev, 1, '", newID, "', 0, @passw)" }), TextParameter("@nev", nev), TextParameter("@passw", Guid.NewGuid().ToString()));
                 return newID;
             }
             return new Guid(table.Rows[0][0].ToString());

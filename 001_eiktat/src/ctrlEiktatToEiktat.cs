@@ -213,9 +213,7 @@ namespace e_iktat
 
                     if ((b_tmpStr1 = r["beerkezes_modja"].ToString().Trim()) != "")
                     {
-                        // This lookup passes the category "Irat típusa", the same as the
-                        // document-type lookup above, not a category of its own.
-                        nr["beerkezes_modja_id"] = baseAddOrSelect_TORZSADAT_AND_BackGuid("Irat típusa", b_tmpStr1);
+                        nr["beerkezes_modja_id"] = baseAddOrSelect_TORZSADAT_AND_BackGuid("Beérkezés módja", b_tmpStr1);
                     }
                     #endregion -- beerkezes_modja_id
 
@@ -323,9 +321,7 @@ namespace e_iktat
 
                     if ((b_tmpStr1 = r["expedialas_modja"].ToString().Trim()) != "")
                     {
-                        // The dispatch method's lookup result is written into irat_tipusa_id,
-                        // overwriting the document type set above when both cells are filled.
-                        nr["irat_tipusa_id"] = baseAddOrSelect_TORZSADAT_AND_BackGuid("Expediálás módok", b_tmpStr1);
+                        nr["expedialas_modja_id"] = baseAddOrSelect_TORZSADAT_AND_BackGuid("Expediálás módok", b_tmpStr1);
                     }
                     #endregion -- expedialas_modja_id
 
