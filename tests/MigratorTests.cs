@@ -185,8 +185,6 @@ namespace eiktat.Tests
         {
             string db = "ewiniktat_" + Guid.NewGuid().ToString("N"), src = ConnStr.Replace("Catalog=eiktat;", "Catalog=" + db + ";");
             Sql("create database " + db);
-            Timer nem = new Timer { Interval = 200 };
-            nem.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) m.DialogResult = DialogResult.No; };
             try
             {
                 using (SqlConnection c = new SqlConnection(src))
@@ -197,12 +195,10 @@ namespace eiktat.Tests
                 }
                 ctrleWebiktatMigrator m = new ctrleWebiktatMigrator();
                 ((Control)m.txtBackupFile).Text = src;
-                nem.Start();
-                m.baseBtnStart_Click(m, EventArgs.Empty);
+                Indit(m);
             }
             finally
             {
-                nem.Stop();
                 SqlConnection.ClearAllPools();
                 Sql("drop database " + db);
             }
@@ -446,11 +442,11 @@ namespace eiktat.Tests
             Assert.AreEqual(DBNull.Value, t.Rows[0]["ugyintezo_user_id"]);
         }
 
-        /// <summary>Runs the import, answering its question (whether to link the earlier and later documents) with No.</summary>
+        /// <summary>Runs the import, answering its messages (e.g. whether to link the earlier and later documents) with No.</summary>
         static void Indit(ctrlBaseMigrator m)
         {
             Timer nem = new Timer { Interval = 200 };
-            nem.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "KÉRDÉS").ToArray()) f.DialogResult = DialogResult.No; };
+            nem.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.DialogResult = DialogResult.No; };
             nem.Start();
             try { m.baseBtnStart_Click(m, EventArgs.Empty); }
             finally { nem.Stop(); }

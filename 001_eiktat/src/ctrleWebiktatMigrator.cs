@@ -653,8 +653,7 @@ namespace e_iktat
                         + " values (newid(),'" + Program.g_Settings.actCityID + "','" + b_agazati_id + "',0," + evszam + ",'" + ugykor.Replace("'", "''") + "','" + selejt.Replace("'", "''") + "','" + level.Replace("'", "''") + "','" + nev.Replace("'", "''") + "','" + irattar.Replace("'", "''") + "')";
             }
             DBeiktat.doSQLBackErr(cmdweb);
-            object id = ParamSQL.Scalar("Select id from irattari_tetelek Where city_id=@p0 and irattari_jel=@p1", b_city_id, irattar);
-            b_irattari_id = id == null ? Guid.Empty : (Guid)id;
+            b_irattari_id = ParamSQL.Scalar("Select id from irattari_tetelek Where city_id=@p0 and irattari_jel=@p1", b_city_id, irattar) as Guid? ?? Guid.Empty;
         }
         /// <summary>
         /// A variant that resolves the item by its name instead of its number. Only items that have
