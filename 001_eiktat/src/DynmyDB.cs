@@ -403,9 +403,9 @@ namespace e_iktat
 				
 			//illeszkedés kiegészítő
 			if ( (tmpTab.Rows.Count == 1) && (ChkUpOtherUpdatesEnabled ) ) {					//egyesével insertálhatjuk csak
-				// A single insert is announced with the int left in eredmeny by the last scalar
-				// query run through doSQL, or with 0 when that is not an int.
-				ChkUp.WriUpdateTableChanges(tabla, (eredmeny is int) ? (int)eredmeny : 0, "add");				
+				// A single insert is announced with the row's own int ID, as an update is, or with 0
+				// (the whole table) when the row has none.
+				ChkUp.WriUpdateTableChanges(tabla, chkUpId(tmpTab.Rows[0]), "add");				
 			}
 			// When several rows were inserted, the local table is emptied and refilled from the
 			// current SelectCommand. Other workstations are then told with id 0, meaning the whole
