@@ -174,6 +174,27 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void Erkeztetes_MentesEsBefejezes_GoingBackToFillInTheSender_KeepsTheFormOpen()
+        {
+            string jel = "Érkeztetés teszt " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Timer igen = new Timer { Interval = 200 };   // answers "A küldő nincs megadva! Kitölti?" yes
+            igen.Tick += (s, e) => { foreach (Form m in Application.OpenForms) if (m.Text == "KÉRDÉS") { m.DialogResult = DialogResult.Yes; return; } };
+            try
+            {
+                FmErkeztetes fm = new FmErkeztetes();
+                fm.Show();
+                F<UltraTextEditor>(fm, "bontassal_kapcsolatos_megjegyzes").Value = jel;
+                igen.Start();
+                Kattint(fm, "btnMentesBef_Click");
+                igen.Stop();
+                Assert.IsFalse(fm.IsDisposed, "the form closed");
+                Assert.AreEqual(0, Sql("select count(*) from iratok where bontassal_kapcsolatos_megjegyzes=@p0", jel));
+                fm.Dispose();
+            }
+            finally { igen.Stop(); Sql("delete from iratok where bontassal_kapcsolatos_megjegyzes=@p0", jel); }
+        }
+
+        [Test]
         public void Atiktatas_LabelsAnIncomingCaseIncoming()
         {
             Guid irat = Guid.NewGuid();

@@ -244,11 +244,11 @@ namespace e_iktat
         }
 
         /// <summary>
-        /// Closes whether or not the save went ahead.
+        /// Closes after the save. If the user goes back to fill in the sender, the form stays open.
         /// </summary>
         private void btnMentesBef_Click(object sender, EventArgs e)
         {
-            if (actIrat_id == Guid.Empty) actIrat_id = ADD_erkeztetes();
+            if (actIrat_id == Guid.Empty && (actIrat_id = ADD_erkeztetes()) == Guid.Empty) return;
             Close();
 
         }
