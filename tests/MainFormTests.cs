@@ -12,8 +12,8 @@ namespace eiktat.Tests
     /// The start of e-iktat as Program joins it (login, settings, main window, the update package it
     /// puts on the server and its download), the year closing that the main window runs and the forms it
     /// opens (Irattár > Felülvizsgálat; Rendszer > Törzsadatok, Analitika kezelése; Iktatás > Tértivevények,
-    /// Gyorsiktatás, OCR; Tömeges iktatás and irattározás; Iratjegyzék; Nyilvántartások > Iktatókönyv); the
-    /// seed rows through the SQL Server stand-in (stubs/db.sh start).
+    /// Gyorsiktatás, OCR; Tömeges iktatás and irattározás; Iratjegyzék; Nyilvántartások > Iktatókönyv,
+    /// Mutatókönyv); the seed rows through the SQL Server stand-in (stubs/db.sh start).
     /// </summary>
     [TestFixture]
     public class MainFormTests
@@ -403,6 +403,30 @@ namespace eiktat.Tests
                 }
             }
             finally { ControlsTests.Sql("delete from iratok where iktatoszam like @p0", "%" + jel); }
+        }
+
+        [Test]
+        public void Mutatokonyv_FromTheMenu_ListsTheDocumentsFiledOnTheLastDay()
+        {
+            Guid konyv = new Guid("D24A1E90-8969-4D9B-9185-B8D6167938F3");
+            int foszam = 90000 + new Random().Next(9999);
+            string iktatoszam = foszam + "-1/i40m" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            ControlsTests.Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, ugyirat_targya, irat_iranya, iktatas_idopontja, storno) values (newid(), @p0, @p1, @p2, 1, @p3, N'Mutatókönyv teszt', 1, @p4, 0)",
+                Program.g_Settings.actCityID, konyv, foszam, iktatoszam, DateTime.Today.AddHours(10));
+            try
+            {
+                using (FmmainForm f = new FmmainForm())
+                {
+                    FmNyMutatokonyv fm = (FmNyMutatokonyv)Megnyit(f, "mnuMutatokonyv");
+                    ControlsTests.F<UltraCombo>(ControlsTests.F<object>(fm, "ctrlIktatokonyvGyujtoSelector1"), "combo").Value = konyv;
+                    ControlsTests.F<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(fm, "keltMax").Value = DateTime.Today;
+                    ControlsTests.F<Infragistics.Win.Misc.UltraButton>(fm, "btnListaTargymutato").PerformClick();
+                    DataView lista = (DataView)ControlsTests.F<UltraGrid>(fm, "gridResult").DataSource;
+                    CollectionAssert.Contains(lista.Cast<DataRowView>().Select(r => r["iktatoszam"]).ToArray(), iktatoszam);
+                    f.Close();
+                }
+            }
+            finally { ControlsTests.Sql("delete from iratok where iktatoszam=@p0", iktatoszam); }
         }
 
         /// <summary>A book of this year for the filing tests below, admin's to file in, with a case 41 at its officer (win_irat_helye_id 1).</summary>

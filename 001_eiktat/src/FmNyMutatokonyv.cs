@@ -164,10 +164,10 @@ namespace e_iktat
 			if (ctrlIktatokonyvGyujtoSelector1.combo.Value != null) sqlize1 += "AND iktatokonyv_id='" + ctrlIktatokonyvGyujtoSelector1.combo.Value + "' "; 
 			
 			
-			// Both bounds are strict. If keltMax holds a date at midnight, filings later that same
-			// day fall outside the range.
+			// Both bounds are strict. keltMax holds a date at midnight, so it is moved one day
+			// forward and filings at any time on the chosen last day fall inside the range.
 			if (keltMin.Value != null) sqlize1 += "AND iratok.iktatas_idopontja>'" + C.convertDateTimeForSql(keltMin.Value) + "' ";
-			if (keltMax.Value != null) sqlize1 += "AND iratok.iktatas_idopontja<'" + C.convertDateTimeForSql(keltMax.Value) + "' ";
+			if (keltMax.Value != null) sqlize1 += "AND iratok.iktatas_idopontja<'" + C.convertDateTimeForSql(((DateTime)keltMax.Value).AddDays(1)) + "' ";
 
 			if (_ugyintezo_user_id.combo.Value != null) sqlize1 += "AND iratok.ugyintezo_user_id='" + _ugyintezo_user_id.combo.Value  + "' "; 
 			
@@ -264,7 +264,7 @@ namespace e_iktat
                     + "' ";
 
             if (keltMin.Value != null) sqlize1 += "AND iratok.iktatas_idopontja>'" + C.convertDateTimeForSql(keltMin.Value) + "' ";
-            if (keltMax.Value != null) sqlize1 += "AND iratok.iktatas_idopontja<'" + C.convertDateTimeForSql(keltMax.Value) + "' ";
+            if (keltMax.Value != null) sqlize1 += "AND iratok.iktatas_idopontja<'" + C.convertDateTimeForSql(((DateTime)keltMax.Value).AddDays(1)) + "' ";
 
             if (_ugyintezo_user_id.combo.Value != null) sqlize1 += "AND iratok.ugyintezo_user_id='" + _ugyintezo_user_id.combo.Value + "' ";
             sqlize1 += "order by targyszo ";
@@ -355,7 +355,7 @@ namespace e_iktat
                         + ctrlIktatokonyvGyujtoSelector1.combo.Value
                         + "' ";
             if (keltMin.Value != null) sqlize1 += "AND iratok.iktatas_idopontja>'" + C.convertDateTimeForSql(keltMin.Value) + "' ";
-            if (keltMax.Value != null) sqlize1 += "AND iratok.iktatas_idopontja<'" + C.convertDateTimeForSql(keltMax.Value) + "' ";
+            if (keltMax.Value != null) sqlize1 += "AND iratok.iktatas_idopontja<'" + C.convertDateTimeForSql(((DateTime)keltMax.Value).AddDays(1)) + "' ";
 
             if (_ugyintezo_user_id.combo.Value != null) sqlize1 += "AND iratok.ugyintezo_user_id='" + _ugyintezo_user_id.combo.Value + "' ";
             myDB.mySetRefillTable(sqlize1, "iratok");
