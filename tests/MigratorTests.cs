@@ -177,6 +177,24 @@ namespace eiktat.Tests
             finally { Sql("delete from iratok where iktatokonyv_id in (select id from iktatokonyvek where nev=@k); delete from irattari_tetelek where evszam=1987; delete from torzsadatok where id=@p", new SqlParameter("@p", agazat)); }
         }
 
+        [Test, Timeout(120000)]
+        public void EWiniktat_ChangesNoItemWhenItCannotOpenTheSource()
+        {
+            Guid regi = Guid.NewGuid(), uj = Guid.NewGuid();
+            Sql("insert into irattari_tetelek (id, city_id, agazati_jel_id, sorszam, evszam, selejtezhetosegi_kod, irattari_jel) " +
+                "values (@r, @c, @a, 1, 2005, '3', 'R-15'), (@u, @c, @a, 1, 2015, '3', 'U123/a/b')", new SqlParameter("@r", regi),
+                new SqlParameter("@u", uj), new SqlParameter("@c", Program.g_Settings.actCityID), new SqlParameter("@a", Agazat));
+            try
+            {
+                ctrleWebiktatMigrator m = new ctrleWebiktatMigrator();
+                ((Control)m.txtBackupFile).Text = "Data Source 127.0.0.1,14330";   // a connection string without its = does not connect
+                Indit(m);
+                DataTable t = Select("select irattari_jel from irattari_tetelek where id in ('" + regi + "', '" + uj + "') order by evszam");
+                Assert.AreEqual("R-15 U123/a/b", string.Join(" ", t.Rows.Cast<DataRow>().Select(r => r[0])));
+            }
+            finally { Sql("delete from irattari_tetelek where id in (@r, @u)", new SqlParameter("@r", regi), new SqlParameter("@u", uj)); }
+        }
+
         /// <summary>
         /// Imports tests/data/ewiniktat.sql, loaded into a database of its own, through the eWINIKTAT converter; the
         /// messages are answered no.

@@ -115,7 +115,9 @@ namespace e_iktat
         }
 
         /// <summary>
-        /// Runs the whole import in a fixed order. The target filing-plan items are cleaned up and
+        /// Runs the whole import in a fixed order. The import database is connected and its rows
+        /// are loaded first; when either fails, the message mode is stopped and nothing in the
+        /// target is deleted or rewritten. The target filing-plan items are cleaned up and
         /// reloaded before any document row is built, so the lookups in setIrattariAgazati see the
         /// rewritten data. The import database is detached only after the post-processing steps
         /// have run.
@@ -125,6 +127,16 @@ namespace e_iktat
             Program.MSG_Start();
             DBeiktat = new DynmyDB(Program.g_ConnectionString, false);
             DBeiktat.mySetCreate();
+            if (!connectImportDB())
+            {
+                Program.MSG_Stop();
+                return;
+            }
+            if (!doLoadImportTables())
+            {
+                Program.MSG_Stop();
+                return;
+            }
             baseDeleteQuestion();
 
 
@@ -148,14 +160,6 @@ namespace e_iktat
             // The cached table is reloaded after the SQL updates above, so that in-memory lookups
             // match the database. Only this city's items are loaded.
             DBeiktat.mySetRefillTable("Select * from irattari_tetelek Where (city_id='" + b_city_id + "')", "irattari_tetelek");
-            if (!connectImportDB())
-            {
-                return;
-            }
-            if (!doLoadImportTables())
-            {
-                return;
-            }
             if (!doALL())
             {
                 baseWriteStatusz("KONVERTÁLÁS SIKERTELEN!");
