@@ -195,6 +195,13 @@ namespace eiktat.Tests
             finally { Sql("delete from irattari_tetelek where id in (@r, @u)", new SqlParameter("@r", regi), new SqlParameter("@u", uj)); }
         }
 
+        [Test, Timeout(120000)]
+        public void EWiniktat_GivesADocumentOfAnUnknownSectorNoSector()
+        {
+            EWiniktatImport();
+            Assert.AreEqual(DBNull.Value, Select("select agazati_besorolas_id from iratok where foszam=3 and iktatokonyv_id in (select id from iktatokonyvek where nev=@k)").Rows[0][0]);
+        }
+
         /// <summary>
         /// Imports tests/data/ewiniktat.sql, loaded into a database of its own, through the eWINIKTAT converter; the
         /// messages are answered no.

@@ -628,8 +628,9 @@ namespace e_iktat
         /// <summary>
         /// Inserts a pre-2010 filing-plan item with sorszam 0, which the DO_CONVERT cleanup keeps,
         /// and sets b_irattari_id to it (Guid.Empty when the insert failed).
-        /// b_agazati_id is overwritten only when the sector code is found; otherwise it keeps its
-        /// previous value.
+        /// b_agazati_id is the sector found by its code, Guid.Empty when the code is not found; then
+        /// the insert fails (agazati_jel_id must name a torzsadatok row) and the document gets
+        /// neither item nor sector.
         /// </summary>
         private void uj_irattari_beszurasa(string ugykor, string agazat_kod, string irattar, string nev, string selejt, string level, string evszam)
         {
@@ -644,6 +645,7 @@ namespace e_iktat
             {
                 b_agazati_id = (Guid)DBeiktat.eredmeny;
             }
+            else b_agazati_id = Guid.Empty;
             // For "HN" the archive column is left out of the insert, so it stays NULL. The 2010+
             // rewrite also maps NULL to /HN.
             if (level == "HN")
