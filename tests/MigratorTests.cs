@@ -187,7 +187,7 @@ namespace eiktat.Tests
             try
             {
                 ctrleWebiktatMigrator m = new ctrleWebiktatMigrator();
-                ((Control)m.txtBackupFile).Text = "Data Source 127.0.0.1,14330";   // a connection string without its = does not connect
+                ((Control)m.txtBackupFile).Text = "Data Source=127.0.0.1,14330;Initial Catalog=nincs_ilyen;User ID=eiktat;Pwd=eiktat";   // no such source database
                 Indit(m);
                 DataTable t = Select("select irattari_jel from irattari_tetelek where id in ('" + regi + "', '" + uj + "') order by evszam");
                 Assert.AreEqual("R-15 U123/a/b", string.Join(" ", t.Rows.Cast<DataRow>().Select(r => r[0])));

@@ -304,7 +304,7 @@ namespace e_iktat
             {
                 DBimport.mySetAddTable(cmd, "iratok");
                 this.TabImpIRATOK = DBimport.mySet.Tables["iratok"];
-                return true;
+                return this.TabImpIRATOK != null;
             }
             catch (Exception exception1)
             {
