@@ -216,6 +216,41 @@ namespace eiktat.Tests
         }
 
         [Test]
+        public void Atiktatas_IntoACollectionBook_SavesTheNumberTheDialogShows()
+        {
+            Guid irat = Guid.NewGuid(), gyujto = Guid.NewGuid();
+            int foszam = 900000 + new Random().Next(99999);
+            Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, irat_iranya, storno) values (@p0, @p1, @p2, @p3, 1, @p4, 1, 0)",
+                irat, Program.g_Settings.actCityID, Konyv, foszam, foszam + "-1/teszt");
+            Sql("insert into iktatokonyvek (id, city_id, ev, sorszam, nev, egyedi_azon, kezdosorszam, aktiv, aktualis_foszam, gyuito, hatosagi_statba, is_iktatas_utan_elintezett, is_expido_equal_iktido) " +
+                "values (@p0, @p1, @p2, 0, N'Gyűjtő átiktatás', 'GY', 0, 1, @p3, 1, 1, 0, 0)", gyujto, Program.g_Settings.actCityID, Program.g_Settings.actEv, foszam);
+            Sql("insert into users_to_iktatokonyvek (user_id, iktatokonyv_id, iktato_jog, alszam_iktato_jog) values (@p0, @p1, 1, 1)", Program.g_Settings.actUser_id, gyujto);
+            Analitka.initAnalitika();    // the change log's book names, now with the new book
+            try
+            {
+                DynmyDB db = new DynmyDB(ConnStr, false);
+                db.mySetCreate();
+                db.mySetRefillTable("select * from iratok where id='" + irat + "'", "iratok");
+                dlgAtiktatas dlg = new dlgAtiktatas { MYDB = db, ACT_EREDETI_IRAT = db.mySet.Tables["iratok"].Rows[0] };
+                dlg.Show();
+                F<UltraOptionSet>(dlg, "selectorAtiktatasFajtaja").Value = "Gyüjtőre";
+                F<ctrlIktatokonyvGyujtoSelector>(dlg, "ctrlIktGyujto").combo.Value = gyujto;   // in case another collection book sorts first
+                object mutatott = F<UltraTextEditor>(dlg, "txtIktatoszamUJ").Value;
+                Kattint(dlg, "btnOK_Click");
+                Assert.AreEqual(foszam + "-0/" + Program.g_Settings.actEv + "/GY", mutatott);
+                Assert.AreEqual(mutatott, Sql("select iktatoszam from iratok where iktatokonyv_id=@p0", gyujto));
+                dlg.Dispose();
+                db.Dispose();
+            }
+            finally
+            {
+                Sql("delete from iratok where id=@p0 or iktatokonyv_id=@p1", irat, gyujto);
+                Sql("delete from users_to_iktatokonyvek where iktatokonyv_id=@p0", gyujto);
+                Sql("delete from iktatokonyvek where id=@p0", gyujto);
+            }
+        }
+
+        [Test]
         public void IratokKeresese_NoHitsAfterASenderSearch_EmptiesTheList()
         {
             Guid irat = Guid.NewGuid();

@@ -317,7 +317,7 @@ namespace e_iktat
             // copied value stays.
             if (actUjIrat["irat_iranya"] != System.DBNull.Value && (int)actUjIrat["irat_iranya"] == 1)
                 actUjIrat["erkeztetesi_azonosito"] = CEiktat.getNewErkeztetesiAzonosito(myDB);
-            actUjIrat["iktatoszam"] = CEiktat.GENERATE_IratIktatoszamFromIktKonyvFoszamAlszam(ActUjIratProps.iktoatokonyvID, ActUjIratProps.foszam, ActUjIratProps.alszam, myDB);
+            actUjIrat["iktatoszam"] = ActUjIratProps.iktatoszam;
             actUjIrat.EndEdit();
             actUjIrat.EndEdit();
             // Set just before each save so that save carries this note; the original gets a
