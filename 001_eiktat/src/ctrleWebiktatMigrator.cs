@@ -115,7 +115,9 @@ namespace e_iktat
         }
 
         /// <summary>
-        /// Runs the whole import in a fixed order. The target filing-plan items are cleaned up and
+        /// Runs the whole import in a fixed order. The import database is connected and its rows
+        /// are loaded first; when either fails, the message mode is stopped and nothing in the
+        /// target is deleted or rewritten. The target filing-plan items are cleaned up and
         /// reloaded before any document row is built, so the lookups in setIrattariAgazati see the
         /// rewritten data. The import database is detached only after the post-processing steps
         /// have run.
@@ -125,6 +127,16 @@ namespace e_iktat
             Program.MSG_Start();
             DBeiktat = new DynmyDB(Program.g_ConnectionString, false);
             DBeiktat.mySetCreate();
+            if (!connectImportDB())
+            {
+                Program.MSG_Stop();
+                return;
+            }
+            if (!doLoadImportTables())
+            {
+                Program.MSG_Stop();
+                return;
+            }
             baseDeleteQuestion();
 
 
@@ -148,14 +160,6 @@ namespace e_iktat
             // The cached table is reloaded after the SQL updates above, so that in-memory lookups
             // match the database. Only this city's items are loaded.
             DBeiktat.mySetRefillTable("Select * from irattari_tetelek Where (city_id='" + b_city_id + "')", "irattari_tetelek");
-            if (!connectImportDB())
-            {
-                return;
-            }
-            if (!doLoadImportTables())
-            {
-                return;
-            }
             if (!doALL())
             {
                 baseWriteStatusz("KONVERTÁLÁS SIKERTELEN!");
@@ -300,7 +304,7 @@ namespace e_iktat
             {
                 DBimport.mySetAddTable(cmd, "iratok");
                 this.TabImpIRATOK = DBimport.mySet.Tables["iratok"];
-                return true;
+                return this.TabImpIRATOK != null;
             }
             catch (Exception exception1)
             {
@@ -624,8 +628,9 @@ namespace e_iktat
         /// <summary>
         /// Inserts a pre-2010 filing-plan item with sorszam 0, which the DO_CONVERT cleanup keeps,
         /// and sets b_irattari_id to it (Guid.Empty when the insert failed).
-        /// b_agazati_id is overwritten only when the sector code is found; otherwise it keeps its
-        /// previous value.
+        /// b_agazati_id is the sector found by its code, Guid.Empty when the code is not found; then
+        /// the insert fails (agazati_jel_id must name a torzsadatok row) and the document gets
+        /// neither item nor sector.
         /// </summary>
         private void uj_irattari_beszurasa(string ugykor, string agazat_kod, string irattar, string nev, string selejt, string level, string evszam)
         {
@@ -640,6 +645,7 @@ namespace e_iktat
             {
                 b_agazati_id = (Guid)DBeiktat.eredmeny;
             }
+            else b_agazati_id = Guid.Empty;
             // For "HN" the archive column is left out of the insert, so it stays NULL. The 2010+
             // rewrite also maps NULL to /HN.
             if (level == "HN")
