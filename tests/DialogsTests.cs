@@ -195,28 +195,7 @@ namespace eiktat.Tests
         }
 
         [Test]
-        public void Atiktatas_LabelsAnIncomingCaseIncoming()
-        {
-            Guid irat = Guid.NewGuid();
-            int foszam = 900000 + new Random().Next(99999);
-            Sql("insert into iratok (id, city_id, iktatokonyv_id, foszam, alszam, iktatoszam, irat_iranya, storno) values (@p0, @p1, @p2, @p3, 1, @p4, 1, 0)",
-                irat, Program.g_Settings.actCityID, Konyv, foszam, foszam + "-1/teszt");
-            try
-            {
-                DynmyDB db = new DynmyDB(ConnStr, false);
-                db.mySetCreate();
-                db.mySetRefillTable("select * from iratok where id='" + irat + "'", "iratok");
-                dlgAtiktatas dlg = new dlgAtiktatas { MYDB = db, ACT_EREDETI_IRAT = db.mySet.Tables["iratok"].Rows[0] };
-                dlg.Show();
-                Assert.AreEqual("Bejövő Ügyirat", F<UltraTextEditor>(dlg, "txtAltalanosJellemzokEREDETI").Value);
-                dlg.Dispose();
-                db.Dispose();
-            }
-            finally { Sql("delete from iratok where id=@p0", irat); }
-        }
-
-        [Test]
-        public void Atiktatas_IntoACollectionBook_SavesTheNumberTheDialogShows()
+        public void Atiktatas_LabelsAnIncomingCaseIncoming_AndSavesTheCollectionNumberItShows()
         {
             Guid irat = Guid.NewGuid(), gyujto = Guid.NewGuid();
             int foszam = 900000 + new Random().Next(99999);
@@ -233,6 +212,7 @@ namespace eiktat.Tests
                 db.mySetRefillTable("select * from iratok where id='" + irat + "'", "iratok");
                 dlgAtiktatas dlg = new dlgAtiktatas { MYDB = db, ACT_EREDETI_IRAT = db.mySet.Tables["iratok"].Rows[0] };
                 dlg.Show();
+                Assert.AreEqual("Bejövő Ügyirat", F<UltraTextEditor>(dlg, "txtAltalanosJellemzokEREDETI").Value);
                 F<UltraOptionSet>(dlg, "selectorAtiktatasFajtaja").Value = "Gyüjtőre";
                 F<ctrlIktatokonyvGyujtoSelector>(dlg, "ctrlIktGyujto").combo.Value = gyujto;   // in case another collection book sorts first
                 object mutatott = F<UltraTextEditor>(dlg, "txtIktatoszamUJ").Value;
